@@ -323,7 +323,7 @@ namespace ZaldaTor
             // 
             // action
             // 
-            this.action.Image = ZaldaTor.Properties.Resources.dot_icon;
+            this.action.Image = global::ZaldaTor.Properties.Resources.dot_icon;
             this.action.Location = new System.Drawing.Point(11, 7);
             this.action.Margin = new System.Windows.Forms.Padding(2, 2, 2, 2);
             this.action.Name = "action";

@@ -151,11 +151,11 @@ namespace ZaldaTor
                         // node.
                         if ((e.Node.IsExpanded) || (e.Node.Nodes.Count < 1))
                         {
-                            expandimage = ZaldaTor.Properties.Resources.minus;
+                            expandimage = global::ZaldaTor.Properties.Resources.minus;
                         }
                         else
                         {
-                            expandimage = ZaldaTor.Properties.Resources.plus;
+                            expandimage = global::ZaldaTor.Properties.Resources.plus;
                         }
                         gfx = Graphics.FromImage(expandimage);
                         IntPtr hdc = gfx.GetHdc();
@@ -176,11 +176,11 @@ namespace ZaldaTor
                     expandimage = null;
                     if ((e.Node.IsExpanded) || (e.Node.Nodes.Count < 1))
                     {
-                        expandimage = ZaldaTor.Properties.Resources.minus;
+                        expandimage = global::ZaldaTor.Properties.Resources.minus;
                     }
                     else
                     {
-                        expandimage = ZaldaTor.Properties.Resources.plus;
+                        expandimage = global::ZaldaTor.Properties.Resources.plus;
                     }
                     gfx = Graphics.FromImage(expandimage);
                     IntPtr hdc = gfx.GetHdc();
@@ -363,7 +363,7 @@ namespace ZaldaTor
                                     buttonColumn.Name = "Action";
                                     buttonColumn.Width = 40;
                                     buttonColumn.ReadOnly = false;
-                                    Image img = ZaldaTor.Properties.Resources.more_icon_small;
+                                    Image img = global::ZaldaTor.Properties.Resources.more_icon_small;
                                     buttonColumn.Image = new Bitmap(img, new Size(32, 26));
                                     buttonColumn.ImageLayout = DataGridViewImageCellLayout.Normal;
                                     buttonColumn.ToolTipText = "Action";

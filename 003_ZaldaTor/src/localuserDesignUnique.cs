@@ -81,13 +81,13 @@ namespace ZaldaTor
             // branch.
             if (passwordRequired.Equals("True"))
             {
-                Image img = ZaldaTor.Properties.Resources.key_icon;
+                Image img = global::ZaldaTor.Properties.Resources.key_icon;
                 passwordRequiredImg.Image = img;
                 toolTip.SetToolTip(passwordRequiredImg, "Password Required");
             }
             else
             {
-                Image img = ZaldaTor.Properties.Resources.key_icon;
+                Image img = global::ZaldaTor.Properties.Resources.key_icon;
                 img = SetImageOpacity(img, 0.30f);
                 passwordRequiredImg.Image = img;
                 toolTip.SetToolTip(passwordRequiredImg, "Password not Required");

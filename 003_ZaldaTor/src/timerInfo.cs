@@ -1,6 +1,6 @@
 namespace ZaldaTor
 {
-    using ZaldaTor.Properties;
+    using global::ZaldaTor.Properties;
     using MetroFramework.Forms;
     using System;
     using System.Drawing;
