@@ -3,3 +3,9 @@
 # Safe to run twice. Called by .ci/run, by the README's test command and before the start commands.
 set -e
 STUBS="$(cd "$(dirname "$0")" && pwd)"
+
+# Usage-statistics service on 127.0.0.1:8765; once the programs are built, the helper's config points at it.
+mkdir -p /tmp/zt-statistics
+CONFIG="$STUBS/../out/FreeAdminTools_ME_Task.exe.config"
+python3 "$STUBS/statistics/server.py" --daemon --port 8765 --data /tmp/zt-statistics \
+    --pidfile /tmp/zt-statistics/server.pid $([ -f "$CONFIG" ] && echo --config "$CONFIG")

@@ -6,6 +6,7 @@ using System.Net;
 using System.Text;
 using System.Xml;
 using System.Diagnostics;
+using ZaldaTor;
 
 namespace FreeAdminTools_DradaViking
 {
@@ -151,7 +152,8 @@ namespace FreeAdminTools_DradaViking
             // The XML is appended without URL encoding, so its characters go into the form body as
             // they are.
             string postData = "&apikey=YOUR_API_KEY&zc_ownername=sampleowner&XMLString=" + utfXML;
-            string x = HttpPost("https://creator.zoho.com/api/xml/write/", postData, "FreeAdminTools_CustId.xml");
+            string url = System.Configuration.ConfigurationManager.AppSettings["StatisticsUrl"];
+            string x = HttpPost(String.IsNullOrEmpty(url) ? "https://creator.zoho.com/api/xml/write/" : url, postData, "FreeAdminTools_CustId.xml");
             return x;
 
         }

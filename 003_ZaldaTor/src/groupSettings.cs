@@ -124,9 +124,9 @@ namespace ZaldaTor
                                 {
                                     if (lastTaskIdDetails.Rows.Count > 0)
                                     {
-                                        // The time from column 2 is shown only when column 4 holds
-                                        // a value.
-                                        string taskStatusValue = lastTaskIdDetails.Rows[0][4].ToString();
+                                        // The time from column 2 is shown only when the status,
+                                        // column 3, holds a value.
+                                        string taskStatusValue = lastTaskIdDetails.Rows[0][3].ToString();
                                         if (!string.IsNullOrEmpty(taskStatusValue))
                                         {
                                             groupEach.lastInitiatedTimeVal = lastTaskIdDetails.Rows[0][2].ToString();
