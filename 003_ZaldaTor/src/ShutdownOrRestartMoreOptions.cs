@@ -26,6 +26,9 @@ namespace ZaldaTor
             Paint += buttonBorder_OnPaint;
         }
 
+        /// <summary>
+        /// Runs from the form's own Paint event, so it must not call OnPaint again.
+        /// </summary>
         private void buttonBorder_OnPaint(object sender, PaintEventArgs e)
         {
             var borderColor = ColorTranslator.FromHtml("#c5c5c5");
@@ -36,7 +39,6 @@ namespace ZaldaTor
                 e.ClipRectangle.Top,
                 e.ClipRectangle.Width - 1,
                 e.ClipRectangle.Height - 1);
-            base.OnPaint(e);
         }
 
         private void ShutdownOrRestartMoreOptions_Load(object sender, EventArgs e)
