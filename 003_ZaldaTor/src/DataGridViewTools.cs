@@ -45,17 +45,17 @@ namespace ZaldaTor
                 dt = shareBrowser.accessedFiles();
             }
 
+            // The columns share the grid's width, which follows the view's.
             remoteToolsDataGridView.remoteDetails.Dock = DockStyle.Fill;
+            remoteToolsDataGridView.remoteDetails.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             datagridPanel.Controls.Add(remoteToolsDataGridView.remoteDetails);
             // Columns exist only once the grid, now in the panel, is bound.
             if (dt != null)
             {
                 remoteToolsDataGridView.remoteDetails.DataSource = dt;
-                int countCol = remoteToolsDataGridView.remoteDetails.Columns.Count;
-                for (int i = 0; i < countCol; i++)
+                foreach (DataGridViewColumn column in remoteToolsDataGridView.remoteDetails.Columns)
                 {
-                    remoteToolsDataGridView.remoteDetails.Columns[i].ReadOnly = true;
-                    remoteToolsDataGridView.remoteDetails.Columns[i].Width = datagridPanel.Width / countCol;
+                    column.ReadOnly = true;
                 }
                 remoteToolsDataGridView.remoteDetails.ClearSelection();
             }

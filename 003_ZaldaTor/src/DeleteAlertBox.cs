@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MetroFramework.Forms;
@@ -78,19 +77,14 @@ namespace ZaldaTor
         /// </summary>
         private void deleteDomain(int domainId)
         {
-            SQLiteImplementaion sqlite = new SQLiteImplementaion();
+            DataBase db = new DataBase();
+            foreach (int computerId in db.getComputersOfDomain(domainId))
+            {
+                db.removeThisComputer(computerId);
+            }
             Dictionary<String, Object> condition = new Dictionary<string, object>();
             condition.Add("DOMAIN_ID", domainId);
-            DataTable computers = sqlite.selectWithCriteria("DomainToComputerRel", condition);
-            if (computers != null)
-            {
-                DataBase db = new DataBase();
-                foreach (DataRow row in computers.Rows)
-                {
-                    db.removeThisComputer(Convert.ToInt32(row["RESOURCE_ID"]));
-                }
-            }
-            sqlite.deleteWithCriteria("ManagedDomains", condition);
+            new SQLiteImplementaion().deleteWithCriteria("ManagedDomains", condition);
         }
 
         private void noButton_Click(object sender, EventArgs e)

@@ -136,7 +136,7 @@ namespace ZaldaTor
             // 
             this.domainRadioButton.Checked = true;
             this.domainRadioButton.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.domainRadioButton.Location = new System.Drawing.Point(230, 80);
+            this.domainRadioButton.Location = new System.Drawing.Point(252, 80);
             this.domainRadioButton.Margin = new System.Windows.Forms.Padding(2);
             this.domainRadioButton.Name = "domainRadioButton";
             this.domainRadioButton.Size = new System.Drawing.Size(130, 34);
@@ -149,10 +149,10 @@ namespace ZaldaTor
             // workgroupRadioButton
             // 
             this.workgroupRadioButton.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.workgroupRadioButton.Location = new System.Drawing.Point(370, 80);
+            this.workgroupRadioButton.Location = new System.Drawing.Point(386, 80);
             this.workgroupRadioButton.Margin = new System.Windows.Forms.Padding(2);
             this.workgroupRadioButton.Name = "workgroupRadioButton";
-            this.workgroupRadioButton.Size = new System.Drawing.Size(160, 34);
+            this.workgroupRadioButton.Size = new System.Drawing.Size(150, 34);
             this.workgroupRadioButton.TabIndex = 2;
             this.workgroupRadioButton.Text = "Workgroup";
             this.workgroupRadioButton.UseVisualStyleBackColor = true;
@@ -163,7 +163,7 @@ namespace ZaldaTor
             this.domainNameLabel.Location = new System.Drawing.Point(24, 130);
             this.domainNameLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.domainNameLabel.Name = "domainNameLabel";
-            this.domainNameLabel.Size = new System.Drawing.Size(200, 34);
+            this.domainNameLabel.Size = new System.Drawing.Size(226, 34);
             this.domainNameLabel.TabIndex = 70;
             this.domainNameLabel.Text = "Domain Name :";
             this.domainNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -172,10 +172,10 @@ namespace ZaldaTor
             // 
             this.domainNameBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.domainNameBox.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.domainNameBox.Location = new System.Drawing.Point(230, 130);
+            this.domainNameBox.Location = new System.Drawing.Point(252, 130);
             this.domainNameBox.Margin = new System.Windows.Forms.Padding(2);
             this.domainNameBox.Name = "domainNameBox";
-            this.domainNameBox.Size = new System.Drawing.Size(300, 34);
+            this.domainNameBox.Size = new System.Drawing.Size(280, 34);
             this.domainNameBox.TabIndex = 3;
             // 
             // domainControllerNameLabel
@@ -184,7 +184,7 @@ namespace ZaldaTor
             this.domainControllerNameLabel.Location = new System.Drawing.Point(24, 180);
             this.domainControllerNameLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.domainControllerNameLabel.Name = "domainControllerNameLabel";
-            this.domainControllerNameLabel.Size = new System.Drawing.Size(200, 34);
+            this.domainControllerNameLabel.Size = new System.Drawing.Size(226, 34);
             this.domainControllerNameLabel.TabIndex = 72;
             this.domainControllerNameLabel.Text = "Domain Controller Name :";
             this.domainControllerNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -193,10 +193,10 @@ namespace ZaldaTor
             // 
             this.domainControllerNameBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.domainControllerNameBox.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.domainControllerNameBox.Location = new System.Drawing.Point(230, 180);
+            this.domainControllerNameBox.Location = new System.Drawing.Point(252, 180);
             this.domainControllerNameBox.Margin = new System.Windows.Forms.Padding(2);
             this.domainControllerNameBox.Name = "domainControllerNameBox";
-            this.domainControllerNameBox.Size = new System.Drawing.Size(300, 34);
+            this.domainControllerNameBox.Size = new System.Drawing.Size(280, 34);
             this.domainControllerNameBox.TabIndex = 4;
             // 
             // userNameLabel
@@ -205,7 +205,7 @@ namespace ZaldaTor
             this.userNameLabel.Location = new System.Drawing.Point(24, 230);
             this.userNameLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.userNameLabel.Name = "userNameLabel";
-            this.userNameLabel.Size = new System.Drawing.Size(200, 34);
+            this.userNameLabel.Size = new System.Drawing.Size(226, 34);
             this.userNameLabel.TabIndex = 74;
             this.userNameLabel.Text = "User Name :";
             this.userNameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -214,10 +214,10 @@ namespace ZaldaTor
             // 
             this.userNameBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.userNameBox.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.userNameBox.Location = new System.Drawing.Point(230, 230);
+            this.userNameBox.Location = new System.Drawing.Point(252, 230);
             this.userNameBox.Margin = new System.Windows.Forms.Padding(2);
             this.userNameBox.Name = "userNameBox";
-            this.userNameBox.Size = new System.Drawing.Size(300, 34);
+            this.userNameBox.Size = new System.Drawing.Size(280, 34);
             this.userNameBox.TabIndex = 5;
             // 
             // passWordLabel
@@ -226,7 +226,7 @@ namespace ZaldaTor
             this.passWordLabel.Location = new System.Drawing.Point(24, 280);
             this.passWordLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
             this.passWordLabel.Name = "passWordLabel";
-            this.passWordLabel.Size = new System.Drawing.Size(200, 34);
+            this.passWordLabel.Size = new System.Drawing.Size(226, 34);
             this.passWordLabel.TabIndex = 76;
             this.passWordLabel.Text = "Password :";
             this.passWordLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -235,11 +235,11 @@ namespace ZaldaTor
             // 
             this.passWordBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.passWordBox.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.passWordBox.Location = new System.Drawing.Point(230, 280);
+            this.passWordBox.Location = new System.Drawing.Point(252, 280);
             this.passWordBox.Margin = new System.Windows.Forms.Padding(2);
             this.passWordBox.Name = "passWordBox";
             this.passWordBox.PasswordChar = '*';
-            this.passWordBox.Size = new System.Drawing.Size(300, 34);
+            this.passWordBox.Size = new System.Drawing.Size(280, 34);
             this.passWordBox.TabIndex = 6;
             // 
             // saveButtonPanel

@@ -54,7 +54,7 @@ namespace ZaldaTor
 
         /// <summary>
         /// Adds the heading and, when there is a table, a grid tall enough for all its rows below
-        /// it, which is returned. Columns share the panel width evenly.
+        /// it, which is returned.
         /// </summary>
         private DataGridView addSection(Label heading, DataTable table)
         {
@@ -65,16 +65,18 @@ namespace ZaldaTor
             }
             RemoteToolsDetailsDataView view = new RemoteToolsDetailsDataView();
             view.designDataGrid();
-            // Leaves room for the panel's vertical scroll bar.
+            // The grid follows the panel's width, leaving room for its vertical scroll bar, and
+            // its columns share that width. It is as tall as its rows, so it needs no scroll bars.
+            view.remoteDetails.ScrollBars = ScrollBars.None;
             view.remoteDetails.Width = hardwareInfoPanel.ClientSize.Width - 25;
+            view.remoteDetails.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            view.remoteDetails.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             // Bound once in the panel, because an unparented grid makes no columns.
             hardwareInfoPanel.Controls.Add(view.remoteDetails);
             view.remoteDetails.DataSource = table;
-            int countCol = view.remoteDetails.Columns.Count;
-            for (int i = 0; i < countCol; i++)
+            foreach (DataGridViewColumn column in view.remoteDetails.Columns)
             {
-                view.remoteDetails.Columns[i].ReadOnly = true;
-                view.remoteDetails.Columns[i].Width = view.remoteDetails.Width / countCol;
+                column.ReadOnly = true;
             }
             view.remoteDetails.Height = view.remoteDetails.ColumnHeadersHeight + table.Rows.Count * view.remoteDetails.RowTemplate.Height + 2;
             view.remoteDetails.ClearSelection();

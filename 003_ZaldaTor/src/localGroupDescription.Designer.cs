@@ -113,7 +113,7 @@ namespace ZaldaTor
             captionCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             captionCaption.Location = new System.Drawing.Point(20, 72);
             captionCaption.Name = "captionCaption";
-            captionCaption.Size = new System.Drawing.Size(170, 34);
+            captionCaption.Size = new System.Drawing.Size(196, 34);
             captionCaption.TabIndex = 60;
             captionCaption.Text = "Caption :";
             captionCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -122,9 +122,9 @@ namespace ZaldaTor
             // 
             captionValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             captionValue.ForeColor = System.Drawing.Color.Black;
-            captionValue.Location = new System.Drawing.Point(194, 72);
+            captionValue.Location = new System.Drawing.Point(220, 72);
             captionValue.Name = "captionValue";
-            captionValue.Size = new System.Drawing.Size(320, 34);
+            captionValue.Size = new System.Drawing.Size(300, 34);
             captionValue.TabIndex = 61;
             captionValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -134,7 +134,7 @@ namespace ZaldaTor
             activeStatusCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             activeStatusCaption.Location = new System.Drawing.Point(20, 112);
             activeStatusCaption.Name = "activeStatusCaption";
-            activeStatusCaption.Size = new System.Drawing.Size(170, 34);
+            activeStatusCaption.Size = new System.Drawing.Size(196, 34);
             activeStatusCaption.TabIndex = 62;
             activeStatusCaption.Text = "Status :";
             activeStatusCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -143,9 +143,9 @@ namespace ZaldaTor
             // 
             activeStatusValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             activeStatusValue.ForeColor = System.Drawing.Color.Black;
-            activeStatusValue.Location = new System.Drawing.Point(194, 112);
+            activeStatusValue.Location = new System.Drawing.Point(220, 112);
             activeStatusValue.Name = "activeStatusValue";
-            activeStatusValue.Size = new System.Drawing.Size(320, 34);
+            activeStatusValue.Size = new System.Drawing.Size(300, 34);
             activeStatusValue.TabIndex = 63;
             activeStatusValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -155,7 +155,7 @@ namespace ZaldaTor
             descriptionCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             descriptionCaption.Location = new System.Drawing.Point(20, 152);
             descriptionCaption.Name = "descriptionCaption";
-            descriptionCaption.Size = new System.Drawing.Size(170, 34);
+            descriptionCaption.Size = new System.Drawing.Size(196, 34);
             descriptionCaption.TabIndex = 64;
             descriptionCaption.Text = "Description :";
             descriptionCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -164,17 +164,17 @@ namespace ZaldaTor
             // 
             descriptionValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             descriptionValue.ForeColor = System.Drawing.Color.Black;
-            descriptionValue.Location = new System.Drawing.Point(194, 152);
+            descriptionValue.Location = new System.Drawing.Point(220, 159);
             descriptionValue.Name = "descriptionValue";
-            descriptionValue.Size = new System.Drawing.Size(320, 34);
+            descriptionValue.Size = new System.Drawing.Size(300, 68);
             descriptionValue.TabIndex = 65;
-            descriptionValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            descriptionValue.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             // 
             // localGroupDescription
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(540, 212);
+            this.ClientSize = new System.Drawing.Size(540, 246);
             this.Controls.Add(this.captionValue);
             this.Controls.Add(this.captionCaption);
             this.Controls.Add(this.activeStatusValue);

@@ -117,7 +117,7 @@ namespace ZaldaTor
             fullNameCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             fullNameCaption.Location = new System.Drawing.Point(20, 72);
             fullNameCaption.Name = "fullNameCaption";
-            fullNameCaption.Size = new System.Drawing.Size(170, 34);
+            fullNameCaption.Size = new System.Drawing.Size(196, 34);
             fullNameCaption.TabIndex = 60;
             fullNameCaption.Text = "Full Name :";
             fullNameCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -126,9 +126,9 @@ namespace ZaldaTor
             // 
             fullNameValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             fullNameValue.ForeColor = System.Drawing.Color.Black;
-            fullNameValue.Location = new System.Drawing.Point(194, 72);
+            fullNameValue.Location = new System.Drawing.Point(220, 72);
             fullNameValue.Name = "fullNameValue";
-            fullNameValue.Size = new System.Drawing.Size(320, 34);
+            fullNameValue.Size = new System.Drawing.Size(300, 34);
             fullNameValue.TabIndex = 61;
             fullNameValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -138,7 +138,7 @@ namespace ZaldaTor
             passwordChangeableCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             passwordChangeableCaption.Location = new System.Drawing.Point(20, 112);
             passwordChangeableCaption.Name = "passwordChangeableCaption";
-            passwordChangeableCaption.Size = new System.Drawing.Size(170, 34);
+            passwordChangeableCaption.Size = new System.Drawing.Size(196, 34);
             passwordChangeableCaption.TabIndex = 62;
             passwordChangeableCaption.Text = "Password Changeable :";
             passwordChangeableCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -147,9 +147,9 @@ namespace ZaldaTor
             // 
             passwordChangeableValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             passwordChangeableValue.ForeColor = System.Drawing.Color.Black;
-            passwordChangeableValue.Location = new System.Drawing.Point(194, 112);
+            passwordChangeableValue.Location = new System.Drawing.Point(220, 112);
             passwordChangeableValue.Name = "passwordChangeableValue";
-            passwordChangeableValue.Size = new System.Drawing.Size(320, 34);
+            passwordChangeableValue.Size = new System.Drawing.Size(300, 34);
             passwordChangeableValue.TabIndex = 63;
             passwordChangeableValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -159,7 +159,7 @@ namespace ZaldaTor
             activeStatusCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             activeStatusCaption.Location = new System.Drawing.Point(20, 152);
             activeStatusCaption.Name = "activeStatusCaption";
-            activeStatusCaption.Size = new System.Drawing.Size(170, 34);
+            activeStatusCaption.Size = new System.Drawing.Size(196, 34);
             activeStatusCaption.TabIndex = 64;
             activeStatusCaption.Text = "Status :";
             activeStatusCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -168,9 +168,9 @@ namespace ZaldaTor
             // 
             activeStatusValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             activeStatusValue.ForeColor = System.Drawing.Color.Black;
-            activeStatusValue.Location = new System.Drawing.Point(194, 152);
+            activeStatusValue.Location = new System.Drawing.Point(220, 152);
             activeStatusValue.Name = "activeStatusValue";
-            activeStatusValue.Size = new System.Drawing.Size(320, 34);
+            activeStatusValue.Size = new System.Drawing.Size(300, 34);
             activeStatusValue.TabIndex = 65;
             activeStatusValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -180,7 +180,7 @@ namespace ZaldaTor
             lastUseTimeCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             lastUseTimeCaption.Location = new System.Drawing.Point(20, 192);
             lastUseTimeCaption.Name = "lastUseTimeCaption";
-            lastUseTimeCaption.Size = new System.Drawing.Size(170, 34);
+            lastUseTimeCaption.Size = new System.Drawing.Size(196, 34);
             lastUseTimeCaption.TabIndex = 66;
             lastUseTimeCaption.Text = "Last Use Time :";
             lastUseTimeCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -189,9 +189,9 @@ namespace ZaldaTor
             // 
             lastUseTimeValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             lastUseTimeValue.ForeColor = System.Drawing.Color.Black;
-            lastUseTimeValue.Location = new System.Drawing.Point(194, 192);
+            lastUseTimeValue.Location = new System.Drawing.Point(220, 192);
             lastUseTimeValue.Name = "lastUseTimeValue";
-            lastUseTimeValue.Size = new System.Drawing.Size(320, 34);
+            lastUseTimeValue.Size = new System.Drawing.Size(300, 34);
             lastUseTimeValue.TabIndex = 67;
             lastUseTimeValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
@@ -201,7 +201,7 @@ namespace ZaldaTor
             descriptionCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
             descriptionCaption.Location = new System.Drawing.Point(20, 232);
             descriptionCaption.Name = "descriptionCaption";
-            descriptionCaption.Size = new System.Drawing.Size(170, 34);
+            descriptionCaption.Size = new System.Drawing.Size(196, 34);
             descriptionCaption.TabIndex = 68;
             descriptionCaption.Text = "Description :";
             descriptionCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -210,17 +210,17 @@ namespace ZaldaTor
             // 
             descriptionValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             descriptionValue.ForeColor = System.Drawing.Color.Black;
-            descriptionValue.Location = new System.Drawing.Point(194, 232);
+            descriptionValue.Location = new System.Drawing.Point(220, 239);
             descriptionValue.Name = "descriptionValue";
-            descriptionValue.Size = new System.Drawing.Size(320, 34);
+            descriptionValue.Size = new System.Drawing.Size(300, 68);
             descriptionValue.TabIndex = 69;
-            descriptionValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            descriptionValue.TextAlign = System.Drawing.ContentAlignment.TopLeft;
             // 
             // localUsersDescription
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(540, 292);
+            this.ClientSize = new System.Drawing.Size(540, 326);
             this.Controls.Add(this.fullNameValue);
             this.Controls.Add(this.fullNameCaption);
             this.Controls.Add(this.passwordChangeableValue);
