@@ -9,3 +9,6 @@ mkdir -p /tmp/zt-statistics
 CONFIG="$STUBS/../out/FreeAdminTools_ME_Task.exe.config"
 python3 "$STUBS/statistics/server.py" --daemon --port 8765 --data /tmp/zt-statistics \
     --pidfile /tmp/zt-statistics/server.pid $([ -f "$CONFIG" ] && echo --config "$CONFIG")
+
+# The domain controller: slapd on 127.0.0.1:3389 with the stand-in domain CORP (corp.local).
+bash "$STUBS/ldap/start.sh"

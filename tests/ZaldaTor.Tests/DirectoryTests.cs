@@ -24,7 +24,7 @@ namespace ZaldaTor.Tests
         public void ListsTheDomainsComputers()
         {
             var names = new List<string>();
-            using (Domain domain = Domain.GetDomain(Context("administrator", "Passw0rd!")))
+            using (Domain domain = Domain.GetDomain(Context("Administrator", "Passw0rd!")))
             using (var searcher = new sds::System.DirectoryServices.DirectorySearcher(domain.GetDirectoryEntry()))
             {
                 searcher.Filter = "(objectClass=computer)";
@@ -40,13 +40,13 @@ namespace ZaldaTor.Tests
                 }
             }
             names.Sort();
-            Assert.Equal(new[] { "DESKTOP01" }, names);
+            Assert.Equal(new[] { "DESKTOP-01", "DESKTOP-02", "LAPTOP-01", "SERVER-01" }, names);
         }
 
         [Fact]
         public void WrongPasswordFailsWithTheDirectorysError()
         {
-            Exception error = Assert.ThrowsAny<Exception>(() => Domain.GetDomain(Context("CORP\\administrator", "wrong")));
+            Exception error = Assert.ThrowsAny<Exception>(() => Domain.GetDomain(Context("Administrator", "wrong")));
             Assert.Equal("Invalid Credentials", error.Message);
         }
     }
