@@ -3,6 +3,8 @@
 # Safe to run twice. Called by .ci/run, by the README's test command and before the start commands.
 set -e
 STUBS="$(cd "$(dirname "$0")" && pwd)"
+# The services started here keep running: they must not inherit the caller's open files (e.g. a lock).
+for fd in $(ls /proc/$$/fd); do [ "$fd" -gt 2 ] && [ "$fd" -lt 255 ] && eval "exec $fd>&-"; done
 
 # Usage-statistics service on 127.0.0.1:8765; once the programs are built, the helper's config points at it.
 mkdir -p /tmp/zt-statistics

@@ -138,10 +138,10 @@ namespace ZaldaTor
                 editColumn.ReadOnly = false;
                 Image edit = Resources.edit;
                 editColumn.Image = new Bitmap(edit, 13, 13);
-                // DisplayIndex places edit and delete last on screen. Their column indexes still
-                // come after the data columns.
+                // DisplayIndex places edit and delete last on screen. Their column indexes are 1
+                // and 2, before the data columns, as CellClick and CellFormatting read them.
                 editColumn.DisplayIndex = 6;
-                this.domainDetails.Columns.Add(editColumn);
+                this.domainDetails.Columns.Insert(1, editColumn);
                 editColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 DataGridViewImageColumn deleteColumn = new DataGridViewImageColumn();
                 deleteColumn.Width = 40;
@@ -150,7 +150,7 @@ namespace ZaldaTor
                 deleteColumn.ToolTipText = "Delete";
                 deleteColumn.Image = new Bitmap(delete, 13, 13);
                 deleteColumn.DisplayIndex = 7;
-                this.domainDetails.Columns.Add(deleteColumn);
+                this.domainDetails.Columns.Insert(2, deleteColumn);
                 deleteColumn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                 // 80 is the sum of the edit column and delete column widths, 40 each.
                 PersistentUIObjects.borderPanelWidth += 80;

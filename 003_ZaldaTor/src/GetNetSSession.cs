@@ -90,8 +90,8 @@ namespace ZaldaTor
                 retVal = new SESSION_INFO_502[entriesRead];
                 if (res == (int)NERR.ERROR_MORE_DATA || res == (int)NERR.NERR_Success)
                 {
-                    // ToInt32 truncates the pointer, so this walk assumes a 32-bit process.
-                    int p = ((IntPtr)bufPtr).ToInt32();
+                    // ToInt64 keeps the whole pointer, so the walk holds in a 64-bit process too.
+                    long p = ((IntPtr)bufPtr).ToInt64();
 
                     for (int i = 0; i < entriesRead; i++)
                     {

@@ -164,9 +164,8 @@ namespace ZaldaTor
                 {
                     SHARE_INFO_1 shi1 = (SHARE_INFO_1)Marshal.PtrToStructure(currentPtr, typeof(SHARE_INFO_1));
                     ShareInfos.Add(shi1);
-                    // ToInt32 truncates the address to 32 bits, so this walk assumes a 32-bit
-                    // process.
-                    currentPtr = new IntPtr(currentPtr.ToInt32() + nStructSize);
+                    // ToInt64 keeps the whole address, so the walk holds in a 64-bit process too.
+                    currentPtr = new IntPtr(currentPtr.ToInt64() + nStructSize);
                 }
                 // The buffer was allocated by the API, so it is released with NetApiBufferFree
                 // after every entry has been copied into managed strings.

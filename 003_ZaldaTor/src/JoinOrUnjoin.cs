@@ -412,7 +412,7 @@ namespace ZaldaTor
 
 
             // The helper program is copied here, before ExecuteExe is built on the connection
-            // scope. Its input file is copied later, only once the domain record is found.
+            // scope. Its result.log is brought back once it has run.
             Connect_Computer();
             execute = new ExecuteExe(computerDetails.connectScope);
 
@@ -428,16 +428,6 @@ namespace ZaldaTor
             DataTable targetDataTable = dataBase.getThisDomain(resourceId);
             if (targetDataTable != null)
             {
-                //copy file to client computer
-                if (localConnect)
-                {
-                    copy.CopyJoinUnjoinfileLocal();
-                }
-                else
-                {
-                    copy.CopyJoinUnjoinfile();
-                }
-
                 // Columns are read by position: 0 name, 1 type flag ("1" means domain), 2 unused,
                 // 3 user name, 4 password. The stored name and type replace the combo text and the
                 // radio choice. If several rows come back, the last row wins.
@@ -512,6 +502,15 @@ namespace ZaldaTor
                         // setReturnText overwrites this text for actions 1 to 3. Whatever it sets
                         // last is what stays on screen.
                         remarksValue.Text = "The Process executed successfully !";
+                        // bring the helper's result.log back from the client computer
+                        if (localConnect)
+                        {
+                            copy.CopyJoinUnjoinfileLocal();
+                        }
+                        else
+                        {
+                            copy.CopyJoinUnjoinfile();
+                        }
                         int result = readLogFile();
                         setReturnText(computerDetails.computerName, computerDetails.domainName, toName, action, result);
                         // Only result 49 ('1') counts as success. Any other code, including -1
@@ -659,9 +658,9 @@ namespace ZaldaTor
             {
                 if (result == 49)
                 {
-                    remarksValue.Text = "Removed from the Workgroup";
+                    remarksValue.Text = strMsg3;
                     Thread.Sleep(500);
-                    remarksValue.Text = strMsg1;
+                    remarksValue.Text = strMsg6;
                 }
                 else if (result == 48)
                 {
@@ -680,9 +679,9 @@ namespace ZaldaTor
             {
                 if (result == 49)
                 {
-                    remarksValue.Text = strMsg3;
+                    remarksValue.Text = "Removed from the Workgroup";
                     Thread.Sleep(500);
-                    remarksValue.Text = strMsg6;
+                    remarksValue.Text = strMsg1;
                     return;
                 }
                 else if (result == 50)

@@ -367,9 +367,9 @@ namespace ZaldaTor
                                 DialogResult dialogResult = obj.ShowDialog();
                                 if (dialogResult == DialogResult.Yes)
                                 {
-                                    // Index meanings: 1 starts the service, 2 and 3 stop it, 4
-                                    // sets Automatic, 5 sets Disabled and 6 sets Manual. Index 0
-                                    // does nothing.
+                                    // Index meanings: 1 starts the service, 2 stops it, 3 stops
+                                    // and starts it again, 4 sets Automatic, 5 sets Disabled and 6
+                                    // sets Manual. Index 0 does nothing.
                                     crazyIndex = obj.returnSelectedIndex;
                                     deviceInfoSystemWMI dei = new deviceInfoSystemWMI();
                                     string serviceName = remoteDetails["Service Name", e.RowIndex].Value.ToString();
@@ -401,7 +401,7 @@ namespace ZaldaTor
                                     }
                                     else if (crazyIndex == 3)
                                     {
-                                        dei.stopThisService(serviceName);
+                                        dei.stopThisService(serviceName, true);
                                     }
                                 }
                             }

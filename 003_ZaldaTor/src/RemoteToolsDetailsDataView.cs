@@ -453,7 +453,7 @@ namespace ZaldaTor
                                             }
                                             else if (returnSelectedIndex_Service == 3)
                                             {
-                                                deviceUpdate.stopThisService(serviceNameAtRow);
+                                                deviceUpdate.stopThisService(serviceNameAtRow, true);
                                             }
                                         }
                                     }

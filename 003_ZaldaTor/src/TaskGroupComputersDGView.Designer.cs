@@ -889,6 +889,7 @@ namespace ZaldaTor
             toolTip.SetToolTip(refresh, "Refresh");
             remoteToolsDataGridView.senderToolName = "MutipleTargetTool";
             remoteToolsDataGridView.designDataGrid();
+            remoteToolsDataGridView.remoteDetails.Dock = DockStyle.Fill;
             DataTable dt = null;
             var thrd = new Thread(() =>
             {
@@ -2402,6 +2403,12 @@ namespace ZaldaTor
                             taskId = db.insertIntoTask(taskName, 0, taskName);
                             db.insertIntoTaskToGroup(taskId, groupId, totalComputerCount, succcessstatus, failureStatus, notApplicableStatus);
                         }
+                    }
+                    else if (taskId == -1)
+                    {
+                        // Ticked computers of a group without a task: one task for the run, for doThisTask and OnTaskComplete.
+                        taskId = db.insertIntoTask(taskName, 0, taskName);
+                        db.insertIntoTaskToGroup(taskId, groupId, count, succcessstatus, failureStatus, notApplicableStatus);
                     }
                     threadCount = 0;
                     OnTaskCompleteDelegate callback = new OnTaskCompleteDelegate(OnTaskComplete);

@@ -47,7 +47,10 @@ namespace ZaldaTor
 
         public static void WakeUp(int port, string mac)
         {
-            WakeUpClient.WakeUp(IPAddress.Broadcast, port, mac);
+            // The broadcast target is the setting WakeOnLanBroadcast of ZaldaTor.exe.config; empty
+            // means IPAddress.Broadcast.
+            string broadcast = System.Configuration.ConfigurationManager.AppSettings["WakeOnLanBroadcast"];
+            WakeUpClient.WakeUp(string.IsNullOrEmpty(broadcast) ? IPAddress.Broadcast : IPAddress.Parse(broadcast), port, mac);
         }
 
         public static void WakeUp(IPAddress ip, int port, string mac)

@@ -698,11 +698,7 @@ namespace ZaldaTor
             // Base painting runs first so the border is drawn over it rather than painted over by
             // it.
             base.OnPaint(e);
-            IntPtr hWnd = this.Handle;
-            IntPtr hRgn = IntPtr.Zero;
-            IntPtr hdc = GetDCEx(hWnd, hRgn, 0x403);
-
-            using (var g = Graphics.FromHdc(hdc)){
+            using (var g = this.CreateGraphics()){
                 // One is subtracted from each side because DrawRectangle with a 1-pixel pen puts
                 // the right and bottom edges at x + width and y + height, which would fall outside
                 // the control.

@@ -393,13 +393,16 @@ namespace ZaldaTor
                     {
                         DataRow dr = table.NewRow();
                         dr["BIOS Version"] = "" + m["SMBIOSBIOSVersion"];
-                        MessageBox.Show("" + dr["BIOS Version"]);
                         dr["Serial Number"] = "" + m["SerialNumber"];
                         dr["Type"] = "" + m["Manufacturer"];
-                        String instd = m["InstallDate"].ToString();
-                        DateTime inspdt = System.Management.ManagementDateTimeConverter.ToDateTime(instd);
-                        String stndt = "MMM ddd d HH:mm yyyy";
-                        dr["InstallDate"] = inspdt.ToString(stndt);
+                        // Windows usually leaves Win32_BIOS.InstallDate null; the cell stays empty.
+                        if (m["InstallDate"] != null)
+                        {
+                            String instd = m["InstallDate"].ToString();
+                            DateTime inspdt = System.Management.ManagementDateTimeConverter.ToDateTime(instd);
+                            String stndt = "MMM ddd d HH:mm yyyy";
+                            dr["InstallDate"] = inspdt.ToString(stndt);
+                        }
 
                         table.Rows.Add(dr);
                     }

@@ -451,15 +451,15 @@ namespace ZaldaTor
                 CheckBox checkBox = toolBar.Control as CheckBox;
                 if (checkBox.Checked == true)
                 {
-                    // ToString on the host returns the checkbox text, which is the header text.
-                    // The column is looked up by Name, so this works only while the header text
-                    // equals the column name.
-                    remoteToolsDataGridView.remoteDetails.Columns[toolBar.ToString()].Visible = true;
+                    // Text on the host is the checkbox text, which is the header text (ToString
+                    // gives it on .NET Framework, but "" on Mono). The column is looked up by
+                    // Name, so this works only while the header text equals the column name.
+                    remoteToolsDataGridView.remoteDetails.Columns[toolBar.Text].Visible = true;
                     visibleCounter++;
                 }
                 else
                 {
-                    remoteToolsDataGridView.remoteDetails.Columns[toolBar.ToString()].Visible = false;
+                    remoteToolsDataGridView.remoteDetails.Columns[toolBar.Text].Visible = false;
                 }
             }
             remoteToolsDataGridView.remoteDetails.PerformLayout();
@@ -713,7 +713,7 @@ namespace ZaldaTor
                 ToolStripControlHost toolBar = columnChooser.Items[columnNo] as ToolStripControlHost;
                 CheckBox checkBox = toolBar.Control as CheckBox;
                 checkBox.Checked = true;
-                remoteToolsDataGridView.remoteDetails.Columns[toolBar.ToString()].Visible = true;
+                remoteToolsDataGridView.remoteDetails.Columns[toolBar.Text].Visible = true;
             }
             int columnCount = remoteToolsDataGridView.remoteDetails.Columns.Count;
             for (int columnNo = 0; columnNo < columnCount; columnNo++)

@@ -584,7 +584,8 @@ namespace ZaldaTor
         /// To stop the service
         /// </summary>
         /// <param name="serviceName">service to be modified</param>
-        public void stopThisService(string serviceName)
+        /// <param name="restart">start it again once the stop request has succeeded</param>
+        public void stopThisService(string serviceName, bool restart = false)
         {
             // The service is bound by object path instead of a query. If no service has that name,
             // the error comes from InvokeMethod and ends in the default failure code.
@@ -616,6 +617,10 @@ namespace ZaldaTor
                 if (status == 0)
                 {
                     alertText = "Stop service request initiated successfully";
+                    if (restart)
+                    {
+                        startThisService(serviceName);
+                    }
                 }
                 else
                 {

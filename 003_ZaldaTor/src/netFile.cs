@@ -59,9 +59,8 @@ namespace ZaldaTor
 
                 for (int count = 0; count < entriesRead; count++)
                 {
-                    // Each entry is at data + count × struct size, and the (int) cast truncates
-                    // the address on 64-bit.
-                    IntPtr pt = new IntPtr(((int)data) + (count * Marshal.SizeOf(info)));
+                    // Each entry is at data + count × struct size, at full pointer width.
+                    IntPtr pt = new IntPtr(data.ToInt64() + (count * Marshal.SizeOf(info)));
                     info = (FILE_INFO_3)Marshal.PtrToStructure(pt, typeof(FILE_INFO_3));
                     fileNames.Add(info);
 

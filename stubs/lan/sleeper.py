@@ -17,8 +17,11 @@ ICMP = "/proc/sys/net/ipv4/icmp_echo_ignore_all"
 
 
 def description(pointer, computer):
-    with open(pointer) as f:
-        return os.path.join(f.read().strip(), computer + ".txt")
+    try:
+        with open(pointer) as f:
+            return os.path.join(f.read().strip(), computer + ".txt")
+    except OSError:
+        return ""
 
 
 def header(lines):

@@ -1,11 +1,12 @@
 /* Stand-in for Netapi32.dll (Windows network management API): NetShareEnum (level 1), NetSessionEnum
- * (level 502), NetFileEnum (level 3) and NetApiBufferFree, with the Windows signatures and 64-bit
- * struct layouts, strings UTF-16. They answer from the stand-in computer's description file
+ * (level 502), NetFileEnum (level 3) and NetApiBufferFree, with the Windows signatures and struct
+ * layouts, strings UTF-16. They answer from the stand-in computer's description file
  * <NAME>.txt (format: stubs/network/FORMAT.txt): its Win32_Share, [Session] and [OpenFile] blocks.
  * The network folder is $ZALDATOR_NETWORK if set, else the stubs/network folder found by walking up
  * from this library's folder. An unknown or sleeping computer gives ERROR_BAD_NETPATH, as Windows
  * does for a computer it cannot reach. Every call returns all entries (the callers ask for
- * MAX_PREFERRED_LENGTH) in one block from malloc, which NetApiBufferFree (or free) releases. */
+ * MAX_PREFERRED_LENGTH) in one block from malloc, which NetApiBufferFree releases (or Mono's
+ * Marshal.FreeHGlobal, that is free, as GetNetSSession.cs does). */
 #define _GNU_SOURCE
 #include <dirent.h>
 #include <dlfcn.h>
@@ -34,10 +35,10 @@ typedef struct {
 } SESSION_INFO_502;
 typedef struct { DWORD id, permissions, num_locks; WCHAR *pathname, *username; } FILE_INFO_3;
 
-/* A description file: its lines, split into [Section] and Key = Value (value NULL = null). */
-#define MAX_LINES 4096
+/* A description file: its lines, split into [Section] and Key = Value (value NULL = null). Each call
+ * reads the file afresh, so changes made by other processes are seen. */
 struct line { int block; char *section, *key, *value; };
-static struct computer { char *text; int n; struct line lines[MAX_LINES]; } pc;
+struct computer { char *text; int n; struct line *lines; int *blocks; };
 
 static char *trim(char *s)
 {
@@ -47,14 +48,12 @@ static char *trim(char *s)
     return s;
 }
 
-/* UTF-16 in (NULL or empty: NULL) to UTF-8. */
-static char *utf8(const WCHAR *w)
+/* UTF-16 in (NULL or empty: NULL) to UTF-8 in out[1024]. */
+static char *utf8(const WCHAR *w, char *out)
 {
-    static char buf[4][1024];
-    static int turn;
-    char *out = buf[turn++ % 4], *o = out;
+    char *o = out;
     if (!w || !*w) return NULL;
-    for (; *w && o < out + sizeof buf[0] - 5; w++) {
+    for (; *w && o < out + 1024 - 5; w++) {
         uint32_t c = *w;
         if (c >= 0xD800 && c < 0xDC00 && w[1] >= 0xDC00 && w[1] < 0xE000)
             c = 0x10000 + ((c - 0xD800) << 10) + (*++w - 0xDC00);
@@ -67,9 +66,8 @@ static char *utf8(const WCHAR *w)
     return out;
 }
 
-static char *network_folder(void)
+static char *network_folder(char dir[4096])
 {
-    static char dir[4096];
     Dl_info info;
     char *env = getenv("ZALDATOR_NETWORK"), *slash;
     struct stat st;
@@ -85,31 +83,39 @@ static char *network_folder(void)
     return NULL;
 }
 
-static const char *get(int block, const char *key)
+static const char *get(struct computer *pc, int block, const char *key)
 {
-    for (int i = 0; i < pc.n; i++)
-        if (pc.lines[i].block == block && pc.lines[i].key && !strcasecmp(pc.lines[i].key, key))
-            return pc.lines[i].value;
+    for (int i = 0; i < pc->n; i++)
+        if (pc->lines[i].block == block && pc->lines[i].key && !strcasecmp(pc->lines[i].key, key))
+            return pc->lines[i].value;
     return NULL;
 }
 
-static DWORD number(int block, const char *key)
+static DWORD number(struct computer *pc, int block, const char *key)
 {
-    const char *v = get(block, key);
+    const char *v = get(pc, block, key);
     return v ? (DWORD)strtoul(v, NULL, 10) : 0;
+}
+
+static void unload(struct computer *pc)
+{
+    free(pc->text);
+    free(pc->lines);
+    free(pc->blocks);
 }
 
 /* Reads the computer named "\\NAME" or "NAME" (NULL, ".", "localhost" or this machine's name: the
  * local computer, localhost.txt) into pc; 0 if it is unknown or asleep. */
-static int load(const WCHAR *server)
+static int load(struct computer *pc, const WCHAR *server)
 {
-    char *name = utf8(server), host[256] = "", path[4096], *folder = network_folder(), *p;
+    char buf[1024], host[256] = "", dir[4096], path[4096], *name = utf8(server, buf), *folder = network_folder(dir), *p, *line;
     struct dirent *e;
     DIR *d;
     FILE *f;
     long size;
     int block = 0;
 
+    memset(pc, 0, sizeof *pc);
     while (name && *name == '\\') name++;
     gethostname(host, sizeof host - 1);
     if (!name || !*name || !strcmp(name, ".") || !strcasecmp(name, host)) name = "localhost";
@@ -125,43 +131,42 @@ static int load(const WCHAR *server)
     fseek(f, 0, SEEK_END);
     size = ftell(f);
     rewind(f);
-    free(pc.text);
-    pc.text = malloc(size + 1);
-    pc.text[fread(pc.text, 1, size, f)] = 0;
+    pc->text = malloc(size + 1);
+    pc->text[fread(pc->text, 1, size, f)] = 0;
     fclose(f);
+    pc->lines = calloc(size + 1, sizeof *pc->lines);
+    pc->blocks = calloc(size + 1, sizeof *pc->blocks);
 
-    pc.n = 0;
-    for (char *line = strtok_r(pc.text, "\n", &p); line && pc.n < MAX_LINES; line = strtok_r(NULL, "\n", &p)) {
-        char *s = trim(line), *eq;
-        struct line *l = &pc.lines[pc.n];
+    for (line = strtok_r(pc->text, "\n", &p); line; line = strtok_r(NULL, "\n", &p)) {
+        char *s = trim(line), *eq, *v;
         if (*s == '[' && s[strlen(s) - 1] == ']') {
             s[strlen(s) - 1] = 0;
-            *l = (struct line){ ++block, trim(s + 1), NULL, NULL };
-            pc.n++;
+            pc->lines[pc->n++] = (struct line){ ++block, trim(s + 1), NULL, NULL };
         } else if (block && *s != '#' && (eq = strchr(s, '=')) != NULL) {
             *eq = 0;
-            char *v = trim(eq + 1);
-            *l = (struct line){ block, pc.lines[pc.n - 1].section, trim(s), !*v ? NULL : !strcmp(v, "\"\"") ? "" : v };
-            pc.n++;
+            v = trim(eq + 1);
+            pc->lines[pc->n] = (struct line){ block, pc->lines[pc->n - 1].section, trim(s), !*v ? NULL : !strcmp(v, "\"\"") ? "" : v };
+            pc->n++;
         }
     }
     /* The first block is [Computer]: it needs a Name and must not be asleep. */
-    return pc.n > 0 && !strcasecmp(pc.lines[0].section, "Computer") && get(1, "Name")
-        && !(get(1, "State") && !strcasecmp(get(1, "State"), "asleep"));
+    return pc->n > 0 && !strcasecmp(pc->lines[0].section, "Computer") && get(pc, 1, "Name")
+        && !(get(pc, 1, "State") && !strcasecmp(get(pc, 1, "State"), "asleep"));
 }
 
-/* The blocks [section] that pass filter(block, a, b), their number in *count and an upper bound of
- * their strings' UTF-16 size in *chars; the block numbers go to blocks[]. */
-static int select_blocks(const char *section, int (*filter)(int, const char *, const char *),
-                         const char *a, const char *b, int *blocks, size_t *bytes)
+/* The [section] blocks that pass filter(block, a, b): their numbers go to pc->blocks, their count is
+ * returned, and *bytes gets an upper bound of the size of their strings in UTF-16. */
+static int select_blocks(struct computer *pc, const char *section,
+                         int (*filter)(struct computer *, int, const char *, const char *),
+                         const char *a, const char *b, size_t *bytes)
 {
     int count = 0;
     *bytes = 0;
-    for (int i = 0; i < pc.n && count < MAX_LINES; i++)
-        if (!pc.lines[i].key && !strcasecmp(pc.lines[i].section, section) && filter(pc.lines[i].block, a, b)) {
-            blocks[count++] = pc.lines[i].block;
-            for (int j = i + 1; j < pc.n && pc.lines[j].key; j++)
-                *bytes += pc.lines[j].value ? 2 * (strlen(pc.lines[j].value) + 1) : 0;
+    for (int i = 0; i < pc->n; i++)
+        if (!pc->lines[i].key && !strcasecmp(pc->lines[i].section, section) && filter(pc, pc->lines[i].block, a, b)) {
+            pc->blocks[count++] = pc->lines[i].block;
+            for (int j = i + 1; j < pc->n && pc->lines[j].key; j++)
+                *bytes += pc->lines[j].value ? 2 * (strlen(pc->lines[j].value) + 1) : 0;
         }
     return count;
 }
@@ -185,31 +190,35 @@ static WCHAR *put(WCHAR **tail, const char *s)
     return start;
 }
 
-static int any(int block, const char *a, const char *b) { (void)block; (void)a; (void)b; return 1; }
-
-/* A session from client a (\\ dropped) of user b; NULL matches any. */
-static int session_of(int block, const char *client, const char *user)
-{
-    const char *c = get(block, "ClientName"), *u = get(block, "UserName");
-    while (client && *client == '\\') client++;
-    return (!client || (c && !strcasecmp(c, client))) && (!user || (u && !strcasecmp(u, user)));
-}
-
-/* A file opened by user b (a, the base path, is NULL in every caller). */
-static int file_of(int block, const char *base, const char *user)
-{
-    const char *u = get(block, "UserName");
-    (void)base;
-    return !user || (u && !strcasecmp(u, user));
-}
-
-static int blocks[MAX_LINES];
-
+/* One block for count entries of size bytes each followed by their strings, as Windows hands it out;
+ * *tail is where the strings start. */
 static void *alloc(int count, size_t size, size_t bytes, WCHAR **tail)
 {
     char *buf = malloc(count * size + bytes + 2);
     if (buf) *tail = (WCHAR *)(buf + count * size);
     return buf;
+}
+
+static int any(struct computer *pc, int block, const char *a, const char *b)
+{
+    (void)pc; (void)block; (void)a; (void)b;
+    return 1;
+}
+
+/* A session from client a ("\\" dropped) of user b; NULL matches any. */
+static int session_of(struct computer *pc, int block, const char *client, const char *user)
+{
+    const char *c = get(pc, block, "ClientName"), *u = get(pc, block, "UserName");
+    while (client && *client == '\\') client++;
+    return (!client || (c && !strcasecmp(c, client))) && (!user || (u && !strcasecmp(u, user)));
+}
+
+/* A file opened by user b; NULL matches any (a, the base path, is NULL in every caller). */
+static int file_of(struct computer *pc, int block, const char *base, const char *user)
+{
+    const char *u = get(pc, block, "UserName");
+    (void)base;
+    return !user || (u && !strcasecmp(u, user));
 }
 
 DWORD NetApiBufferFree(void *buffer)
@@ -221,83 +230,103 @@ DWORD NetApiBufferFree(void *buffer)
 DWORD NetShareEnum(WCHAR *servername, DWORD level, uint8_t **bufptr, DWORD prefmaxlen,
                    DWORD *entriesread, DWORD *totalentries, DWORD *resume_handle)
 {
+    struct computer pc;
     size_t bytes;
     WCHAR *tail;
-    int n;
-    SHARE_INFO_1 *si;
+    SHARE_INFO_1 *si = NULL;
+    int n = 0, ret = NERR_Success;
     (void)prefmaxlen;
-    *bufptr = NULL;
-    *entriesread = *totalentries = 0;
-    if (!load(servername)) return ERROR_BAD_NETPATH;
-    if (level != 1) return ERROR_INVALID_LEVEL;
-    n = select_blocks("Win32_Share", any, NULL, NULL, blocks, &bytes);
-    if (!(si = alloc(n, sizeof *si, bytes, &tail))) return ERROR_NOT_ENOUGH_MEMORY;
-    for (int i = 0; i < n; i++) {
-        si[i].netname = put(&tail, get(blocks[i], "Name"));
-        si[i].type = number(blocks[i], "Type");
-        si[i].remark = put(&tail, get(blocks[i], "Description"));
+    if (!load(&pc, servername))
+        ret = ERROR_BAD_NETPATH;
+    else if (level != 1)
+        ret = ERROR_INVALID_LEVEL;
+    else {
+        n = select_blocks(&pc, "Win32_Share", any, NULL, NULL, &bytes);
+        if (!(si = alloc(n, sizeof *si, bytes, &tail)))
+            ret = ERROR_NOT_ENOUGH_MEMORY, n = 0;
+        for (int i = 0; i < n; i++) {
+            si[i].netname = put(&tail, get(&pc, pc.blocks[i], "Name"));
+            si[i].type = number(&pc, pc.blocks[i], "Type");
+            si[i].remark = put(&tail, get(&pc, pc.blocks[i], "Description"));
+        }
     }
     *bufptr = (uint8_t *)si;
     *entriesread = *totalentries = n;
     if (resume_handle) *resume_handle = 0;
-    return NERR_Success;
+    unload(&pc);
+    return ret;
 }
 
 DWORD NetSessionEnum(WCHAR *servername, WCHAR *UncClientName, WCHAR *username, DWORD level, uint8_t **bufptr,
                      DWORD prefmaxlen, DWORD *entriesread, DWORD *totalentries, DWORD *resume_handle)
 {
+    struct computer pc;
+    char client[1024], buf[1024], *user = utf8(username, buf);
     size_t bytes;
     WCHAR *tail;
-    int n;
-    SESSION_INFO_502 *si;
-    const char *user = utf8(username);
+    SESSION_INFO_502 *si = NULL;
+    int n = 0, ret = NERR_Success;
     (void)prefmaxlen;
-    *bufptr = NULL;
-    *entriesread = *totalentries = 0;
-    if (!load(servername)) return ERROR_BAD_NETPATH;
-    if (level != 502) return ERROR_INVALID_LEVEL;
-    n = select_blocks("Session", session_of, utf8(UncClientName), user, blocks, &bytes);
-    if (n == 0 && user) return NERR_UserNotFound;
-    if (!(si = alloc(n, sizeof *si, bytes, &tail))) return ERROR_NOT_ENOUGH_MEMORY;
-    for (int i = 0; i < n; i++) {
-        si[i].cname = put(&tail, get(blocks[i], "ClientName"));
-        si[i].username = put(&tail, get(blocks[i], "UserName"));
-        si[i].num_opens = number(blocks[i], "NumOpens");
-        si[i].time = number(blocks[i], "Time");
-        si[i].idle_time = number(blocks[i], "IdleTime");
-        si[i].user_flags = number(blocks[i], "UserFlags");
-        si[i].cltype_name = put(&tail, get(blocks[i], "ClientType"));
-        si[i].transport = put(&tail, get(blocks[i], "Transport"));
+    if (!load(&pc, servername))
+        ret = ERROR_BAD_NETPATH;
+    else if (level != 502)
+        ret = ERROR_INVALID_LEVEL;
+    else {
+        n = select_blocks(&pc, "Session", session_of, utf8(UncClientName, client), user, &bytes);
+        /* Windows: a user name with no session on the server is an error, not an empty list. */
+        if (n == 0 && user)
+            ret = NERR_UserNotFound;
+        else if (!(si = alloc(n, sizeof *si, bytes, &tail)))
+            ret = ERROR_NOT_ENOUGH_MEMORY, n = 0;
+        for (int i = 0; i < n; i++) {
+            int b = pc.blocks[i];
+            si[i].cname = put(&tail, get(&pc, b, "ClientName"));
+            si[i].username = put(&tail, get(&pc, b, "UserName"));
+            si[i].num_opens = number(&pc, b, "NumOpens");
+            si[i].time = number(&pc, b, "Time");
+            si[i].idle_time = number(&pc, b, "IdleTime");
+            si[i].user_flags = number(&pc, b, "UserFlags");
+            si[i].cltype_name = put(&tail, get(&pc, b, "ClientType"));
+            si[i].transport = put(&tail, get(&pc, b, "Transport"));
+        }
     }
     *bufptr = (uint8_t *)si;
     *entriesread = *totalentries = n;
     if (resume_handle) *resume_handle = 0;
-    return NERR_Success;
+    unload(&pc);
+    return ret;
 }
 
 DWORD NetFileEnum(WCHAR *servername, WCHAR *basepath, WCHAR *username, DWORD level, uint8_t **bufptr,
                   DWORD prefmaxlen, DWORD *entriesread, DWORD *totalentries, uintptr_t *resume_handle)
 {
+    struct computer pc;
+    char base[1024], user[1024];
     size_t bytes;
     WCHAR *tail;
-    int n;
-    FILE_INFO_3 *fi;
+    FILE_INFO_3 *fi = NULL;
+    int n = 0, ret = NERR_Success;
     (void)prefmaxlen;
-    *bufptr = NULL;
-    *entriesread = *totalentries = 0;
-    if (!load(servername)) return ERROR_BAD_NETPATH;
-    if (level != 3) return ERROR_INVALID_LEVEL;
-    n = select_blocks("OpenFile", file_of, utf8(basepath), utf8(username), blocks, &bytes);
-    if (!(fi = alloc(n, sizeof *fi, bytes, &tail))) return ERROR_NOT_ENOUGH_MEMORY;
-    for (int i = 0; i < n; i++) {
-        fi[i].id = number(blocks[i], "Id");
-        fi[i].permissions = number(blocks[i], "Permissions");
-        fi[i].num_locks = number(blocks[i], "NumLocks");
-        fi[i].pathname = put(&tail, get(blocks[i], "PathName"));
-        fi[i].username = put(&tail, get(blocks[i], "UserName"));
+    if (!load(&pc, servername))
+        ret = ERROR_BAD_NETPATH;
+    else if (level != 3)
+        ret = ERROR_INVALID_LEVEL;
+    else {
+        n = select_blocks(&pc, "OpenFile", file_of, utf8(basepath, base), utf8(username, user), &bytes);
+        if (!(fi = alloc(n, sizeof *fi, bytes, &tail)))
+            ret = ERROR_NOT_ENOUGH_MEMORY, n = 0;
+        for (int i = 0; i < n; i++) {
+            int b = pc.blocks[i];
+            fi[i].id = number(&pc, b, "Id");
+            fi[i].permissions = number(&pc, b, "Permissions");
+            fi[i].num_locks = number(&pc, b, "NumLocks");
+            fi[i].pathname = put(&tail, get(&pc, b, "PathName"));
+            fi[i].username = put(&tail, get(&pc, b, "UserName"));
+        }
     }
     *bufptr = (uint8_t *)fi;
     *entriesread = *totalentries = n;
     if (resume_handle) *resume_handle = 0;
-    return NERR_Success;
+    unload(&pc);
+    return ret;
 }

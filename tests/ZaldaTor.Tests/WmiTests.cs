@@ -31,7 +31,7 @@ namespace ZaldaTor.Tests
             Directory.Delete(network, true);
         }
 
-        static void Copy(string from, string to)
+        internal static void Copy(string from, string to)
         {
             Directory.CreateDirectory(to);
             foreach (string file in Directory.GetFiles(from))

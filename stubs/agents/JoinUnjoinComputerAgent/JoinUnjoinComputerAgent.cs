@@ -1,0 +1,103 @@
+// Stand-in for JoinUnjoinComputerAgent.exe, the agent that runs on a managed computer to move it to
+// another domain or to a workgroup (ZaldaTor's Join/Unjoin copies it into the computer's admin share
+// and starts it there through WMI's Win32_Process.Create). Arguments as ExecuteExe passes them: the
+// domain, user and password of the account ZaldaTor manages the computer with, the target's name,
+// user and password, the computer's name, the preferred DNS server and the action: 1 from a domain
+// to a domain, 2 from a domain to a workgroup, 3 from a workgroup to a domain.
+// The computer is the stand-in computer's description file (ComputerFile.cs). A domain is known by
+// its members there (a computer whose Win32_ComputerSystem is PartOfDomain and whose [Computer]
+// Domain or DnsDomain is the name), its accounts are the DOMAIN\user [Account] entries of its
+// members. Leaving a domain takes an account of that domain, joining one an account of the target.
+// A move sets Win32_ComputerSystem Domain / PartOfDomain / Workgroup / DomainRole, the [Computer]
+// Domain and DnsDomain that logons are checked against, and the DNS server of the computer's
+// network adapter (Win32_NetworkAdapterConfiguration DNSServerSearchOrder). The restart is
+// ZaldaTor's own (shutdown.exe -r through WMI).
+// The outcome goes to result.log beside this program: 1 moved, 0 the account or the target domain
+// was refused (nothing changed), 9 anything else.
+using System;
+using System.IO;
+using System.Linq;
+
+namespace ZaldaTor.Agents
+{
+    static class JoinUnjoinComputerAgent
+    {
+        static void Main(string[] args)
+        {
+            string result;
+            try
+            {
+                result = Run(args[0], args[1], args[2], args[3], args[4], args[5], args[7], args[8]);
+            }
+            catch (Exception)
+            {
+                result = "9";
+            }
+            File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "result.log"), result);
+        }
+
+        static string Run(string domain, string user, string password, string target, string targetUser, string targetPassword, string dns, string action)
+        {
+            ComputerFile computer = ComputerFile.This();
+            bool member = "True".Equals(computer.Instances("Win32_ComputerSystem").First()["PartOfDomain"], StringComparison.OrdinalIgnoreCase);
+            if ((action == "1" || action == "2") && !(member && IsAccount(computer, domain, user, password)))
+                return "0";
+            if (action == "1" || action == "3")
+            {
+                ComputerFile domainMember = computer.Others().FirstOrDefault(m => IsMember(m, target) && IsAccount(m, target, targetUser, targetPassword));
+                if (domainMember == null)
+                    return "0";
+                Move(computer, domainMember.Header("DnsDomain"), null, domainMember.Header("Domain"), domainMember.Header("DnsDomain"));
+            }
+            else if (action == "2")
+                // A workgroup computer logs on with its own accounts (its own name as their domain),
+                // and takes a logon that names the workgroup as one of them, as Windows does.
+                Move(computer, target, target, computer.Header("Name"), target);
+            else
+                return "9";
+            if (!computer.Instances("Win32_NetworkAdapterConfiguration").Any(IPEnabled))
+                computer.Set(computer.Add("Win32_NetworkAdapterConfiguration"), "IPEnabled", "True");
+            computer.Set(computer.Instances("Win32_NetworkAdapterConfiguration").First(IPEnabled), "DNSServerSearchOrder", dns);
+            return "1";
+        }
+
+        static bool IPEnabled(ComputerFile.Block adapter)
+        {
+            return "True".Equals(adapter["IPEnabled"], StringComparison.OrdinalIgnoreCase);
+        }
+
+        static bool IsMember(ComputerFile c, string domain)
+        {
+            return "True".Equals(c.Instances("Win32_ComputerSystem").Select(s => s["PartOfDomain"]).FirstOrDefault(), StringComparison.OrdinalIgnoreCase)
+                && (domain.Equals(c.Header("Domain"), StringComparison.OrdinalIgnoreCase) || domain.Equals(c.Header("DnsDomain"), StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>
+        /// Whether the member c of a domain takes user ("name" of the given domain, or "DOMAIN\name"
+        /// with the domain's NetBIOS or DNS name) with that password as an account of its domain.
+        /// </summary>
+        static bool IsAccount(ComputerFile c, string domain, string user, string password)
+        {
+            string[] parts = (user.Contains("\\") ? user : domain + "\\" + user).Split(new[] { '\\' }, 2);
+            if (!IsMember(c, parts[0]))
+                return false;
+            string account = c.Header("Domain") + "\\" + parts[1];
+            return c.Instances("Account").Any(a => account.Equals(a["User"], StringComparison.OrdinalIgnoreCase) && password == a["Password"]);
+        }
+
+        /// <summary>Into the domain (workgroup null) or the workgroup of that name.</summary>
+        static void Move(ComputerFile computer, string domain, string workgroup, string logonDomain, string logonAlias)
+        {
+            bool partOfDomain = workgroup == null;
+            ComputerFile.Block system = computer.Instances("Win32_ComputerSystem").First();
+            // DomainRole: 0 standalone workstation, 1 member workstation, 2 standalone server, 3 member server.
+            int role = int.Parse(system["DomainRole"] ?? "0");
+            computer.Set(system, "DomainRole", (role / 2 * 2 + (partOfDomain ? 1 : 0)).ToString());
+            computer.Set(computer.Instances("Win32_ComputerSystem").First(), "Domain", domain);
+            computer.Set(computer.Instances("Win32_ComputerSystem").First(), "PartOfDomain", partOfDomain ? "True" : "False");
+            computer.Set(computer.Instances("Win32_ComputerSystem").First(), "Workgroup", workgroup);
+            computer.Set(computer.Instances("Computer").First(), "Domain", logonDomain);
+            computer.Set(computer.Instances("Computer").First(), "DnsDomain", logonAlias);
+        }
+    }
+}

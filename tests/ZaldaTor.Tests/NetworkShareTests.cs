@@ -1,0 +1,114 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace ZaldaTor.Tests
+{
+    /// <summary>
+    /// The Network Share Browser's lists (networkShareBrowserWMI) of a stand-in computer: the shares come
+    /// from WMI after NetShareEnum, the sessions and open files from NetSessionEnum and NetFileEnum of
+    /// the netapi32 stand-in (stubs/netapi32), which read a copy of stubs/network. The code asks only
+    /// for the sessions and files of the user it logs on with, so the copy gets two of each for him.
+    /// </summary>
+    [Collection("Stand-in network")]
+    public class NetworkShareTests : IDisposable
+    {
+        readonly string network = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+
+        public NetworkShareTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
+                dir = Path.GetDirectoryName(dir);
+            Copy(Path.Combine(dir, "stubs", "network"), network);
+            Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
+            File.AppendAllText(Path.Combine(network, "SERVER-01.txt"),
+                "\n[Session]\nClientName = 10.77.0.31\nUserName = Administrator\nNumOpens = 1\nTime = 3725\nIdleTime = 5\n" +
+                "\n[Session]\nClientName = 10.77.0.32\nUserName = administrator\nNumOpens = 0\nTime = 65\nIdleTime = 65\n" +
+                "\n[OpenFile]\nId = 1073742200\nPermissions = 3\nNumLocks = 0\nPathName = D:\\Data\\Reports\\q2.xlsx\nUserName = Administrator\n" +
+                "\n[OpenFile]\nId = 1073742201\nPermissions = 1\nNumLocks = 0\nPathName = D:\\Public\\handbook.pdf\nUserName = Administrator\n");
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", null);
+            Directory.Delete(network, true);
+        }
+
+        static void Copy(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string file in Directory.GetFiles(from))
+                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
+            foreach (string dir in Directory.GetDirectories(from))
+                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
+        }
+
+        static void LogOn(string computer)
+        {
+            new computerDetails().assignComputerDetails("CORP", "domain", "dc", "Administrator", "Passw0rd!", computer, 1);
+        }
+
+        static string[] Row(DataTable table, int i)
+        {
+            return table.Rows[i].ItemArray.Select(v => v.ToString()).ToArray();
+        }
+
+        [Fact]
+        public void SharedFoldersListTheSharesWithTheirTypes()
+        {
+            LogOn("SERVER-01");
+
+            DataTable shares = new networkShareBrowserWMI().remoteSharedFolders();
+
+            Assert.Equal(8, shares.Rows.Count);
+            Assert.Equal(new[] { "ADMIN$", @"C:\Windows", "Remote Admin" }, Row(shares, 0));
+            Assert.Equal(new[] { "IPC$", "", "IPC Admin" }, Row(shares, 3));
+            Assert.Equal(new[] { "Data", @"D:\Data", "Disk Drive" }, Row(shares, 4));
+            Assert.Equal(new[] { "HP-LaserJet-2F", "S(HP-LaserJet-2F),LocalsplOnly", "Print queue" }, Row(shares, 7));
+            // NetShareEnum, whose answer the list does not use, walks the same shares.
+            Assert.Equal(shares.Rows.Cast<DataRow>().Select(r => (string)r["Share Name"]),
+                new GetNetShares().EnumNetShares(@"\\SERVER-01").Select(s => s.shi1_netname));
+        }
+
+        [Fact]
+        public void ActiveSessionsListTheUsersSessionsWithClientAndTime()
+        {
+            LogOn("SERVER-01");
+
+            DataTable sessions = new networkShareBrowserWMI().activeSessions();
+
+            Assert.Equal(2, sessions.Rows.Count);
+            Assert.Equal(new[] { "10.77.0.31", "Administrator", "--", "01hh:02m:05s" }, Row(sessions, 0));
+            Assert.Equal(new[] { "10.77.0.32", "administrator", "--", "01m:05s" }, Row(sessions, 1));
+        }
+
+        [Fact]
+        public void AccessedFilesListTheUsersOpenFilesWithPermissions()
+        {
+            LogOn("SERVER-01");
+
+            DataTable files = new networkShareBrowserWMI().accessedFiles();
+
+            Assert.Equal(2, files.Rows.Count);
+            Assert.Equal(new[] { @"D:\Data\Reports\q2.xlsx", "Administrator", "3" }, Row(files, 0));
+            Assert.Equal(new[] { @"D:\Public\handbook.pdf", "Administrator", "1" }, Row(files, 1));
+        }
+
+        [Theory]
+        [InlineData("DESKTOP-02")]
+        [InlineData("NO-SUCH-PC")]
+        public void AnUnreachableComputerGivesNoLists(string computer)
+        {
+            LogOn(computer);
+            var browser = new networkShareBrowserWMI();
+
+            Assert.Equal("ERROR=53", new GetNetShares().EnumNetShares(computer).Single().shi1_netname);
+            Assert.Null(browser.remoteSharedFolders());
+            Assert.Equal(0, browser.activeSessions().Rows.Count);
+            Assert.Equal(0, browser.accessedFiles().Rows.Count);
+        }
+    }
+}
