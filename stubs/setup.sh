@@ -14,3 +14,6 @@ python3 "$STUBS/statistics/server.py" --daemon --port 8765 --data /tmp/zt-statis
 
 # The domain controller: slapd on 127.0.0.1:3389 with the stand-in domain CORP (corp.local).
 bash "$STUBS/ldap/start.sh"
+
+# Admin shares: under MONO_IOMAP=all \\NAME\x is /NAME/x, linked to the stand-in computer's folder.
+bash "$STUBS/agents/links.sh" "${ZALDATOR_NETWORK:-$STUBS/network}"

@@ -20,7 +20,7 @@ namespace ZaldaTor
         private string joinUnjoinExe = "JoinUnjoinComputerAgent.exe";
         private string devLog = "Log.txt";
         private string joinUnjoinLog = "result.log";
-        private string agentFolder = Path.GetDirectoryName(typeof(CopyFile).Assembly.Location);
+        private string agentFolder = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>
         /// The same folder as ExecuteExe's remote command line: \\computerName\location.

@@ -2304,6 +2304,7 @@ namespace ZaldaTor
                             userConfirmation.tool = 7;
                             userConfirmation.subOperation = 1;
                             index = 0;
+                            taskName = "Shutdown";
                         }
                         else
                         {
@@ -2311,6 +2312,7 @@ namespace ZaldaTor
                             userConfirmation.tool = 8;
                             userConfirmation.subOperation = 1;
                             index = 1;
+                            taskName = "Restart";
                         }
                         if (index > -1)
                         {

@@ -10,15 +10,14 @@ namespace ZaldaTor.Tests
 {
     /// <summary>
     /// What the pages that start an agent on a computer share: a copy of stubs/network named by
-    /// ZALDATOR_NETWORK, the admin-share links /NAME pointed at its computers (stubs/agents/links.sh)
-    /// and a current folder of their own, where the pages read the log the agent left. Forms left
-    /// open by earlier tests are closed first, so the alerts seen are the test's own.
+    /// ZALDATOR_NETWORK and the admin-share links /NAME pointed at its computers
+    /// (stubs/agents/links.sh). The logs the pages bring back into the current folder are removed
+    /// after the test. Forms left open by earlier tests are closed first, so the alerts seen are the
+    /// test's own.
     /// </summary>
     public abstract class StandInShares : IDisposable
     {
         protected readonly string network = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        readonly string current = Environment.CurrentDirectory;
 
         protected StandInShares()
         {
@@ -29,18 +28,16 @@ namespace ZaldaTor.Tests
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
             using (Process links = Process.Start("bash", "\"" + Path.Combine(root, "stubs", "agents", "links.sh") + "\" \"" + network + "\""))
                 links.WaitForExit();
-            Directory.CreateDirectory(folder);
-            Environment.CurrentDirectory = folder;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Close();
         }
 
         public void Dispose()
         {
-            Environment.CurrentDirectory = current;
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", null);
             Directory.Delete(network, true);
-            Directory.Delete(folder, true);
+            File.Delete("Log.txt");
+            File.Delete("result.log");
         }
 
         protected static T Field<T>(object page, string name)

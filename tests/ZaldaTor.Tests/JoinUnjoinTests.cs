@@ -45,6 +45,11 @@ namespace ZaldaTor.Tests
             return new ManagementObjectSearcher(scope, new ObjectQuery("SELECT * FROM Win32_ComputerSystem")).Get().Cast<ManagementBaseObject>().Single();
         }
 
+        static object BootTime()
+        {
+            return new ManagementObjectSearcher(computerDetails.connectScope, new ObjectQuery("SELECT * FROM Win32_OperatingSystem")).Get().Cast<ManagementBaseObject>().Single()["LastBootUpTime"];
+        }
+
         [Fact]
         public void MovesAComputerFromTheDomainToAWorkgroupAndBack()
         {
@@ -64,7 +69,7 @@ namespace ZaldaTor.Tests
                     // Now a workgroup computer: reached with its own Administrator through the workgroup's name.
                     ManagementBaseObject system = ComputerSystem("WORKGROUP", "Administrator", "Desk01!Local");
                     Assert.Equal(new object[] { false, "WORKGROUP", "WORKGROUP" }, new[] { system["PartOfDomain"], system["Workgroup"], system["Domain"] });
-                    string bootTime = (string)new ManagementObjectSearcher(computerDetails.connectScope, new ObjectQuery("SELECT * FROM Win32_OperatingSystem")).Get().Cast<ManagementBaseObject>().Single()["LastBootUpTime"];
+                    object bootTime = BootTime();
 
                     new computerDetails().assignComputerDetails("WORKGROUP", "workgroup", "", "Administrator", "Desk01!Local", "DESKTOP-01", 1);
                     JoinOrUnjoin toDomain = Move("corp.local", true, true);
@@ -72,7 +77,7 @@ namespace ZaldaTor.Tests
                     Assert.Equal("\"DESKTOP-01\" Successfully joined to the \"corp.local\" Domain", Field<Label>(toDomain, "remarksValue").Text);
                     system = ComputerSystem("CORP", "administrator", "Passw0rd!");
                     Assert.Equal(new object[] { true, null, "corp.local" }, new[] { system["PartOfDomain"], system["Workgroup"], system["Domain"] });
-                    Assert.NotEqual(bootTime, new ManagementObjectSearcher(computerDetails.connectScope, new ObjectQuery("SELECT * FROM Win32_OperatingSystem")).Get().Cast<ManagementBaseObject>().Single()["LastBootUpTime"]);
+                    Assert.NotEqual(bootTime, BootTime());
                 });
             }
         }

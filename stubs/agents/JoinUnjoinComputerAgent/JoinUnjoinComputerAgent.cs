@@ -8,10 +8,12 @@
 // its members there (a computer whose Win32_ComputerSystem is PartOfDomain and whose [Computer]
 // Domain or DnsDomain is the name), its accounts are the DOMAIN\user [Account] entries of its
 // members. Leaving a domain takes an account of that domain, joining one an account of the target.
-// A move sets Win32_ComputerSystem Domain / PartOfDomain / Workgroup / DomainRole, the [Computer]
-// Domain and DnsDomain that logons are checked against, and the DNS server of the computer's
-// network adapter (Win32_NetworkAdapterConfiguration DNSServerSearchOrder). The restart is
-// ZaldaTor's own (shutdown.exe -r through WMI).
+// A move sets Win32_ComputerSystem Domain / PartOfDomain / Workgroup / DomainRole and the DNS server
+// of the computer's network adapter (Win32_NetworkAdapterConfiguration DNSServerSearchOrder), and
+// the logons the computer takes: joining a domain sets the [Computer] Domain and DnsDomain; in a
+// workgroup WORKGROUP\user logs on as its own account NAME\user (Windows takes a logon of an unknown
+// domain as a local one), added as an [Account]. No logon is dropped, as the connections made before
+// the move go on working on Windows. The restart is ZaldaTor's own (shutdown.exe -r through WMI).
 // The outcome goes to result.log beside this program: 1 moved, 0 the account or the target domain
 // was refused (nothing changed), 9 anything else.
 using System;
@@ -47,12 +49,23 @@ namespace ZaldaTor.Agents
                 ComputerFile domainMember = computer.Others().FirstOrDefault(m => IsMember(m, target) && IsAccount(m, target, targetUser, targetPassword));
                 if (domainMember == null)
                     return "0";
-                Move(computer, domainMember.Header("DnsDomain"), null, domainMember.Header("Domain"), domainMember.Header("DnsDomain"));
+                computer.Set(computer.Instances("Computer").First(), "Domain", domainMember.Header("Domain"));
+                computer.Set(computer.Instances("Computer").First(), "DnsDomain", domainMember.Header("DnsDomain"));
+                Move(computer, domainMember.Header("DnsDomain"), null);
             }
             else if (action == "2")
-                // A workgroup computer logs on with its own accounts (its own name as their domain),
-                // and takes a logon that names the workgroup as one of them, as Windows does.
-                Move(computer, target, target, computer.Header("Name"), target);
+            {
+                string local = computer.Header("Name") + "\\";
+                foreach (ComputerFile.Block account in computer.Instances("Account").Where(a => a["User"].StartsWith(local, StringComparison.OrdinalIgnoreCase)).ToList())
+                {
+                    string logon = target + "\\" + account["User"].Substring(local.Length);
+                    if (computer.Instances("Account").Any(a => logon.Equals(a["User"], StringComparison.OrdinalIgnoreCase)))
+                        continue;
+                    computer.Set(computer.Add("Account"), "User", logon);
+                    computer.Set(computer.Instances("Account").Last(), "Password", account["Password"]);
+                }
+                Move(computer, target, target);
+            }
             else
                 return "9";
             if (!computer.Instances("Win32_NetworkAdapterConfiguration").Any(IPEnabled))
@@ -86,7 +99,7 @@ namespace ZaldaTor.Agents
         }
 
         /// <summary>Into the domain (workgroup null) or the workgroup of that name.</summary>
-        static void Move(ComputerFile computer, string domain, string workgroup, string logonDomain, string logonAlias)
+        static void Move(ComputerFile computer, string domain, string workgroup)
         {
             bool partOfDomain = workgroup == null;
             ComputerFile.Block system = computer.Instances("Win32_ComputerSystem").First();
@@ -96,8 +109,6 @@ namespace ZaldaTor.Agents
             computer.Set(computer.Instances("Win32_ComputerSystem").First(), "Domain", domain);
             computer.Set(computer.Instances("Win32_ComputerSystem").First(), "PartOfDomain", partOfDomain ? "True" : "False");
             computer.Set(computer.Instances("Win32_ComputerSystem").First(), "Workgroup", workgroup);
-            computer.Set(computer.Instances("Computer").First(), "Domain", logonDomain);
-            computer.Set(computer.Instances("Computer").First(), "DnsDomain", logonAlias);
         }
     }
 }

@@ -1,0 +1,200 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+
+namespace ZaldaTor.Tests
+{
+    /// <summary>
+    /// Wake on LAN against the stand-in LAN (stubs/lan, made by stubs/setup.sh): DESKTOP-02 at 10.77.0.2
+    /// sleeps until its magic packet comes. The sleeper watches the network folder named in
+    /// /tmp/zt-lan/network, so each test points it (and ZALDATOR_NETWORK) at a copy of DESKTOP-02.txt.
+    /// The store's ZaldaTor.exe.config sends the broadcast packet to the stand-in LAN's 10.77.0.255.
+    /// </summary>
+    [Collection("Stand-in network")]
+    public class WakeOnLanTests : IDisposable
+    {
+        const string Pointer = "/tmp/zt-lan/network";
+        readonly string network = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        readonly string watched = File.ReadAllText(Pointer);
+        readonly StoreDomain store = new StoreDomain();
+
+        public WakeOnLanTests()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
+                dir = Path.GetDirectoryName(dir);
+            Directory.CreateDirectory(network);
+            File.Copy(Path.Combine(dir, "stubs", "network", "DESKTOP-02.txt"), Path.Combine(network, "DESKTOP-02.txt"));
+            File.WriteAllText(Pointer, network);
+            Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
+
+            string config = Path.Combine(store.Folder, "StoreEntry.exe.config");
+            XDocument settings = XDocument.Load(config);
+            settings.Descendants("add").Single(a => (string)a.Attribute("key") == "WakeOnLanBroadcast").SetAttributeValue("value", "10.77.0.255");
+            settings.Save(config);
+            // Nothing may go to 255.255.255.255 from here: the store's code reads this config.
+            store.Run(() => Assert.Equal(Assembly.GetEntryAssembly().Location + ".config", AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
+        }
+
+        public void Dispose()
+        {
+            File.WriteAllText(Pointer, watched);
+            Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", null);
+            store.Dispose();
+            Directory.Delete(network, true);
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static void Click(object owner, string handler)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
+        static T Shown<T>(T control) where T : Control
+        {
+            Form form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            return control;
+        }
+
+        static string State()
+        {
+            string file = Path.Combine(Environment.GetEnvironmentVariable("ZALDATOR_NETWORK"), "DESKTOP-02.txt");
+            return File.ReadAllLines(file).First(l => l.StartsWith("State")).Split('=')[1].Trim();
+        }
+
+        // Pumps the UI thread (the pages update their labels through Invoke) until done holds.
+        static void Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!done() && DateTime.Now < end)
+                Application.DoEvents();
+            Assert.True(done());
+        }
+
+        static int Computer(DataBase db, string name)
+        {
+            int id = Math.Abs(db.insertIntoResourceTable(name, "corp.local", 3, 1, 1));
+            db.insertIntoManagedComputerTable(id, name, 1, "Success");
+            return id;
+        }
+
+        static int Group(DataBase db, params int[] members)
+        {
+            int id = db.insertIntoResourceTable("Warehouse", "Custom_Group", 4, 1, 1);
+            db.insertIntoCustomGroup(id, 1, "customGroup", 1);
+            foreach (int member in members)
+                db.insertIntoCustomGroupToMemberRel(id, member);
+            return id;
+        }
+
+        [Fact]
+        public void TheWakeOnLanPageWakesTheSleepingComputerAndThenFindsItRunning()
+        {
+            store.Run(() =>
+            {
+                DataBase db = new DataBase();
+                int desktop = Computer(db, "DESKTOP-02");
+                WakeOnLan page = Shown(new WakeOnLan { computerResourceId = desktop });
+                Field<TextBox>(page, "macAddress").Text = "00-15-5D-0A-00-02";
+                Field<TextBox>(page, "ipAddess").Text = "10.77.0.2";
+
+                Click(page, "wakeUpButton_Click");
+                Assert.Equal("Success", Field<Label>(page, "status").Text);
+                Assert.Equal("00-15-5D-0A-00-02 10.77.0.2", string.Join(" ", db.getResourceExtn(desktop).Rows[0].ItemArray.Skip(2).Take(2)));
+                Until(() => State() == "awake");
+                Assert.NotNull(new ConnectionHandler("CORP", "administrator", "Passw0rd!", "DESKTOP-02").Connect());
+
+                Click(page, "wakeUpButton_Click");
+                Assert.Equal("Failed", Field<Label>(page, "status").Text);
+                Assert.Equal("System is already running", Field<Label>(page, "remarks").Text);
+            });
+        }
+
+        [Fact]
+        public void TheWakeOnLanPageRefusesMissingOrBadAddresses()
+        {
+            store.Run(() =>
+            {
+                DataBase db = new DataBase();
+                int desktop = Computer(db, "DESKTOP-02");
+                WakeOnLan page = Shown(new WakeOnLan { computerResourceId = desktop });
+                foreach (string[] entry in new[] { new[] { "", "10.77.0.2" }, new[] { "00-15-5D-0A-00", "10.77.0.2" }, new[] { "00-15-5D-0A-00-02", "10.77.0.256" } })
+                {
+                    Field<TextBox>(page, "macAddress").Text = entry[0];
+                    Field<TextBox>(page, "ipAddess").Text = entry[1];
+                    Click(page, "wakeUpButton_Click");
+                }
+
+                Assert.Equal(new[] { "Please enter all The Details", "Please enter valid Details", "Please enter valid Details" },
+                    Application.OpenForms.OfType<ErrorAndAlerts>().Select(a => a.contentMsg));
+                Assert.Equal(" ", string.Join(" ", db.getResourceExtn(desktop).Rows[0].ItemArray.Skip(2).Take(2)));
+            });
+        }
+
+        [Fact]
+        public void AGroupWakeWakesTheMembersWithAddressesAndFailsTheOthers()
+        {
+            store.Run(() =>
+            {
+                DataBase db = new DataBase();
+                int desktop = Computer(db, "DESKTOP-02");
+                int laptop = Computer(db, "LAPTOP-01");
+                db.insertIntoResourceExtn(desktop, 1, "10.77.0.2", "00-15-5D-0A-00-02", "");
+                int group = Group(db, desktop, laptop);
+                WakeOnLanMultiTargetUnique row = Shown(new WakeOnLanMultiTargetUnique { groupResourceId = group, groupNameVal = "Warehouse", computerCountVal = 2 });
+
+                row.applyOperation();
+                Until(() => Field<Label>(row, "ExecutionStatus").Text == "Exeuted");
+                Assert.Equal(new[] { "DESKTOP-02 Success Magic packets sent successfully", "LAPTOP-01 Failed Invalid MACAddress or IPAddress" },
+                    db.getTaskToResourceTable(group, 102).Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["Status"] + " " + r["Remarks"]).OrderBy(s => s));
+                Assert.Equal("-1", db.getTask(row.taskId).Rows[0][3].ToString());
+                Until(() => State() == "awake");
+            });
+        }
+
+        [Fact]
+        public void ImportingTheSampleCsvSetsTheAddressesOfTheComputersItNames()
+        {
+            store.Run(() =>
+            {
+                DataBase db = new DataBase();
+                int corp = RandomNumberGeneration.RandomCards();
+                new SQLiteImplementaion().Insert("ManagedDomains", new Dictionary<string, object>
+                {
+                    { "DOMAIN_ID", corp }, { "DOMAIN_NAME", "corp.local" }, { "DOMAIN_TYPE", 1 },
+                    { "DOMAIN_CONTROLLER", "127.0.0.1" }, { "USER_NAME", "administrator" }, { "PASSWORD", "Passw0rd!" }
+                });
+                int[] computers = { Computer(db, "DESKTOP-02"), Computer(db, "DESKTOP-01"), Computer(db, "LAPTOP-01") };
+                foreach (int computer in computers)
+                    db.insertIntoDomainToComputerTable(corp, computer);
+                int group = Group(db, computers);
+                // The sample that "Refer this" opens, and rows of the test's own: another domain's
+                // computer of the same name is not this one.
+                string csv = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "wake.csv");
+                File.WriteAllText(csv, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WolSettings.csv"))
+                    + "DESKTOP-01,CORP.LOCAL,10.77.0.11,00-15-5D-0A-00-0B\r\nLAPTOP-01,other.example,10.77.0.12,00-15-5D-0A-00-0C\r\n");
+
+                importWakeOnLanSettings import = new importWakeOnLanSettings();
+                import.Show();
+                Field<Label>(import, "choosedFile").Text = csv;
+                Click(import, "import_Click");
+
+                Assert.True(import.IsDisposed);
+                Assert.Equal(new[] { "DESKTOP-01 10.77.0.11 00-15-5D-0A-00-0B", "DESKTOP-02 10.77.0.2 00-15-5D-0A-00-02", "LAPTOP-01  " },
+                    db.getTaskToResourceTable(group, 102).Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["IP Address"] + " " + r["MAC Address"]).OrderBy(s => s));
+            });
+        }
+    }
+}
