@@ -62,6 +62,7 @@ namespace ZaldaTor
             groupNameVal.Text = groupName;
             remoteToolsDataGridView = new RemoteToolsDetailsDataView();
             remoteToolsDataGridView.designDataGrid();
+            remoteToolsDataGridView.remoteDetails.Dock = DockStyle.Fill;
             Thread backGroudLoader = new Thread(delegate ()
             {
                 // This delegate runs on the worker thread, so every control change is marshalled
@@ -242,7 +243,8 @@ namespace ZaldaTor
 
         /// <summary>
         /// Called from the delete worker thread, so the removal goes through Invoke. If the id is
-        /// not found, nothing changes.
+        /// not found, nothing changes. The row leaves the bound table, which the grid follows and
+        /// the exports read (Mono's Rows.RemoveAt on a bound grid drops the wrong row).
         /// </summary>
         private void removeThisRow(int computerResourceId)
         {
@@ -253,12 +255,12 @@ namespace ZaldaTor
                 {
                     this.remoteToolsDataGridView.remoteDetails.Invoke((MethodInvoker)delegate ()
                     {
-                        remoteToolsDataGridView.remoteDetails.Rows.RemoveAt(rowId);
+                        dataBuffer.Rows.Remove(((DataRowView)remoteToolsDataGridView.remoteDetails.Rows[rowId].DataBoundItem).Row);
                     });
                 }
                 else
                 {
-                    remoteToolsDataGridView.remoteDetails.Rows.RemoveAt(rowId);
+                    dataBuffer.Rows.Remove(((DataRowView)remoteToolsDataGridView.remoteDetails.Rows[rowId].DataBoundItem).Row);
                 }
             }
         }

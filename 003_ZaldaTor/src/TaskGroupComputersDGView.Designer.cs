@@ -1375,12 +1375,12 @@ namespace ZaldaTor
                     CheckBox cb = host.Control as System.Windows.Forms.CheckBox;
                     if (cb.Checked)
                     {
-                        remoteToolsDataGridView.remoteDetails.Columns[host.ToString()].Visible = true;
+                        remoteToolsDataGridView.remoteDetails.Columns[host.Text].Visible = true;
                         visibleCount++;
                     }
                     else
                     {
-                        remoteToolsDataGridView.remoteDetails.Columns[host.ToString()].Visible = false;
+                        remoteToolsDataGridView.remoteDetails.Columns[host.Text].Visible = false;
                     }
                 }
                 remoteToolsDataGridView.remoteDetails.PerformLayout();
@@ -1403,7 +1403,7 @@ namespace ZaldaTor
                     ToolStripControlHost host = columnChooser.Items[i] as ToolStripControlHost;
                     CheckBox cb = host.Control as System.Windows.Forms.CheckBox;
                     cb.Checked = true;
-                    remoteToolsDataGridView.remoteDetails.Columns[host.ToString()].Visible = true;
+                    remoteToolsDataGridView.remoteDetails.Columns[host.Text].Visible = true;
 
                 }
             }

@@ -67,6 +67,8 @@ namespace ZaldaTor
         private void getCustomGroupTable()
         {
             groupListPanel.Refresh();
+            // The rows are built unticked, so no group of an earlier list stays selected.
+            PersistentUIObjects.groupResourceIds.Clear();
             DataBase db = new DataBase();
             DataTable customGroupTable = db.getCustomGroup();
             if (customGroupTable != null)
