@@ -15,5 +15,8 @@ python3 "$STUBS/statistics/server.py" --daemon --port 8765 --data /tmp/zt-statis
 # The domain controller: slapd on 127.0.0.1:3389 with the stand-in domain CORP (corp.local).
 bash "$STUBS/ldap/start.sh"
 
+# The stand-in computers change as ZaldaTor works on them: a run may use a copy, named by ZALDATOR_NETWORK.
+if [ -n "$ZALDATOR_NETWORK" ] && [ ! -d "$ZALDATOR_NETWORK" ]; then cp -r "$STUBS/network" "$ZALDATOR_NETWORK"; fi
+
 # Admin shares: under MONO_IOMAP=all \\NAME\x is /NAME/x, linked to the stand-in computer's folder.
 bash "$STUBS/agents/links.sh" "${ZALDATOR_NETWORK:-$STUBS/network}"

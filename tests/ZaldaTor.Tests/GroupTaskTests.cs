@@ -83,7 +83,7 @@ namespace ZaldaTor.Tests
         // Pumps the UI thread (the pages update through Invoke) until done holds.
         static void Until(Func<bool> done)
         {
-            DateTime end = DateTime.Now.AddSeconds(60);
+            DateTime end = DateTime.Now.AddSeconds(30);
             while (!done())
             {
                 Assert.True(DateTime.Now < end, "the run did not end");
@@ -114,11 +114,12 @@ namespace ZaldaTor.Tests
             int group = (int)row.GetType().GetField("groupResourceId").GetValue(row);
             run();
             Control status = row.Controls.Find("ExecutionStatus", false).Single();
-            Until(() => status.Text == "Exeuted");
+            Control lastOperation = row.Controls.Find("lastOperation", false).Single();
+            // The row shows "In Progress" until the last member is done, then the task's status and name.
+            Until(() => status.Text == "Exeuted" && lastOperation.Text == taskName);
 
             int taskId = (int)row.GetType().GetField("taskId").GetValue(row);
             Assert.Equal(new[] { taskName + " -1", "DESKTOP-01 1", "DESKTOP-02 -1 The RPC server is unavailable. ", "LAPTOP-01 1" }, Task(taskId));
-            Assert.Equal(taskName, row.Controls.Find("lastOperation", false).Single().Text);
             Assert.Equal(taskId, Convert.ToInt32(new DataBase().getRecentTaskGroupRel(group, row is GpoUpdateMultiTargetUnique ? 101 : 100).Rows[0][0]));
         }
 

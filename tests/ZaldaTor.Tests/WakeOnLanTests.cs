@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -33,13 +35,15 @@ namespace ZaldaTor.Tests
             File.Copy(Path.Combine(dir, "stubs", "network", "DESKTOP-02.txt"), Path.Combine(network, "DESKTOP-02.txt"));
             File.WriteAllText(Pointer, network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
+            // The sleeper reads the pointer every 0.2 s.
+            Thread.Sleep(500);
 
             string config = Path.Combine(store.Folder, "StoreEntry.exe.config");
             XDocument settings = XDocument.Load(config);
             settings.Descendants("add").Single(a => (string)a.Attribute("key") == "WakeOnLanBroadcast").SetAttributeValue("value", "10.77.0.255");
             settings.Save(config);
-            // Nothing may go to 255.255.255.255 from here: the store's code reads this config.
-            store.Run(() => Assert.Equal(Assembly.GetEntryAssembly().Location + ".config", AppDomain.CurrentDomain.SetupInformation.ConfigurationFile));
+            // Nothing may go to 255.255.255.255 from here.
+            store.Run(() => Assert.Equal("10.77.0.255", ConfigurationManager.AppSettings["WakeOnLanBroadcast"]));
         }
 
         public void Dispose()
@@ -74,12 +78,17 @@ namespace ZaldaTor.Tests
             return File.ReadAllLines(file).First(l => l.StartsWith("State")).Split('=')[1].Trim();
         }
 
-        // Pumps the UI thread (the pages update their labels through Invoke) until done holds.
+        // Pumps the UI thread (the pages update their labels through Invoke) until done holds. It
+        // sleeps between checks: under Mono, each garbage collection restarts the timeout of a Ping
+        // waiting on another thread, so a busy wait keeps that ping from ever timing out.
         static void Until(Func<bool> done)
         {
             DateTime end = DateTime.Now.AddSeconds(30);
             while (!done() && DateTime.Now < end)
+            {
                 Application.DoEvents();
+                Thread.Sleep(50);
+            }
             Assert.True(done());
         }
 
