@@ -882,10 +882,10 @@ namespace ZaldaTor
                     Bitmap cells = new Bitmap(Properties.Resources.edit,17,17);
                     Bitmap cells1 = new Bitmap(Properties.Resources.yes, 17, 17);
                     DataGridViewImageCell cellImg = rowImg.Cells[ipCorrectIndex] as DataGridViewImageCell;
-                    // The icon shown is the edit/save state. A fresh 17x17 edit bitmap is compared
-                    // pixel by pixel, so the column image must stay 17x17 or the comparison always
-                    // fails.
-                    if (CompareImages(cellImg.Value as Bitmap, cells))
+                    // The icon shown is the edit/save state: the cell's Value once set here, before
+                    // that the column's Image. A fresh 17x17 edit bitmap is compared pixel by
+                    // pixel, so the column image must stay 17x17 or the comparison always fails.
+                    if (CompareImages((cellImg.Value ?? ((DataGridViewImageColumn)cellImg.OwningColumn).Image) as Bitmap, cells))
                     {
                         cellImg.Value = cells1;
                         cellImg.ToolTipText = "save";
@@ -946,7 +946,7 @@ namespace ZaldaTor
                     Bitmap cells = new Bitmap(Properties.Resources.edit, 17, 17);
                     Bitmap cells1 = new Bitmap(Properties.Resources.yes, 17, 17);
                     DataGridViewImageCell cellImg = rowImg.Cells[macCorrectIndex] as DataGridViewImageCell;
-                    if (CompareImages(cellImg.Value as Bitmap, cells))
+                    if (CompareImages((cellImg.Value ?? ((DataGridViewImageColumn)cellImg.OwningColumn).Image) as Bitmap, cells))
                     {
                         cellImg.Value = cells1;
                         cellImg.ToolTipText = "save";
@@ -998,7 +998,7 @@ namespace ZaldaTor
                     DataGridViewImageCell cellImg = rowImg.Cells[ipCorrectIndex] as DataGridViewImageCell;
                     // If an edit is open (save icon shown), the edit icon is put back. Either way
                     // the address cell is locked again.
-                    if (CompareImages(cellImg.Value as Bitmap, cells1))
+                    if (CompareImages((cellImg.Value ?? ((DataGridViewImageColumn)cellImg.OwningColumn).Image) as Bitmap, cells1))
                     {
                         cellImg.Value = cells;
 
@@ -1018,7 +1018,7 @@ namespace ZaldaTor
                     Bitmap cells = new Bitmap(Properties.Resources.edit, 17, 17);
                     Bitmap cells1 = new Bitmap(Properties.Resources.yes, 17, 17);
                     DataGridViewImageCell cellImg = rowImg.Cells[macCorrectIndex] as DataGridViewImageCell;
-                    if (CompareImages(cellImg.Value as Bitmap, cells1))
+                    if (CompareImages((cellImg.Value ?? ((DataGridViewImageColumn)cellImg.OwningColumn).Image) as Bitmap, cells1))
                     {
                         cellImg.Value = cells;
 
@@ -1931,7 +1931,8 @@ namespace ZaldaTor
             taskName = "WakeOnLan";
             DataBase dtb = new DataBase();
             // A single-computer run with no group task creates its own task here. thisTaskID is a
-            // parameter copy, so the field taskId is not changed by this.
+            // parameter copy, so the field taskId is not changed by this; the wake below records
+            // under thisTaskID.
             if (thisTaskID == -1 && checkWholeGroup == false)
             {
                 thisTaskID = dtb.insertIntoTask(taskName, 0, taskName);
@@ -1982,7 +1983,7 @@ namespace ZaldaTor
 
                     bool checkWol = false;
 
-                    checkWol = this.WakeOnLan(taskId, computerResourceId, taskName);
+                    checkWol = this.WakeOnLan(thisTaskID, computerResourceId, taskName);
                     if (checkWol)
                     {
                         toReturn = 1;
@@ -1996,7 +1997,7 @@ namespace ZaldaTor
 
                     // Delete-then-insert keeps exactly one recent-task link per computer and tool.
                     dtb.deleteRecentTaskResourceRel(computerResourceId, toolId);
-                    dtb.insertIntoRecentTaskResourceRel(taskId, computerResourceId, toolId);
+                    dtb.insertIntoRecentTaskResourceRel(thisTaskID, computerResourceId, toolId);
 
                 }
             }
