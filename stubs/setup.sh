@@ -20,3 +20,7 @@ if [ -n "$ZALDATOR_NETWORK" ] && [ ! -d "$ZALDATOR_NETWORK" ]; then cp -r "$STUB
 
 # Admin shares: under MONO_IOMAP=all \\NAME\x is /NAME/x, linked to the stand-in computer's folder.
 bash "$STUBS/agents/links.sh" "${ZALDATOR_NETWORK:-$STUBS/network}"
+
+# The stand-in LAN: namespace zt-lan whose host is the sleeping DESKTOP-02 (10.77.0.2) of the network
+# folder in use; ZaldaTor's WakeOnLanBroadcast setting points at its broadcast address 10.77.0.255.
+bash "$STUBS/lan/start.sh"

@@ -25,6 +25,7 @@ namespace ZaldaTor.Tests
         {
             Directory.CreateDirectory(Folder);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataDictionary.xml"), Path.Combine(Folder, "DataDictionary.xml"));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZaldaTor.exe.config"), Path.Combine(Folder, "StoreEntry.exe.config"));
             AssemblyBuilder entry = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("StoreEntry"), AssemblyBuilderAccess.Save, Folder);
             TypeBuilder program = entry.DefineDynamicModule("StoreEntry", "StoreEntry.exe").DefineType("Program", TypeAttributes.Public);
             MethodBuilder main = program.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
@@ -33,7 +34,7 @@ namespace ZaldaTor.Tests
             entry.SetEntryPoint(main, PEFileKinds.ConsoleApplication);
             entry.Save("StoreEntry.exe");
 
-            domain = AppDomain.CreateDomain(Folder, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            domain = AppDomain.CreateDomain(Folder, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(Folder, "StoreEntry.exe.config") });
             domain.ExecuteAssembly(Path.Combine(Folder, "StoreEntry.exe"));
             // The program's first start: the store is created from the folder's DataDictionary.xml.
             Run(() =>

@@ -16,7 +16,7 @@ namespace ZaldaTor.Tests
     /// Wake on LAN against the stand-in LAN (stubs/lan, made by stubs/setup.sh): DESKTOP-02 at 10.77.0.2
     /// sleeps until its magic packet comes. The sleeper watches the network folder named in
     /// /tmp/zt-lan/network, so each test points it (and ZALDATOR_NETWORK) at a copy of DESKTOP-02.txt.
-    /// The store's ZaldaTor.exe.config sends the broadcast packet to the stand-in LAN's 10.77.0.255.
+    /// The store's copy of ZaldaTor.exe.config points WakeOnLanBroadcast at the stand-in LAN's 10.77.0.255.
     /// </summary>
     [Collection("Stand-in network")]
     public class WakeOnLanTests : IDisposable
@@ -28,6 +28,13 @@ namespace ZaldaTor.Tests
 
         public WakeOnLanTests()
         {
+            string config = Path.Combine(store.Folder, "StoreEntry.exe.config");
+            XDocument settings = XDocument.Load(config);
+            settings.Descendants("add").Single(a => (string)a.Attribute("key") == "WakeOnLanBroadcast").SetAttributeValue("value", "10.77.0.255");
+            settings.Save(config);
+            // Nothing may go to 255.255.255.255 from here.
+            store.Run(() => Assert.Equal("10.77.0.255", ConfigurationManager.AppSettings["WakeOnLanBroadcast"]));
+
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
                 dir = Path.GetDirectoryName(dir);
@@ -37,13 +44,6 @@ namespace ZaldaTor.Tests
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
             // The sleeper reads the pointer every 0.2 s.
             Thread.Sleep(500);
-
-            string config = Path.Combine(store.Folder, "StoreEntry.exe.config");
-            XDocument settings = XDocument.Load(config);
-            settings.Descendants("add").Single(a => (string)a.Attribute("key") == "WakeOnLanBroadcast").SetAttributeValue("value", "10.77.0.255");
-            settings.Save(config);
-            // Nothing may go to 255.255.255.255 from here.
-            store.Run(() => Assert.Equal("10.77.0.255", ConfigurationManager.AppSettings["WakeOnLanBroadcast"]));
         }
 
         public void Dispose()
