@@ -11,8 +11,8 @@ namespace ZaldaTor
     {
         public CustomDataGridView()
         {
-            // Some views are built on a pool thread (DeviceInforamationTool); their grid's handle
-            // is still made on the main window's thread, which runs the message loop.
+            // A grid built on a pool thread still gets its handle made on the main window's
+            // thread, which runs the message loop.
             Form mainWindow = PersistentUIObjects.freeAdminTools;
             if (mainWindow != null && mainWindow.InvokeRequired)
             {

@@ -21,7 +21,7 @@ namespace ZaldaTor
         /// </summary>
         Panel lastClickPanel;
         /// <summary>
-        /// Each click replaces these with a fresh view built on a pool thread.
+        /// Each click replaces these with a fresh view, built through a pool thread.
         /// </summary>
         deviceInfoSummary summaryView;
         deviceInfoSystem systemView;
@@ -340,11 +340,9 @@ namespace ZaldaTor
         {
             if (tool.Equals("Summary"))
             {
-                // The view is built on a pool thread and only the swap is marshalled back. With
-                // rapid clicks several work items can run at once, and whichever finishes last
-                // stays on screen.
+                // A pool thread marshals the build and the swap back. With rapid clicks several
+                // work items can run at once, and whichever finishes last stays on screen.
                 ThreadPool.QueueUserWorkItem(o => {
-                    summaryView = new deviceInfoSummary();
                     // If the panel's handle does not exist yet, InvokeRequired is false and this
                     // view is never added.
                     if (deviceInformationPanel.InvokeRequired)
@@ -352,6 +350,10 @@ namespace ZaldaTor
                         // Invoke blocks the pool thread until the UI thread has done the swap.
                         deviceInformationPanel.Invoke((MethodInvoker)delegate
                         {
+                            // Built on the UI thread: Mono makes a context menu's window when the
+                            // menu is constructed, and a window made on a pool thread is never
+                            // positioned or painted (the views' export and search menus).
+                            summaryView = new deviceInfoSummary();
                             // Clear detaches the previous view but does not dispose it.
                             this.deviceInformationPanel.Controls.Clear();
                             this.deviceInformationPanel.Controls.Add(summaryView);
@@ -362,12 +364,12 @@ namespace ZaldaTor
             else if (tool.Equals("System"))
             {
                 ThreadPool.QueueUserWorkItem(o => {
-                    // Built off the UI thread, like the summary view.
-                    systemView = new deviceInfoSystem();
                     if (deviceInformationPanel.InvokeRequired)
                     {
                         deviceInformationPanel.Invoke((MethodInvoker)delegate
                         {
+                            // Built on the UI thread, like the summary view.
+                            systemView = new deviceInfoSystem();
                             this.deviceInformationPanel.Controls.Clear();
                             this.deviceInformationPanel.Controls.Add(systemView);
                         });
@@ -378,12 +380,12 @@ namespace ZaldaTor
             {
                 // This branch also catches an empty tool string.
                 ThreadPool.QueueUserWorkItem(o => {
-                    //hardware view
-                    hardwareview = new deviceInfoHardware();
                     if (deviceInformationPanel.InvokeRequired)
                     {
                         deviceInformationPanel.Invoke((MethodInvoker)delegate
                         {
+                            //hardware view
+                            hardwareview = new deviceInfoHardware();
                             this.deviceInformationPanel.Controls.Clear();
                             this.deviceInformationPanel.Controls.Add(hardwareview);
                         });

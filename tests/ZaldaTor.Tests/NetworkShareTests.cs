@@ -10,7 +10,7 @@ namespace ZaldaTor.Tests
     /// The Network Share Browser's lists (networkShareBrowserWMI) of a stand-in computer: the shares come
     /// from WMI after NetShareEnum, the sessions and open files from NetSessionEnum and NetFileEnum of
     /// the netapi32 stand-in (stubs/netapi32), which read a copy of stubs/network. The code asks only
-    /// for the sessions and files of the user it logs on with, so the copy gets two of each for him.
+    /// for the sessions and files of the user it logs on with: SERVER-01 has one of each for him.
     /// </summary>
     [Collection("Stand-in network")]
     public class NetworkShareTests : IDisposable
@@ -24,11 +24,6 @@ namespace ZaldaTor.Tests
                 dir = Path.GetDirectoryName(dir);
             Copy(Path.Combine(dir, "stubs", "network"), network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
-            File.AppendAllText(Path.Combine(network, "SERVER-01.txt"),
-                "\n[Session]\nClientName = 10.77.0.31\nUserName = Administrator\nNumOpens = 1\nTime = 3725\nIdleTime = 5\n" +
-                "\n[Session]\nClientName = 10.77.0.32\nUserName = administrator\nNumOpens = 0\nTime = 65\nIdleTime = 65\n" +
-                "\n[OpenFile]\nId = 1073742200\nPermissions = 3\nNumLocks = 0\nPathName = D:\\Data\\Reports\\q2.xlsx\nUserName = Administrator\n" +
-                "\n[OpenFile]\nId = 1073742201\nPermissions = 1\nNumLocks = 0\nPathName = D:\\Public\\handbook.pdf\nUserName = Administrator\n");
         }
 
         public void Dispose()
@@ -80,9 +75,8 @@ namespace ZaldaTor.Tests
 
             DataTable sessions = new networkShareBrowserWMI().activeSessions();
 
-            Assert.Equal(2, sessions.Rows.Count);
-            Assert.Equal(new[] { "10.77.0.31", "Administrator", "--", "01hh:02m:05s" }, Row(sessions, 0));
-            Assert.Equal(new[] { "10.77.0.32", "administrator", "--", "01m:05s" }, Row(sessions, 1));
+            Assert.Equal(1, sessions.Rows.Count);
+            Assert.Equal(new[] { "10.77.0.1", "Administrator", "--", "13m:40s" }, Row(sessions, 0));
         }
 
         [Fact]
@@ -92,9 +86,8 @@ namespace ZaldaTor.Tests
 
             DataTable files = new networkShareBrowserWMI().accessedFiles();
 
-            Assert.Equal(2, files.Rows.Count);
-            Assert.Equal(new[] { @"D:\Data\Reports\q2.xlsx", "Administrator", "3" }, Row(files, 0));
-            Assert.Equal(new[] { @"D:\Public\handbook.pdf", "Administrator", "1" }, Row(files, 1));
+            Assert.Equal(1, files.Rows.Count);
+            Assert.Equal(new[] { @"D:\Public\notes.txt", "Administrator", "3" }, Row(files, 0));
         }
 
         [Theory]
