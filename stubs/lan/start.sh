@@ -26,17 +26,5 @@ fi
 
 CONFIG="$LAN/../../out/ZaldaTor.exe.config"
 if [ -f "$CONFIG" ]; then
-    python3 - "$CONFIG" <<'PY'
-import sys
-import xml.etree.ElementTree as ET
-tree = ET.parse(sys.argv[1])
-settings = tree.getroot().find("appSettings")
-if settings is None:
-    settings = ET.SubElement(tree.getroot(), "appSettings")
-entry = settings.find("add[@key='WakeOnLanBroadcast']")
-if entry is None:
-    entry = ET.SubElement(settings, "add", key="WakeOnLanBroadcast")
-entry.set("value", "10.77.0.255")
-tree.write(sys.argv[1], encoding="utf-8", xml_declaration=True)
-PY
+    sed -i 's|key="WakeOnLanBroadcast" value="[^"]*"|key="WakeOnLanBroadcast" value="10.77.0.255"|' "$CONFIG"
 fi
