@@ -893,9 +893,9 @@ namespace ZaldaTor
                         DataGridViewRow rowipADD = remoteToolsDataGridView.remoteDetails.Rows[e.RowIndex];
                         DataGridViewCell cellipADDress = rowipADD.Cells[ipADDINedit];
 
-                        // Only this cell is unlocked for typing, and it is locked again when the
-                        // save icon is clicked.
-                        cellipADDress.ReadOnly = false;
+                        // The column is unlocked with the cell, as a read-only column keeps its cells
+                        // read-only under Mono; both are locked again when the save icon is clicked.
+                        cellipADDress.ReadOnly = cellipADDress.OwningColumn.ReadOnly = false;
                         remoteToolsDataGridView.remoteDetails.CurrentCell = cellipADDress;
                         remoteToolsDataGridView.remoteDetails.BeginEdit(false);
 
@@ -911,7 +911,7 @@ namespace ZaldaTor
                         // The value is read and the cell locked before the database write. Invalid
                         // input still reaches updateIPAddressInDB, which shows the format message.
                         string val = cellipADDress.Value.ToString();
-                        cellipADDress.ReadOnly = true;
+                        cellipADDress.ReadOnly = cellipADDress.OwningColumn.ReadOnly = true;
                         int columnIndex = remoteToolsDataGridView.remoteDetails.Columns["RESOURCE_ID"].Index;
 
                         DataGridViewRow row = remoteToolsDataGridView.remoteDetails.Rows[e.RowIndex];
@@ -953,7 +953,7 @@ namespace ZaldaTor
                         int macIn_edit = remoteToolsDataGridView.remoteDetails.Columns["MAC Address"].Index;
                         DataGridViewRow rowmacIn = remoteToolsDataGridView.remoteDetails.Rows[e.RowIndex];
                         DataGridViewCell cellmacIN = rowmacIn.Cells[macIn_edit];
-                        cellmacIN.ReadOnly = false;
+                        cellmacIN.ReadOnly = cellmacIN.OwningColumn.ReadOnly = false;
                         remoteToolsDataGridView.remoteDetails.CurrentCell = remoteToolsDataGridView.remoteDetails[macIn_edit, e.RowIndex];
                         remoteToolsDataGridView.remoteDetails.BeginEdit(false);
                     }
@@ -965,7 +965,7 @@ namespace ZaldaTor
                         DataGridViewRow rowmacIn = remoteToolsDataGridView.remoteDetails.Rows[e.RowIndex];
                         DataGridViewCell cellmacIN = rowmacIn.Cells[macIn_edit];
                         string val = cellmacIN.Value.ToString();
-                        cellmacIN.ReadOnly = true;
+                        cellmacIN.ReadOnly = cellmacIN.OwningColumn.ReadOnly = true;
 
                         int columnIndex = remoteToolsDataGridView.remoteDetails.Columns["RESOURCE_ID"].Index;
 
@@ -1007,7 +1007,7 @@ namespace ZaldaTor
                     int ipADDINedit = remoteToolsDataGridView.remoteDetails.Columns["IP Address"].Index;
                     DataGridViewRow rowipADD = remoteToolsDataGridView.remoteDetails.Rows[e.RowIndex];
                     DataGridViewCell cellipADDress = rowipADD.Cells[ipADDINedit];
-                    cellipADDress.ReadOnly = true;
+                    cellipADDress.ReadOnly = cellipADDress.OwningColumn.ReadOnly = true;
                     remoteToolsDataGridView.remoteDetails.CurrentCell = remoteToolsDataGridView.remoteDetails[ipADDINedit, e.RowIndex];
                     remoteToolsDataGridView.remoteDetails.BeginEdit(true);
                 }
@@ -1027,7 +1027,7 @@ namespace ZaldaTor
                     int macIn_edit = remoteToolsDataGridView.remoteDetails.Columns["MAC Address"].Index;
                     DataGridViewRow rowmacIn = remoteToolsDataGridView.remoteDetails.Rows[e.RowIndex];
                     DataGridViewCell cellmacIN = rowmacIn.Cells[macIn_edit];
-                    cellmacIN.ReadOnly = true;
+                    cellmacIN.ReadOnly = cellmacIN.OwningColumn.ReadOnly = true;
 
                     remoteToolsDataGridView.remoteDetails.CurrentCell = remoteToolsDataGridView.remoteDetails[macIn_edit, e.RowIndex];
                     remoteToolsDataGridView.remoteDetails.BeginEdit(true);

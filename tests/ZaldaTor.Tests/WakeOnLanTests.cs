@@ -108,6 +108,14 @@ namespace ZaldaTor.Tests
             return id;
         }
 
+        // Clicks a cell of the grid as the mouse does: the cell becomes current (which commits an
+        // open edit), then the view's CellClick or CellContentClick handler runs.
+        static void ClickCell(Control view, DataGridView grid, string handler, string column, int row)
+        {
+            grid.CurrentCell = grid[column, row];
+            view.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row) });
+        }
+
         [Fact]
         public void TheWakeOnLanPageWakesTheSleepingComputerAndThenFindsItRunning()
         {
@@ -170,6 +178,43 @@ namespace ZaldaTor.Tests
                     db.getTaskToResourceTable(group, 102).Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["Status"] + " " + r["Remarks"]).OrderBy(s => s));
                 Assert.Equal("-1", db.getTask(row.taskId).Rows[0][3].ToString());
                 Until(() => State() == "awake");
+            });
+        }
+
+        [Fact]
+        public void AWakeOfTickedComputersUsesTheAddressesEditedInTheGrid()
+        {
+            store.Run(() =>
+            {
+                DataBase db = new DataBase();
+                int desktop = Computer(db, "DESKTOP-02");
+                int group = Group(db, desktop, Computer(db, "LAPTOP-01"));
+                TaskGroupComputersWOLDGView view = Shown(new TaskGroupComputersWOLDGView { toolId = 102, groupId = group, groupName = "Warehouse" });
+                DataGridView grid = null;
+                Until(() => (grid = Field<RemoteToolsDetailsDataView>(view, "remoteToolsDataGridView").remoteDetails).Columns.Contains("actionImg"));
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Computer Name"].Value == "DESKTOP-02").Index;
+                foreach (string[] edit in new[] { new[] { "ipCorrect", "10.77.0.2" }, new[] { "macCorrect", "00-15-5D-0A-00-02" } })
+                {
+                    ClickCell(view, grid, "remoteDetails_CellClick", edit[0], row);
+                    grid.EditingControl.Text = edit[1];
+                    ClickCell(view, grid, "remoteDetails_CellClick", edit[0], row);
+                }
+                Assert.Equal("00-15-5D-0A-00-02 10.77.0.2", string.Join(" ", db.getResourceExtn(desktop).Rows[0].ItemArray.Skip(2).Take(2)));
+
+                ClickCell(view, grid, "remoteDetails_CellContentClick", "", row);
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (UserConfirmation confirmation in Application.OpenForms.OfType<UserConfirmation>().ToList())
+                        Click(confirmation, "yesButton_Click");
+                };
+                answer.Start();
+                Click(view, "shutDownTool_Click");
+                answer.Stop();
+                Until(() => (string)grid["Status", row].Value == "Success");
+                Until(() => State() == "awake");
+                Assert.Equal(new[] { "DESKTOP-02 Success Magic packets sent successfully", "LAPTOP-01  " },
+                    db.getTaskToResourceTable(group, 102).Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["Status"] + " " + r["Remarks"]).OrderBy(s => s));
             });
         }
 
