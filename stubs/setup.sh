@@ -6,11 +6,15 @@ STUBS="$(cd "$(dirname "$0")" && pwd)"
 # The services started here keep running: they must not inherit the caller's open files (e.g. a lock).
 for fd in $(ls /proc/$$/fd); do [ "$fd" -gt 2 ] && [ "$fd" -lt 255 ] && eval "exec $fd>&-"; done
 
-# Usage-statistics service on 127.0.0.1:8765; once the programs are built, the helper's config points at it.
+# Usage-statistics service on 127.0.0.1:8765 (or the one an earlier setup left running); once the programs
+# are built, the helper's config points at it.
 mkdir -p /tmp/zt-statistics
-CONFIG="$STUBS/../out/FreeAdminTools_ME_Task.exe.config"
 python3 "$STUBS/statistics/server.py" --daemon --port 8765 --data /tmp/zt-statistics \
-    --pidfile /tmp/zt-statistics/server.pid $([ -f "$CONFIG" ] && echo --config "$CONFIG")
+    --pidfile /tmp/zt-statistics/server.pid || (exec 3<>/dev/tcp/127.0.0.1/8765)
+CONFIG="$STUBS/../out/FreeAdminTools_ME_Task.exe.config"
+if [ -f "$CONFIG" ]; then
+    sed -i 's|key="StatisticsUrl" value="[^"]*"|key="StatisticsUrl" value="http://127.0.0.1:8765/api/xml/write/"|' "$CONFIG"
+fi
 
 # The domain controller: slapd on 127.0.0.1:3389 with the stand-in domain CORP (corp.local).
 bash "$STUBS/ldap/start.sh"

@@ -1,17 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using MetroFramework.Forms;
 
 namespace ZaldaTor
 {
     /// <summary>
-    /// Asks before removing domains. Yes removes the domain whose id is deleteDomainId, or with
-    /// deleteMany every domain whose id is in PersistentUIObjects.retList, together with the
-    /// computers managed in it, and then builds the Settings and Manage Computers pages again.
+    /// Asks before removing domains, in UserConfirmation's layout. Yes removes the domain whose id
+    /// is deleteDomainId, or with deleteMany every domain whose id is in PersistentUIObjects.retList,
+    /// together with the computers managed in it, and then builds the Settings and Manage Computers
+    /// pages again.
     /// </summary>
-    public partial class DeleteAlertBox : MetroForm
+    public class DeleteAlertBox : UserConfirmation
     {
         public bool deleteMany = false;
         /// <summary>
@@ -21,7 +19,8 @@ namespace ZaldaTor
 
         public DeleteAlertBox()
         {
-            InitializeComponent();
+            titleLabel.Text = "Remove Domain";
+            Name = "DeleteAlertBox";
         }
 
         /// <summary>
@@ -32,19 +31,16 @@ namespace ZaldaTor
             deleteMany = true;
         }
 
-        private void DeleteAlertBox_Load(object sender, EventArgs e)
+        protected override string question()
         {
             if (deleteMany)
             {
-                questionLabel.Text = "Do you want to remove the selected domains and their computers ?";
+                return "Do you want to remove the selected domains and their computers ?";
             }
-            else
-            {
-                questionLabel.Text = "Do you want to remove this domain and its computers ?";
-            }
+            return "Do you want to remove this domain and its computers ?";
         }
 
-        private void yesButton_Click(object sender, EventArgs e)
+        protected override void yesButton_Click(object sender, EventArgs e)
         {
             List<string> domainIds = new List<string>();
             if (deleteMany)
@@ -85,63 +81,6 @@ namespace ZaldaTor
             Dictionary<String, Object> condition = new Dictionary<string, object>();
             condition.Add("DOMAIN_ID", domainId);
             new SQLiteImplementaion().deleteWithCriteria("ManagedDomains", condition);
-        }
-
-        private void noButton_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void toolButton_MouseEnter(object sender, EventArgs e)
-        {
-            Control control = sender as Control;
-            Panel panel = control as Panel ?? control.Parent as Panel;
-            Color color;
-            if (panel.Name.Equals("yesButtonPanel"))
-            {
-                color = ColorTranslator.FromHtml("#7ace2f");
-            }
-            else
-            {
-                color = ColorTranslator.FromHtml("#f4f4f4");
-                noButtonLabel.ForeColor = Color.Black;
-            }
-            panel.BackColor = color;
-            foreach (Control item in panel.Controls)
-            {
-                item.BackColor = color;
-            }
-        }
-
-        private void toolButton_MouseLeave(object sender, EventArgs e)
-        {
-            Control control = sender as Control;
-            Panel panel = control as Panel ?? control.Parent as Panel;
-            Color color;
-            if (panel.Name.Equals("yesButtonPanel"))
-            {
-                color = ColorTranslator.FromHtml("#62ae2c");
-            }
-            else
-            {
-                color = ColorTranslator.FromHtml("#c5c5c5");
-                noButtonLabel.ForeColor = Color.White;
-            }
-            panel.BackColor = color;
-            foreach (Control item in panel.Controls)
-            {
-                item.BackColor = color;
-            }
-        }
-
-        private void closeMouse_Enter(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ededed");
-        }
-
-        private void closeMouse_Leave(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ffffff");
         }
     }
 }

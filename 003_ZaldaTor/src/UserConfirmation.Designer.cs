@@ -227,7 +227,7 @@ namespace ZaldaTor
 
         #endregion
         private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.Label titleLabel;
+        protected System.Windows.Forms.Label titleLabel;
         private System.Windows.Forms.Panel panel4;
         private System.Windows.Forms.Panel closePanel;
         private System.Windows.Forms.PictureBox closeIcon;

@@ -32,7 +32,7 @@ namespace ZaldaTor
             questionLabel.Text = question();
         }
 
-        private string question()
+        protected virtual string question()
         {
             if (tool == 1)
             {
@@ -78,7 +78,7 @@ namespace ZaldaTor
             return "Do you want to continue ?";
         }
 
-        private void yesButton_Click(object sender, EventArgs e)
+        protected virtual void yesButton_Click(object sender, EventArgs e)
         {
             if (tool == 4 && subOperation == 4)
             {

@@ -6,12 +6,11 @@
 # record in <data>/records.json ({form: [{"ID": .., field: value, ..}]}) and answers each add with the
 # new record's <field name="ID"><value>N</value></field>.
 #
-#   python3 server.py [--port N] [--data DIR] [--daemon --pidfile FILE] [--config EXE.config]
+#   python3 server.py [--port N] [--data DIR] [--daemon --pidfile FILE]
 # Port and data folder also come from STATISTICS_PORT / STATISTICS_DATA (defaults 8765, ./data).
 # Port 0 takes a free port. The first line on stdout is the URL to post to. --daemon returns once the
 # server listens, leaving it in the background with its pid in --pidfile (an earlier server of that
-# pid file is ended first). --config writes that URL as appSettings "StatisticsUrl" into the given
-# FreeAdminTools_ME_Task.exe.config.
+# pid file is ended first).
 import argparse
 import json
 import os
@@ -99,18 +98,6 @@ class Handler(BaseHTTPRequestHandler):
         sys.stderr.write("statistics: %s\n" % (fmt % args))
 
 
-def set_config(path, url):
-    tree = ET.parse(path)
-    settings = tree.getroot().find("appSettings")
-    if settings is None:
-        settings = ET.SubElement(tree.getroot(), "appSettings")
-    entry = settings.find("add[@key='StatisticsUrl']")
-    if entry is None:
-        entry = ET.SubElement(settings, "add", key="StatisticsUrl")
-    entry.set("value", url)
-    tree.write(path, encoding="utf-8", xml_declaration=True)
-
-
 def end_earlier(pidfile):
     try:
         with open(pidfile) as f:
@@ -128,7 +115,6 @@ def main():
     p.add_argument("--data", default=os.environ.get("STATISTICS_DATA", "data"))
     p.add_argument("--daemon", action="store_true")
     p.add_argument("--pidfile")
-    p.add_argument("--config")
     a = p.parse_args()
     if a.pidfile:
         end_earlier(a.pidfile)
@@ -144,8 +130,6 @@ def main():
         sys.exit("statistics: port %d is in use" % a.port)
     server.store = Store(a.data)
     url = "http://127.0.0.1:%d%s" % (server.server_address[1], PATH)
-    if a.config:
-        set_config(a.config, url)
     if a.daemon:
         pid = os.fork()
         if pid > 0:
