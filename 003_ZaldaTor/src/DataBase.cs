@@ -328,7 +328,7 @@ namespace ZaldaTor
             return new SQLiteImplementaion().selectWithJoin("SELECT m.RESOURCE_ID AS RESOURCE_ID, m.COMPUTER_NAME AS \"Computer Name\", r.RESOURCE_CATEGORY AS \"Domain Name\""
                 + " FROM CustomGroupToMemberRel g JOIN ManagedComputers m ON m.RESOURCE_ID = g.MEMBER_ID"
                 + " JOIN Resources r ON r.RESOURCE_ID = g.MEMBER_ID"
-                + " WHERE g.GROUP_ID = " + groupId + ";");
+                + " WHERE g.GROUP_ID = @groupId;", criteria("@groupId", groupId));
         }
 
         #endregion
@@ -454,14 +454,14 @@ namespace ZaldaTor
                 query += ", IFNULL(e.IP_ADDRESS, '') AS \"IP Address\", IFNULL(e.MAC_ADDRESS, '') AS \"MAC Address\"";
             }
             query += " FROM CustomGroupToMemberRel g JOIN ManagedComputers m ON m.RESOURCE_ID = g.MEMBER_ID"
-                + " LEFT JOIN RecentTaskResourceRel rt ON rt.RESOURCE_ID = g.MEMBER_ID AND rt.TOOL_ID = " + toolId
+                + " LEFT JOIN RecentTaskResourceRel rt ON rt.RESOURCE_ID = g.MEMBER_ID AND rt.TOOL_ID = @toolId"
                 + " LEFT JOIN TaskToResources t ON t.TASK_ID = rt.TASK_ID AND t.RESOURCE_ID = g.MEMBER_ID";
             if (toolId == 102)
             {
                 query += " LEFT JOIN ResourceExtn e ON e.RESOURCE_ID = g.MEMBER_ID AND e.EXTN_TYPE = 1";
             }
-            query += " WHERE g.GROUP_ID = " + groupId + " ORDER BY m.COMPUTER_NAME;";
-            return new SQLiteImplementaion().selectWithJoin(query);
+            query += " WHERE g.GROUP_ID = @groupId ORDER BY m.COMPUTER_NAME;";
+            return new SQLiteImplementaion().selectWithJoin(query, criteria("@groupId", groupId, "@toolId", toolId));
         }
 
         #endregion

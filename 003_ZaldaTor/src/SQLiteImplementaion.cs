@@ -435,9 +435,10 @@ namespace ZaldaTor
         }
 
         /// <summary>
-        /// Runs caller-built SQL as given; null or empty input returns null.
+        /// Runs caller-built SQL as given, binding its @names from parameters when there are any;
+        /// null or empty input returns null.
         /// </summary>
-        public DataTable selectWithJoin(String query)
+        public DataTable selectWithJoin(String query, Dictionary<String, Object> parameters = null)
         {
             DataTable dt = null;
          
@@ -449,6 +450,13 @@ namespace ZaldaTor
                         dt = new DataTable();
                         SQLiteCommand cmd = sqlite_conn.CreateCommand();
                         cmd.CommandText = query.ToString();
+                        if (parameters != null)
+                        {
+                            foreach (KeyValuePair<string, object> param in parameters)
+                            {
+                                cmd.Parameters.AddWithValue(param.Key, param.Value);
+                            }
+                        }
                         SQLiteDataReader reader = cmd.ExecuteReader();
                         dt.Load(reader);
 
