@@ -253,8 +253,8 @@ namespace ZaldaTor
             this.saveButtonPanel.Size = new System.Drawing.Size(126, 44);
             this.saveButtonPanel.TabIndex = 7;
             this.saveButtonPanel.Click += new System.EventHandler(this.saveButton_Click);
-            this.saveButtonPanel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.saveButtonPanel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.saveButtonPanel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
+            this.saveButtonPanel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
             // 
             // saveButtonLabel
             // 
@@ -269,8 +269,8 @@ namespace ZaldaTor
             this.saveButtonLabel.Text = "Save";
             this.saveButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.saveButtonLabel.Click += new System.EventHandler(this.saveButton_Click);
-            this.saveButtonLabel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.saveButtonLabel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.saveButtonLabel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
+            this.saveButtonLabel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
             // 
             // cancelButtonPanel
             // 
@@ -283,8 +283,8 @@ namespace ZaldaTor
             this.cancelButtonPanel.Size = new System.Drawing.Size(126, 44);
             this.cancelButtonPanel.TabIndex = 8;
             this.cancelButtonPanel.Click += new System.EventHandler(this.cancelButton_Click);
-            this.cancelButtonPanel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.cancelButtonPanel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.cancelButtonPanel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
+            this.cancelButtonPanel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
             // 
             // cancelButtonLabel
             // 
@@ -299,8 +299,8 @@ namespace ZaldaTor
             this.cancelButtonLabel.Text = "Cancel";
             this.cancelButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.cancelButtonLabel.Click += new System.EventHandler(this.cancelButton_Click);
-            this.cancelButtonLabel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.cancelButtonLabel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.cancelButtonLabel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
+            this.cancelButtonLabel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
             // 
             // DomainCredentials
             // 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using MetroFramework.Forms;
 
 namespace ZaldaTor
 {
@@ -13,7 +11,7 @@ namespace ZaldaTor
     /// name. After a save clearAfterInsert is true and the dialog closes, so ShowDialog returns
     /// Cancel like a plain close, and the caller rebuilds its pages.
     /// </summary>
-    public partial class DomainCredentials : MetroForm
+    public partial class DomainCredentials : dialogForm
     {
         public string domainNameTextBox = "";
         public string domainControllerNameTextBox = "";
@@ -149,58 +147,6 @@ namespace ZaldaTor
         private void cancelButton_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        private void toolButton_MouseEnter(object sender, EventArgs e)
-        {
-            Control control = sender as Control;
-            Panel panel = control as Panel ?? control.Parent as Panel;
-            Color color;
-            if (panel.Name.Equals("saveButtonPanel"))
-            {
-                color = ColorTranslator.FromHtml("#7ace2f");
-            }
-            else
-            {
-                color = ColorTranslator.FromHtml("#f4f4f4");
-                cancelButtonLabel.ForeColor = Color.Black;
-            }
-            panel.BackColor = color;
-            foreach (Control item in panel.Controls)
-            {
-                item.BackColor = color;
-            }
-        }
-
-        private void toolButton_MouseLeave(object sender, EventArgs e)
-        {
-            Control control = sender as Control;
-            Panel panel = control as Panel ?? control.Parent as Panel;
-            Color color;
-            if (panel.Name.Equals("saveButtonPanel"))
-            {
-                color = ColorTranslator.FromHtml("#62ae2c");
-            }
-            else
-            {
-                color = ColorTranslator.FromHtml("#c5c5c5");
-                cancelButtonLabel.ForeColor = Color.White;
-            }
-            panel.BackColor = color;
-            foreach (Control item in panel.Controls)
-            {
-                item.BackColor = color;
-            }
-        }
-
-        private void closeMouse_Enter(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ededed");
-        }
-
-        private void closeMouse_Leave(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ffffff");
         }
     }
 }

@@ -142,8 +142,8 @@ namespace ZaldaTor
             this.okButtonPanel.Size = new System.Drawing.Size(126, 44);
             this.okButtonPanel.TabIndex = 62;
             this.okButtonPanel.Click += new System.EventHandler(this.okButton_Click);
-            this.okButtonPanel.MouseEnter += new System.EventHandler(this.okButton_MouseEnter);
-            this.okButtonPanel.MouseLeave += new System.EventHandler(this.okButton_MouseLeave);
+            this.okButtonPanel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
+            this.okButtonPanel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
             // 
             // okButtonLabel
             // 
@@ -157,8 +157,8 @@ namespace ZaldaTor
             this.okButtonLabel.Text = "OK";
             this.okButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.okButtonLabel.Click += new System.EventHandler(this.okButton_Click);
-            this.okButtonLabel.MouseEnter += new System.EventHandler(this.okButton_MouseEnter);
-            this.okButtonLabel.MouseLeave += new System.EventHandler(this.okButton_MouseLeave);
+            this.okButtonLabel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
+            this.okButtonLabel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
             // 
             // ErrorAndAlerts
             // 

@@ -1,7 +1,4 @@
 using System;
-using System.Drawing;
-using System.Windows.Forms;
-using MetroFramework.Forms;
 
 namespace ZaldaTor
 {
@@ -9,7 +6,7 @@ namespace ZaldaTor
     /// An alert with one message and an OK button. Callers show it with Show, with ShowDialog
     /// (closing it returns Cancel) or on a worker thread with Application.Run.
     /// </summary>
-    public partial class ErrorAndAlerts : MetroForm
+    public partial class ErrorAndAlerts : dialogForm
     {
         /// <summary>
         /// Read in Load, so it must be set before the alert is shown.
@@ -29,30 +26,6 @@ namespace ZaldaTor
         private void okButton_Click(object sender, EventArgs e)
         {
             this.Close();
-        }
-
-        private void okButton_MouseEnter(object sender, EventArgs e)
-        {
-            Color color = ColorTranslator.FromHtml("#7ace2f");
-            okButtonPanel.BackColor = color;
-            okButtonLabel.BackColor = color;
-        }
-
-        private void okButton_MouseLeave(object sender, EventArgs e)
-        {
-            Color color = ColorTranslator.FromHtml("#62ae2c");
-            okButtonPanel.BackColor = color;
-            okButtonLabel.BackColor = color;
-        }
-
-        private void closeMouse_Enter(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ededed");
-        }
-
-        private void closeMouse_Leave(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ffffff");
         }
     }
 }

@@ -145,8 +145,8 @@ namespace ZaldaTor
             this.yesButtonPanel.Size = new System.Drawing.Size(126, 44);
             this.yesButtonPanel.TabIndex = 62;
             this.yesButtonPanel.Click += new System.EventHandler(this.yesButton_Click);
-            this.yesButtonPanel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.yesButtonPanel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.yesButtonPanel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
+            this.yesButtonPanel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
             // 
             // yesButtonLabel
             // 
@@ -160,8 +160,8 @@ namespace ZaldaTor
             this.yesButtonLabel.Text = "Yes";
             this.yesButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.yesButtonLabel.Click += new System.EventHandler(this.yesButton_Click);
-            this.yesButtonLabel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.yesButtonLabel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.yesButtonLabel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
+            this.yesButtonLabel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
             // 
             // noButtonPanel
             // 
@@ -174,8 +174,8 @@ namespace ZaldaTor
             this.noButtonPanel.Size = new System.Drawing.Size(126, 44);
             this.noButtonPanel.TabIndex = 63;
             this.noButtonPanel.Click += new System.EventHandler(this.noButton_Click);
-            this.noButtonPanel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.noButtonPanel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.noButtonPanel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
+            this.noButtonPanel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
             // 
             // noButtonLabel
             // 
@@ -190,8 +190,8 @@ namespace ZaldaTor
             this.noButtonLabel.Text = "No";
             this.noButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.noButtonLabel.Click += new System.EventHandler(this.noButton_Click);
-            this.noButtonLabel.MouseEnter += new System.EventHandler(this.toolButton_MouseEnter);
-            this.noButtonLabel.MouseLeave += new System.EventHandler(this.toolButton_MouseLeave);
+            this.noButtonLabel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
+            this.noButtonLabel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
             // 
             // UserConfirmation
             // 

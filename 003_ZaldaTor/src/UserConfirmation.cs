@@ -1,7 +1,5 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
-using MetroFramework.Forms;
 
 namespace ZaldaTor
 {
@@ -15,7 +13,7 @@ namespace ZaldaTor
     /// Yes returns DialogResult.Yes, except for the device uninstall (tool 4, subOperation 4),
     /// whose caller goes on only on OK. No and the close icon return Cancel.
     /// </summary>
-    public partial class UserConfirmation : MetroForm
+    public partial class UserConfirmation : dialogForm
     {
         public int tool;
         public int subOperation;
@@ -95,58 +93,6 @@ namespace ZaldaTor
         {
             DialogResult = DialogResult.Cancel;
             this.Close();
-        }
-
-        private void toolButton_MouseEnter(object sender, EventArgs e)
-        {
-            Control control = sender as Control;
-            Panel panel = control as Panel ?? control.Parent as Panel;
-            Color color;
-            if (panel.Name.Equals("yesButtonPanel"))
-            {
-                color = ColorTranslator.FromHtml("#7ace2f");
-            }
-            else
-            {
-                color = ColorTranslator.FromHtml("#f4f4f4");
-                noButtonLabel.ForeColor = Color.Black;
-            }
-            panel.BackColor = color;
-            foreach (Control item in panel.Controls)
-            {
-                item.BackColor = color;
-            }
-        }
-
-        private void toolButton_MouseLeave(object sender, EventArgs e)
-        {
-            Control control = sender as Control;
-            Panel panel = control as Panel ?? control.Parent as Panel;
-            Color color;
-            if (panel.Name.Equals("yesButtonPanel"))
-            {
-                color = ColorTranslator.FromHtml("#62ae2c");
-            }
-            else
-            {
-                color = ColorTranslator.FromHtml("#c5c5c5");
-                noButtonLabel.ForeColor = Color.White;
-            }
-            panel.BackColor = color;
-            foreach (Control item in panel.Controls)
-            {
-                item.BackColor = color;
-            }
-        }
-
-        private void closeMouse_Enter(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ededed");
-        }
-
-        private void closeMouse_Leave(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ffffff");
         }
     }
 }

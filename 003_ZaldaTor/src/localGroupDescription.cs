@@ -1,6 +1,5 @@
 using System;
-using System.Drawing;
-using MetroFramework.Forms;
+using System.Windows.Forms;
 
 namespace ZaldaTor
 {
@@ -8,16 +7,28 @@ namespace ZaldaTor
     /// The details of one local group. The fields are read in Load, so they are set before the
     /// dialog is shown; closing it returns Cancel.
     /// </summary>
-    public partial class localGroupDescription : MetroForm
+    public class localGroupDescription : descriptionDialog
     {
         public string activeStatus = "";
         public string groupName = "";
         public string caption = "";
         public string description = "";
 
+        private Label captionValue;
+        private Label activeStatusValue;
+        private Label descriptionValue;
+
         public localGroupDescription()
         {
-            InitializeComponent();
+            Name = "localGroupDescription";
+            Load += localGroupDescription_Load;
+        }
+
+        protected override void addRows()
+        {
+            captionValue = addRow("Caption :");
+            activeStatusValue = addRow("Status :");
+            descriptionValue = addDescriptionRow("Description :");
         }
 
         private void localGroupDescription_Load(object sender, EventArgs e)
@@ -26,21 +37,6 @@ namespace ZaldaTor
             captionValue.Text = caption;
             activeStatusValue.Text = activeStatus;
             descriptionValue.Text = description;
-        }
-
-        private void closePanel_MouseEnter(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ededed");
-        }
-
-        private void closePanel_MouseLeave(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ffffff");
-        }
-
-        private void closePanel_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
     }
 }

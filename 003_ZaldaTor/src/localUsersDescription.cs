@@ -1,6 +1,6 @@
 using System;
 using System.Drawing;
-using MetroFramework.Forms;
+using System.Windows.Forms;
 
 namespace ZaldaTor
 {
@@ -8,7 +8,7 @@ namespace ZaldaTor
     /// The details of one local user. The fields are read in Load, so they are set before the
     /// dialog is shown; closing it returns Cancel.
     /// </summary>
-    public partial class localUsersDescription : MetroForm
+    public class localUsersDescription : descriptionDialog
     {
         public string fullName = "";
         public string userName = "";
@@ -17,9 +17,25 @@ namespace ZaldaTor
         public string lastUseTime = "";
         public string desc = "";
 
+        private Label fullNameValue;
+        private Label passwordChangeableValue;
+        private Label activeStatusValue;
+        private Label lastUseTimeValue;
+        private Label descriptionValue;
+
         public localUsersDescription()
         {
-            InitializeComponent();
+            Name = "localUsersDescription";
+            Load += localUsersDescription_Load;
+        }
+
+        protected override void addRows()
+        {
+            fullNameValue = addRow("Full Name :");
+            passwordChangeableValue = addRow("Password Changeable :");
+            activeStatusValue = addRow("Status :");
+            lastUseTimeValue = addRow("Last Use Time :");
+            descriptionValue = addDescriptionRow("Description :");
         }
 
         private void localUsersDescription_Load(object sender, EventArgs e)
@@ -41,21 +57,6 @@ namespace ZaldaTor
                 activeStatusValue.ForeColor = ColorTranslator.FromHtml("#fe5d5d");
                 activeStatusValue.Text = activeStatus;
             }
-        }
-
-        private void closePanel_MouseEnter(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ededed");
-        }
-
-        private void closePanel_MouseLeave(object sender, EventArgs e)
-        {
-            closePanel.BackColor = ColorTranslator.FromHtml("#ffffff");
-        }
-
-        private void closePanel_Click(object sender, EventArgs e)
-        {
-            this.Close();
         }
     }
 }

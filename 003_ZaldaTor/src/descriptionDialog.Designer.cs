@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace ZaldaTor
 {
-    partial class localGroupDescription
+    partial class descriptionDialog
     {
         /// <summary>
         /// Required designer variable.
@@ -32,12 +32,6 @@ namespace ZaldaTor
             this.closeIcon = new System.Windows.Forms.PictureBox();
             this.titleName = new System.Windows.Forms.Label();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.captionCaption = new System.Windows.Forms.Label();
-            this.captionValue = new System.Windows.Forms.Label();
-            this.activeStatusCaption = new System.Windows.Forms.Label();
-            this.activeStatusValue = new System.Windows.Forms.Label();
-            this.descriptionCaption = new System.Windows.Forms.Label();
-            this.descriptionValue = new System.Windows.Forms.Label();
             titleBarPanel.SuspendLayout();
             closePanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)closeIcon).BeginInit();
@@ -69,8 +63,8 @@ namespace ZaldaTor
             closePanel.Size = new System.Drawing.Size(31, 28);
             closePanel.TabIndex = 51;
             closePanel.Click += new System.EventHandler(closePanel_Click);
-            closePanel.MouseEnter += new System.EventHandler(closePanel_MouseEnter);
-            closePanel.MouseLeave += new System.EventHandler(closePanel_MouseLeave);
+            closePanel.MouseEnter += new System.EventHandler(closeMouse_Enter);
+            closePanel.MouseLeave += new System.EventHandler(closeMouse_Leave);
             // 
             // closeIcon
             // 
@@ -83,8 +77,8 @@ namespace ZaldaTor
             closeIcon.TabIndex = 47;
             closeIcon.TabStop = false;
             closeIcon.Click += new System.EventHandler(closePanel_Click);
-            closeIcon.MouseEnter += new System.EventHandler(closePanel_MouseEnter);
-            closeIcon.MouseLeave += new System.EventHandler(closePanel_MouseLeave);
+            closeIcon.MouseEnter += new System.EventHandler(closeMouse_Enter);
+            closeIcon.MouseLeave += new System.EventHandler(closeMouse_Leave);
             // 
             // titleName
             // 
@@ -107,80 +101,11 @@ namespace ZaldaTor
             panel2.Size = new System.Drawing.Size(540, 2);
             panel2.TabIndex = 52;
             // 
-            // captionCaption
-            // 
-            captionCaption.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            captionCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
-            captionCaption.Location = new System.Drawing.Point(20, 72);
-            captionCaption.Name = "captionCaption";
-            captionCaption.Size = new System.Drawing.Size(196, 34);
-            captionCaption.TabIndex = 60;
-            captionCaption.Text = "Caption :";
-            captionCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // captionValue
-            // 
-            captionValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            captionValue.ForeColor = System.Drawing.Color.Black;
-            captionValue.Location = new System.Drawing.Point(220, 72);
-            captionValue.Name = "captionValue";
-            captionValue.Size = new System.Drawing.Size(300, 34);
-            captionValue.TabIndex = 61;
-            captionValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // activeStatusCaption
-            // 
-            activeStatusCaption.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            activeStatusCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
-            activeStatusCaption.Location = new System.Drawing.Point(20, 112);
-            activeStatusCaption.Name = "activeStatusCaption";
-            activeStatusCaption.Size = new System.Drawing.Size(196, 34);
-            activeStatusCaption.TabIndex = 62;
-            activeStatusCaption.Text = "Status :";
-            activeStatusCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // activeStatusValue
-            // 
-            activeStatusValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            activeStatusValue.ForeColor = System.Drawing.Color.Black;
-            activeStatusValue.Location = new System.Drawing.Point(220, 112);
-            activeStatusValue.Name = "activeStatusValue";
-            activeStatusValue.Size = new System.Drawing.Size(300, 34);
-            activeStatusValue.TabIndex = 63;
-            activeStatusValue.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // descriptionCaption
-            // 
-            descriptionCaption.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            descriptionCaption.ForeColor = System.Drawing.Color.FromArgb(117, 117, 117);
-            descriptionCaption.Location = new System.Drawing.Point(20, 152);
-            descriptionCaption.Name = "descriptionCaption";
-            descriptionCaption.Size = new System.Drawing.Size(196, 34);
-            descriptionCaption.TabIndex = 64;
-            descriptionCaption.Text = "Description :";
-            descriptionCaption.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            // 
-            // descriptionValue
-            // 
-            descriptionValue.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
-            descriptionValue.ForeColor = System.Drawing.Color.Black;
-            descriptionValue.Location = new System.Drawing.Point(220, 159);
-            descriptionValue.Name = "descriptionValue";
-            descriptionValue.Size = new System.Drawing.Size(300, 68);
-            descriptionValue.TabIndex = 65;
-            descriptionValue.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-            // 
-            // localGroupDescription
+            // descriptionDialog
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(540, 246);
-            this.Controls.Add(this.captionValue);
-            this.Controls.Add(this.captionCaption);
-            this.Controls.Add(this.activeStatusValue);
-            this.Controls.Add(this.activeStatusCaption);
-            this.Controls.Add(this.descriptionValue);
-            this.Controls.Add(this.descriptionCaption);
             this.Controls.Add(this.panel2);
             this.Controls.Add(this.titleName);
             this.Controls.Add(this.titleBarPanel);
@@ -188,12 +113,11 @@ namespace ZaldaTor
             this.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "localGroupDescription";
+            this.Name = "descriptionDialog";
             this.Padding = new System.Windows.Forms.Padding(18, 48, 18, 16);
             this.Resizable = false;
             this.ShadowType = MetroFramework.Forms.MetroFormShadowType.DropShadow;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Load += new System.EventHandler(this.localGroupDescription_Load);
             titleBarPanel.ResumeLayout(false);
             closePanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)closeIcon).EndInit();
@@ -207,13 +131,7 @@ namespace ZaldaTor
         private Panel titleBarPanel;
         private Panel closePanel;
         private PictureBox closeIcon;
-        private Label titleName;
+        protected Label titleName;
         private Panel panel2;
-        private Label captionCaption;
-        private Label captionValue;
-        private Label activeStatusCaption;
-        private Label activeStatusValue;
-        private Label descriptionCaption;
-        private Label descriptionValue;
     }
 }
