@@ -1,6 +1,7 @@
 // Part of the stand-in for WMI (see Management.cs): the stand-in computers. Each one is a
 // description file <NAME>.txt in the network folder (format: FORMAT.txt there), read afresh on every
 // call so that other processes' changes are seen, and edited line by line when a method changes it.
+// The agents (stubs/agents) compile this file too, to change the computer they run on.
 // The network folder is $ZALDATOR_NETWORK if set, else the stubs/network folder found by walking up
 // from this assembly's folder.
 using System.Collections.Generic;
@@ -131,6 +132,15 @@ namespace System.Management
                 end++;
             Lines.RemoveRange(b.Line, end - b.Line);
             Save();
+        }
+
+        /// <summary>Adds an empty block of that class at the end and gives it.</summary>
+        public Block Add(string cls)
+        {
+            Lines.Add("");
+            Lines.Add("[" + cls + "]");
+            Save();
+            return Blocks.Last();
         }
 
         void Save()

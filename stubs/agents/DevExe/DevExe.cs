@@ -4,13 +4,14 @@
 // device instance id (Win32_PnPEntity DeviceID) and the action: "Change 0" disables the device,
 // "Change 1" enables it, "Update" installs the driver of a device that has none, "Uninstall" removes
 // it. The device is the Win32_PnPEntity block of the stand-in computer's description file
-// (ComputerFile.cs) with that DeviceID and ClassGuid; its state is what Device Manager reads:
+// (stubs/Wmi/Network.cs) with that DeviceID and ClassGuid; its state is what Device Manager reads:
 // Status OK and ConfigManagerErrorCode 0 when it works, Status Error and code 22 when disabled.
 // The outcome goes to Log.txt beside this program, first line: 0 done, 1 driver already up to date,
 // -1 no such device or a failure.
 using System;
 using System.IO;
 using System.Linq;
+using System.Management;
 
 namespace ZaldaTor.Agents
 {
@@ -32,8 +33,8 @@ namespace ZaldaTor.Agents
 
         static string Run(string classGuid, string deviceId, string action)
         {
-            ComputerFile computer = ComputerFile.This();
-            Func<ComputerFile.Block> device = () => computer.Instances("Win32_PnPEntity").FirstOrDefault(d =>
+            Computer computer = Agent.This();
+            Func<Block> device = () => computer.Instances("Win32_PnPEntity").FirstOrDefault(d =>
                 deviceId.Equals(d["DeviceID"], StringComparison.OrdinalIgnoreCase) && new Guid(classGuid) == new Guid(d["ClassGuid"]));
             if (device() == null)
                 return "-1";
@@ -59,7 +60,7 @@ namespace ZaldaTor.Agents
             return "-1";
         }
 
-        static void SetState(ComputerFile computer, Func<ComputerFile.Block> device, string status, string code)
+        static void SetState(Computer computer, Func<Block> device, string status, string code)
         {
             computer.Set(device(), "Status", status);
             computer.Set(device(), "ConfigManagerErrorCode", code);

@@ -4,7 +4,7 @@
 // domain, user and password of the account ZaldaTor manages the computer with, the target's name,
 // user and password, the computer's name, the preferred DNS server and the action: 1 from a domain
 // to a domain, 2 from a domain to a workgroup, 3 from a workgroup to a domain.
-// The computer is the stand-in computer's description file (ComputerFile.cs). A domain is known by
+// The computer is the stand-in computer's description file (stubs/Wmi/Network.cs). A domain is known by
 // its members there (a computer whose Win32_ComputerSystem is PartOfDomain and whose [Computer]
 // Domain or DnsDomain is the name), its accounts are the DOMAIN\user [Account] entries of its
 // members. Leaving a domain takes an account of that domain, joining one an account of the target.
@@ -19,6 +19,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Management;
 
 namespace ZaldaTor.Agents
 {
@@ -40,13 +41,13 @@ namespace ZaldaTor.Agents
 
         static string Run(string domain, string user, string password, string target, string targetUser, string targetPassword, string dns, string action)
         {
-            ComputerFile computer = ComputerFile.This();
+            Computer computer = Agent.This();
             bool member = "True".Equals(computer.Instances("Win32_ComputerSystem").First()["PartOfDomain"], StringComparison.OrdinalIgnoreCase);
             if ((action == "1" || action == "2") && !(member && IsAccount(computer, domain, user, password)))
                 return "0";
             if (action == "1" || action == "3")
             {
-                ComputerFile domainMember = computer.Others().FirstOrDefault(m => IsMember(m, target) && IsAccount(m, target, targetUser, targetPassword));
+                Computer domainMember = Agent.Others(computer).FirstOrDefault(m => IsMember(m, target) && IsAccount(m, target, targetUser, targetPassword));
                 if (domainMember == null)
                     return "0";
                 computer.Set(computer.Instances("Computer").First(), "Domain", domainMember.Header("Domain"));
@@ -56,7 +57,7 @@ namespace ZaldaTor.Agents
             else if (action == "2")
             {
                 string local = computer.Header("Name") + "\\";
-                foreach (ComputerFile.Block account in computer.Instances("Account").Where(a => a["User"].StartsWith(local, StringComparison.OrdinalIgnoreCase)).ToList())
+                foreach (Block account in computer.Instances("Account").Where(a => a["User"].StartsWith(local, StringComparison.OrdinalIgnoreCase)).ToList())
                 {
                     string logon = target + "\\" + account["User"].Substring(local.Length);
                     if (computer.Instances("Account").Any(a => logon.Equals(a["User"], StringComparison.OrdinalIgnoreCase)))
@@ -74,12 +75,12 @@ namespace ZaldaTor.Agents
             return "1";
         }
 
-        static bool IPEnabled(ComputerFile.Block adapter)
+        static bool IPEnabled(Block adapter)
         {
             return "True".Equals(adapter["IPEnabled"], StringComparison.OrdinalIgnoreCase);
         }
 
-        static bool IsMember(ComputerFile c, string domain)
+        static bool IsMember(Computer c, string domain)
         {
             return "True".Equals(c.Instances("Win32_ComputerSystem").Select(s => s["PartOfDomain"]).FirstOrDefault(), StringComparison.OrdinalIgnoreCase)
                 && (domain.Equals(c.Header("Domain"), StringComparison.OrdinalIgnoreCase) || domain.Equals(c.Header("DnsDomain"), StringComparison.OrdinalIgnoreCase));
@@ -89,7 +90,7 @@ namespace ZaldaTor.Agents
         /// Whether the member c of a domain takes user ("name" of the given domain, or "DOMAIN\name"
         /// with the domain's NetBIOS or DNS name) with that password as an account of its domain.
         /// </summary>
-        static bool IsAccount(ComputerFile c, string domain, string user, string password)
+        static bool IsAccount(Computer c, string domain, string user, string password)
         {
             string[] parts = (user.Contains("\\") ? user : domain + "\\" + user).Split(new[] { '\\' }, 2);
             if (!IsMember(c, parts[0]))
@@ -99,10 +100,10 @@ namespace ZaldaTor.Agents
         }
 
         /// <summary>Into the domain (workgroup null) or the workgroup of that name.</summary>
-        static void Move(ComputerFile computer, string domain, string workgroup)
+        static void Move(Computer computer, string domain, string workgroup)
         {
             bool partOfDomain = workgroup == null;
-            ComputerFile.Block system = computer.Instances("Win32_ComputerSystem").First();
+            Block system = computer.Instances("Win32_ComputerSystem").First();
             // DomainRole: 0 standalone workstation, 1 member workstation, 2 standalone server, 3 member server.
             int role = int.Parse(system["DomainRole"] ?? "0");
             computer.Set(system, "DomainRole", (role / 2 * 2 + (partOfDomain ? 1 : 0)).ToString());
