@@ -23,10 +23,7 @@ namespace ZaldaTor.Tests
 
         public ComputerToolsTests()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Directory.Build.props")))
-                root = Path.GetDirectoryName(root);
-            WmiTests.Copy(Path.Combine(root, "stubs", "network"), network);
+            Repo.CopyNetwork(network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                 form.Close();

@@ -21,12 +21,9 @@ namespace ZaldaTor.Tests
 
         protected StandInShares()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "Directory.Build.props")))
-                root = Path.GetDirectoryName(root);
-            WmiTests.Copy(Path.Combine(root, "stubs", "network"), network);
+            Repo.CopyNetwork(network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
-            using (Process links = Process.Start("bash", "\"" + Path.Combine(root, "stubs", "agents", "links.sh") + "\" \"" + network + "\""))
+            using (Process links = Process.Start("bash", "\"" + Path.Combine(Repo.Root, "stubs", "agents", "links.sh") + "\" \"" + network + "\""))
                 links.WaitForExit();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Close();

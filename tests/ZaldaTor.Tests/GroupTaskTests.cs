@@ -24,12 +24,7 @@ namespace ZaldaTor.Tests
 
         public GroupTaskTests()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
-                dir = Path.GetDirectoryName(dir);
-            Directory.CreateDirectory(network);
-            foreach (string file in Directory.GetFiles(Path.Combine(dir, "stubs", "network"), "*.txt"))
-                File.Copy(file, Path.Combine(network, Path.GetFileName(file)));
+            Repo.CopyNetwork(network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
         }
 

@@ -19,10 +19,7 @@ namespace ZaldaTor.Tests
 
         public NetworkShareTests()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
-                dir = Path.GetDirectoryName(dir);
-            Copy(Path.Combine(dir, "stubs", "network"), network);
+            Repo.CopyNetwork(network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
         }
 
@@ -30,15 +27,6 @@ namespace ZaldaTor.Tests
         {
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", null);
             Directory.Delete(network, true);
-        }
-
-        static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            foreach (string dir in Directory.GetDirectories(from))
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
 
         static void LogOn(string computer)

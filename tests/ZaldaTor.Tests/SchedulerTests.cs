@@ -9,18 +9,9 @@ namespace ZaldaTor.Tests
 {
     public class SchedulerTests
     {
-        static string RepoRoot()
-        {
-            // xunit shadow-copies the assembly, so start from the test output folder.
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
-                dir = Path.GetDirectoryName(dir);
-            return dir;
-        }
-
         static int RunScheduler(string workDir, string store)
         {
-            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(RepoRoot(), "out", "FreeAdminTools_Scheduler.exe") + "\"")
+            var start = new ProcessStartInfo("mono", "\"" + Path.Combine(Repo.Root, "out", "FreeAdminTools_Scheduler.exe") + "\"")
             {
                 WorkingDirectory = workDir,
                 UseShellExecute = false

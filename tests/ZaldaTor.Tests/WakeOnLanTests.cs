@@ -35,11 +35,8 @@ namespace ZaldaTor.Tests
             // Nothing may go to 255.255.255.255 from here.
             store.Run(() => Assert.Equal("10.77.0.255", ConfigurationManager.AppSettings["WakeOnLanBroadcast"]));
 
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
-                dir = Path.GetDirectoryName(dir);
             Directory.CreateDirectory(network);
-            File.Copy(Path.Combine(dir, "stubs", "network", "DESKTOP-02.txt"), Path.Combine(network, "DESKTOP-02.txt"));
+            File.Copy(Path.Combine(Repo.Root, "stubs", "network", "DESKTOP-02.txt"), Path.Combine(network, "DESKTOP-02.txt"));
             File.WriteAllText(Pointer, network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
             // The sleeper reads the pointer every 0.2 s.

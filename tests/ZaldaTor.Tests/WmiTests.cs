@@ -18,10 +18,7 @@ namespace ZaldaTor.Tests
 
         public WmiTests()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Directory.Build.props")))
-                dir = Path.GetDirectoryName(dir);
-            Copy(Path.Combine(dir, "stubs", "network"), network);
+            Repo.CopyNetwork(network);
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
         }
 
@@ -29,15 +26,6 @@ namespace ZaldaTor.Tests
         {
             Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", null);
             Directory.Delete(network, true);
-        }
-
-        internal static void Copy(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from))
-                File.Copy(file, Path.Combine(to, Path.GetFileName(file)));
-            foreach (string dir in Directory.GetDirectories(from))
-                Copy(dir, Path.Combine(to, Path.GetFileName(dir)));
         }
 
         [Theory]
