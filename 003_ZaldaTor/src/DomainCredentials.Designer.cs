@@ -28,12 +28,6 @@ namespace ZaldaTor
         /// </summary>
         private void InitializeComponent()
         {
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.titleLabel = new System.Windows.Forms.Label();
-            this.panel4 = new System.Windows.Forms.Panel();
-            this.closePanel = new System.Windows.Forms.Panel();
-            this.closeIcon = new System.Windows.Forms.PictureBox();
-            this.panel2 = new System.Windows.Forms.Panel();
             this.typeLabel = new System.Windows.Forms.Label();
             this.domainRadioButton = new System.Windows.Forms.RadioButton();
             this.workgroupRadioButton = new System.Windows.Forms.RadioButton();
@@ -45,81 +39,7 @@ namespace ZaldaTor
             this.userNameBox = new System.Windows.Forms.TextBox();
             this.passWordLabel = new System.Windows.Forms.Label();
             this.passWordBox = new System.Windows.Forms.TextBox();
-            this.saveButtonPanel = new System.Windows.Forms.Panel();
-            this.saveButtonLabel = new System.Windows.Forms.Label();
-            this.cancelButtonPanel = new System.Windows.Forms.Panel();
-            this.cancelButtonLabel = new System.Windows.Forms.Label();
-            this.panel4.SuspendLayout();
-            this.closePanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.closeIcon)).BeginInit();
-            this.saveButtonPanel.SuspendLayout();
-            this.cancelButtonPanel.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // panel1
-            // 
-            this.panel1.BackColor = System.Drawing.Color.White;
-            this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Margin = new System.Windows.Forms.Padding(2);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(560, 8);
-            this.panel1.TabIndex = 30;
-            // 
-            // titleLabel
-            // 
-            this.titleLabel.BackColor = System.Drawing.Color.White;
-            this.titleLabel.Font = new System.Drawing.Font("Segoe UI Emoji", 12F);
-            this.titleLabel.ForeColor = System.Drawing.Color.FromArgb(98, 174, 44);
-            this.titleLabel.Location = new System.Drawing.Point(18, 14);
-            this.titleLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.titleLabel.Name = "titleLabel";
-            this.titleLabel.Size = new System.Drawing.Size(332, 40);
-            this.titleLabel.TabIndex = 31;
-            this.titleLabel.Text = "Add Domain";
-            // 
-            // panel4
-            // 
-            this.panel4.Controls.Add(this.closePanel);
-            this.panel4.Location = new System.Drawing.Point(500, 2);
-            this.panel4.Margin = new System.Windows.Forms.Padding(2);
-            this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(55, 46);
-            this.panel4.TabIndex = 50;
-            // 
-            // closePanel
-            // 
-            this.closePanel.Controls.Add(this.closeIcon);
-            this.closePanel.Location = new System.Drawing.Point(7, 5);
-            this.closePanel.Margin = new System.Windows.Forms.Padding(2);
-            this.closePanel.Name = "closePanel";
-            this.closePanel.Size = new System.Drawing.Size(35, 35);
-            this.closePanel.TabIndex = 53;
-            this.closePanel.Click += new System.EventHandler(this.cancelButton_Click);
-            this.closePanel.MouseEnter += new System.EventHandler(this.closeMouse_Enter);
-            this.closePanel.MouseLeave += new System.EventHandler(this.closeMouse_Leave);
-            // 
-            // closeIcon
-            // 
-            this.closeIcon.Image = global::ZaldaTor.Properties.Resources.delete;
-            this.closeIcon.Location = new System.Drawing.Point(7, 6);
-            this.closeIcon.Margin = new System.Windows.Forms.Padding(2);
-            this.closeIcon.Name = "closeIcon";
-            this.closeIcon.Size = new System.Drawing.Size(20, 20);
-            this.closeIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.closeIcon.TabIndex = 47;
-            this.closeIcon.TabStop = false;
-            this.closeIcon.Click += new System.EventHandler(this.cancelButton_Click);
-            this.closeIcon.MouseEnter += new System.EventHandler(this.closeMouse_Enter);
-            this.closeIcon.MouseLeave += new System.EventHandler(this.closeMouse_Leave);
-            // 
-            // panel2
-            // 
-            this.panel2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.panel2.Location = new System.Drawing.Point(0, 60);
-            this.panel2.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(560, 2);
-            this.panel2.TabIndex = 51;
             // 
             // typeLabel
             // 
@@ -242,73 +162,13 @@ namespace ZaldaTor
             this.passWordBox.Size = new System.Drawing.Size(280, 34);
             this.passWordBox.TabIndex = 6;
             // 
-            // saveButtonPanel
-            // 
-            this.saveButtonPanel.BackColor = System.Drawing.Color.FromArgb(98, 174, 44);
-            this.saveButtonPanel.Controls.Add(this.saveButtonLabel);
-            this.saveButtonPanel.ForeColor = System.Drawing.Color.White;
-            this.saveButtonPanel.Location = new System.Drawing.Point(140, 350);
-            this.saveButtonPanel.Margin = new System.Windows.Forms.Padding(2);
-            this.saveButtonPanel.Name = "saveButtonPanel";
-            this.saveButtonPanel.Size = new System.Drawing.Size(126, 44);
-            this.saveButtonPanel.TabIndex = 7;
-            this.saveButtonPanel.Click += new System.EventHandler(this.saveButton_Click);
-            this.saveButtonPanel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
-            this.saveButtonPanel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
-            // 
-            // saveButtonLabel
-            // 
-            this.saveButtonLabel.BackColor = System.Drawing.Color.FromArgb(98, 174, 44);
-            this.saveButtonLabel.Font = new System.Drawing.Font("Segoe UI Emoji", 10F);
-            this.saveButtonLabel.ForeColor = System.Drawing.Color.White;
-            this.saveButtonLabel.Location = new System.Drawing.Point(2, 5);
-            this.saveButtonLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.saveButtonLabel.Name = "saveButtonLabel";
-            this.saveButtonLabel.Size = new System.Drawing.Size(120, 34);
-            this.saveButtonLabel.TabIndex = 0;
-            this.saveButtonLabel.Text = "Save";
-            this.saveButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.saveButtonLabel.Click += new System.EventHandler(this.saveButton_Click);
-            this.saveButtonLabel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
-            this.saveButtonLabel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
-            // 
-            // cancelButtonPanel
-            // 
-            this.cancelButtonPanel.BackColor = System.Drawing.Color.FromArgb(197, 197, 197);
-            this.cancelButtonPanel.Controls.Add(this.cancelButtonLabel);
-            this.cancelButtonPanel.ForeColor = System.Drawing.Color.White;
-            this.cancelButtonPanel.Location = new System.Drawing.Point(294, 350);
-            this.cancelButtonPanel.Margin = new System.Windows.Forms.Padding(2);
-            this.cancelButtonPanel.Name = "cancelButtonPanel";
-            this.cancelButtonPanel.Size = new System.Drawing.Size(126, 44);
-            this.cancelButtonPanel.TabIndex = 8;
-            this.cancelButtonPanel.Click += new System.EventHandler(this.cancelButton_Click);
-            this.cancelButtonPanel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
-            this.cancelButtonPanel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
-            // 
-            // cancelButtonLabel
-            // 
-            this.cancelButtonLabel.BackColor = System.Drawing.Color.FromArgb(197, 197, 197);
-            this.cancelButtonLabel.Font = new System.Drawing.Font("Segoe UI Emoji", 10F);
-            this.cancelButtonLabel.ForeColor = System.Drawing.Color.White;
-            this.cancelButtonLabel.Location = new System.Drawing.Point(2, 5);
-            this.cancelButtonLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.cancelButtonLabel.Name = "cancelButtonLabel";
-            this.cancelButtonLabel.Size = new System.Drawing.Size(120, 34);
-            this.cancelButtonLabel.TabIndex = 0;
-            this.cancelButtonLabel.Text = "Cancel";
-            this.cancelButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.cancelButtonLabel.Click += new System.EventHandler(this.cancelButton_Click);
-            this.cancelButtonLabel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
-            this.cancelButtonLabel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
-            // 
             // DomainCredentials
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(560, 420);
-            this.Controls.Add(this.cancelButtonPanel);
-            this.Controls.Add(this.saveButtonPanel);
+            this.addGreyButton("cancelButton", "Cancel", new System.Drawing.Point(294, 350), 8, this.cancelButton_Click);
+            this.addGreenButton("saveButton", "Save", new System.Drawing.Point(140, 350), 7, this.saveButton_Click);
             this.Controls.Add(this.domainNameBox);
             this.Controls.Add(this.domainNameLabel);
             this.Controls.Add(this.domainControllerNameBox);
@@ -320,10 +180,7 @@ namespace ZaldaTor
             this.Controls.Add(this.workgroupRadioButton);
             this.Controls.Add(this.domainRadioButton);
             this.Controls.Add(this.typeLabel);
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel4);
-            this.Controls.Add(this.titleLabel);
-            this.Controls.Add(this.panel1);
+            this.titleLabel = this.addFrame("Add Domain", 560, new System.Drawing.Size(332, 40), 60, this.cancelButton_Click);
             this.Font = new System.Drawing.Font("Segoe UI Emoji", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;
@@ -334,23 +191,13 @@ namespace ZaldaTor
             this.ShadowType = MetroFramework.Forms.MetroFormShadowType.DropShadow;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.DomainCredentials_Load);
-            this.panel4.ResumeLayout(false);
-            this.closePanel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.closeIcon)).EndInit();
-            this.saveButtonPanel.ResumeLayout(false);
-            this.cancelButtonPanel.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
 
         }
 
         #endregion
-        private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label titleLabel;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Panel closePanel;
-        private System.Windows.Forms.PictureBox closeIcon;
-        private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.Label typeLabel;
         private System.Windows.Forms.RadioButton domainRadioButton;
         private System.Windows.Forms.RadioButton workgroupRadioButton;
@@ -362,9 +209,5 @@ namespace ZaldaTor
         private System.Windows.Forms.TextBox userNameBox;
         private System.Windows.Forms.Label passWordLabel;
         private System.Windows.Forms.TextBox passWordBox;
-        private System.Windows.Forms.Panel saveButtonPanel;
-        private System.Windows.Forms.Label saveButtonLabel;
-        private System.Windows.Forms.Panel cancelButtonPanel;
-        private System.Windows.Forms.Label cancelButtonLabel;
     }
 }

@@ -28,90 +28,10 @@ namespace ZaldaTor
         /// </summary>
         private void InitializeComponent()
         {
-            this.panel1 = new System.Windows.Forms.Panel();
-            this.titleLabel = new System.Windows.Forms.Label();
-            this.panel4 = new System.Windows.Forms.Panel();
-            this.closePanel = new System.Windows.Forms.Panel();
-            this.closeIcon = new System.Windows.Forms.PictureBox();
-            this.panel2 = new System.Windows.Forms.Panel();
             this.alertImage = new System.Windows.Forms.PictureBox();
             this.questionLabel = new System.Windows.Forms.Label();
-            this.yesButtonPanel = new System.Windows.Forms.Panel();
-            this.yesButtonLabel = new System.Windows.Forms.Label();
-            this.noButtonPanel = new System.Windows.Forms.Panel();
-            this.noButtonLabel = new System.Windows.Forms.Label();
-            this.panel4.SuspendLayout();
-            this.closePanel.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.closeIcon)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.alertImage)).BeginInit();
-            this.yesButtonPanel.SuspendLayout();
-            this.noButtonPanel.SuspendLayout();
             this.SuspendLayout();
-            // 
-            // panel1
-            // 
-            this.panel1.BackColor = System.Drawing.Color.White;
-            this.panel1.Location = new System.Drawing.Point(0, 0);
-            this.panel1.Margin = new System.Windows.Forms.Padding(2);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(480, 8);
-            this.panel1.TabIndex = 30;
-            // 
-            // titleLabel
-            // 
-            this.titleLabel.BackColor = System.Drawing.Color.White;
-            this.titleLabel.Font = new System.Drawing.Font("Segoe UI Emoji", 12F);
-            this.titleLabel.ForeColor = System.Drawing.Color.FromArgb(98, 174, 44);
-            this.titleLabel.Location = new System.Drawing.Point(18, 14);
-            this.titleLabel.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.titleLabel.Name = "titleLabel";
-            this.titleLabel.Size = new System.Drawing.Size(300, 36);
-            this.titleLabel.TabIndex = 31;
-            this.titleLabel.Text = "Confirmation";
-            // 
-            // panel4
-            // 
-            this.panel4.Controls.Add(this.closePanel);
-            this.panel4.Location = new System.Drawing.Point(420, 2);
-            this.panel4.Margin = new System.Windows.Forms.Padding(2);
-            this.panel4.Name = "panel4";
-            this.panel4.Size = new System.Drawing.Size(55, 46);
-            this.panel4.TabIndex = 50;
-            // 
-            // closePanel
-            // 
-            this.closePanel.Controls.Add(this.closeIcon);
-            this.closePanel.Location = new System.Drawing.Point(7, 5);
-            this.closePanel.Margin = new System.Windows.Forms.Padding(2);
-            this.closePanel.Name = "closePanel";
-            this.closePanel.Size = new System.Drawing.Size(35, 35);
-            this.closePanel.TabIndex = 53;
-            this.closePanel.Click += new System.EventHandler(this.noButton_Click);
-            this.closePanel.MouseEnter += new System.EventHandler(this.closeMouse_Enter);
-            this.closePanel.MouseLeave += new System.EventHandler(this.closeMouse_Leave);
-            // 
-            // closeIcon
-            // 
-            this.closeIcon.Image = global::ZaldaTor.Properties.Resources.delete;
-            this.closeIcon.Location = new System.Drawing.Point(7, 6);
-            this.closeIcon.Margin = new System.Windows.Forms.Padding(2);
-            this.closeIcon.Name = "closeIcon";
-            this.closeIcon.Size = new System.Drawing.Size(20, 20);
-            this.closeIcon.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.closeIcon.TabIndex = 47;
-            this.closeIcon.TabStop = false;
-            this.closeIcon.Click += new System.EventHandler(this.noButton_Click);
-            this.closeIcon.MouseEnter += new System.EventHandler(this.closeMouse_Enter);
-            this.closeIcon.MouseLeave += new System.EventHandler(this.closeMouse_Leave);
-            // 
-            // panel2
-            // 
-            this.panel2.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.panel2.Location = new System.Drawing.Point(0, 54);
-            this.panel2.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
-            this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(480, 2);
-            this.panel2.TabIndex = 51;
             // 
             // alertImage
             // 
@@ -134,78 +54,16 @@ namespace ZaldaTor
             this.questionLabel.TabIndex = 37;
             this.questionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
-            // yesButtonPanel
-            // 
-            this.yesButtonPanel.BackColor = System.Drawing.Color.FromArgb(98, 174, 44);
-            this.yesButtonPanel.Controls.Add(this.yesButtonLabel);
-            this.yesButtonPanel.ForeColor = System.Drawing.Color.White;
-            this.yesButtonPanel.Location = new System.Drawing.Point(100, 140);
-            this.yesButtonPanel.Margin = new System.Windows.Forms.Padding(2);
-            this.yesButtonPanel.Name = "yesButtonPanel";
-            this.yesButtonPanel.Size = new System.Drawing.Size(126, 44);
-            this.yesButtonPanel.TabIndex = 62;
-            this.yesButtonPanel.Click += new System.EventHandler(this.yesButton_Click);
-            this.yesButtonPanel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
-            this.yesButtonPanel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
-            // 
-            // yesButtonLabel
-            // 
-            this.yesButtonLabel.BackColor = System.Drawing.Color.FromArgb(98, 174, 44);
-            this.yesButtonLabel.Font = new System.Drawing.Font("Segoe UI Emoji", 10F);
-            this.yesButtonLabel.Location = new System.Drawing.Point(2, 5);
-            this.yesButtonLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.yesButtonLabel.Name = "yesButtonLabel";
-            this.yesButtonLabel.Size = new System.Drawing.Size(120, 34);
-            this.yesButtonLabel.TabIndex = 0;
-            this.yesButtonLabel.Text = "Yes";
-            this.yesButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.yesButtonLabel.Click += new System.EventHandler(this.yesButton_Click);
-            this.yesButtonLabel.MouseEnter += new System.EventHandler(this.greenButton_MouseEnter);
-            this.yesButtonLabel.MouseLeave += new System.EventHandler(this.greenButton_MouseLeave);
-            // 
-            // noButtonPanel
-            // 
-            this.noButtonPanel.BackColor = System.Drawing.Color.FromArgb(197, 197, 197);
-            this.noButtonPanel.Controls.Add(this.noButtonLabel);
-            this.noButtonPanel.ForeColor = System.Drawing.Color.White;
-            this.noButtonPanel.Location = new System.Drawing.Point(254, 140);
-            this.noButtonPanel.Margin = new System.Windows.Forms.Padding(2);
-            this.noButtonPanel.Name = "noButtonPanel";
-            this.noButtonPanel.Size = new System.Drawing.Size(126, 44);
-            this.noButtonPanel.TabIndex = 63;
-            this.noButtonPanel.Click += new System.EventHandler(this.noButton_Click);
-            this.noButtonPanel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
-            this.noButtonPanel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
-            // 
-            // noButtonLabel
-            // 
-            this.noButtonLabel.BackColor = System.Drawing.Color.FromArgb(197, 197, 197);
-            this.noButtonLabel.Font = new System.Drawing.Font("Segoe UI Emoji", 10F);
-            this.noButtonLabel.ForeColor = System.Drawing.Color.White;
-            this.noButtonLabel.Location = new System.Drawing.Point(2, 5);
-            this.noButtonLabel.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.noButtonLabel.Name = "noButtonLabel";
-            this.noButtonLabel.Size = new System.Drawing.Size(120, 34);
-            this.noButtonLabel.TabIndex = 0;
-            this.noButtonLabel.Text = "No";
-            this.noButtonLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.noButtonLabel.Click += new System.EventHandler(this.noButton_Click);
-            this.noButtonLabel.MouseEnter += new System.EventHandler(this.greyButton_MouseEnter);
-            this.noButtonLabel.MouseLeave += new System.EventHandler(this.greyButton_MouseLeave);
-            // 
             // UserConfirmation
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(120F, 120F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.ClientSize = new System.Drawing.Size(480, 200);
-            this.Controls.Add(this.noButtonPanel);
-            this.Controls.Add(this.yesButtonPanel);
+            this.addGreyButton("noButton", "No", new System.Drawing.Point(254, 140), 63, this.noButton_Click);
+            this.addGreenButton("yesButton", "Yes", new System.Drawing.Point(100, 140), 62, this.yesButton_Click);
             this.Controls.Add(this.questionLabel);
             this.Controls.Add(this.alertImage);
-            this.Controls.Add(this.panel2);
-            this.Controls.Add(this.panel4);
-            this.Controls.Add(this.titleLabel);
-            this.Controls.Add(this.panel1);
+            this.titleLabel = this.addFrame("Confirmation", 480, new System.Drawing.Size(300, 36), 54, this.noButton_Click);
             this.Margin = new System.Windows.Forms.Padding(2);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -215,28 +73,14 @@ namespace ZaldaTor
             this.ShadowType = MetroFramework.Forms.MetroFormShadowType.DropShadow;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Load += new System.EventHandler(this.UserConfirmation_Load);
-            this.panel4.ResumeLayout(false);
-            this.closePanel.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.closeIcon)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.alertImage)).EndInit();
-            this.yesButtonPanel.ResumeLayout(false);
-            this.noButtonPanel.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
 
         #endregion
-        private System.Windows.Forms.Panel panel1;
         protected System.Windows.Forms.Label titleLabel;
-        private System.Windows.Forms.Panel panel4;
-        private System.Windows.Forms.Panel closePanel;
-        private System.Windows.Forms.PictureBox closeIcon;
-        private System.Windows.Forms.Panel panel2;
         private System.Windows.Forms.PictureBox alertImage;
         private System.Windows.Forms.Label questionLabel;
-        private System.Windows.Forms.Panel yesButtonPanel;
-        private System.Windows.Forms.Label yesButtonLabel;
-        private System.Windows.Forms.Panel noButtonPanel;
-        private System.Windows.Forms.Label noButtonLabel;
     }
 }
