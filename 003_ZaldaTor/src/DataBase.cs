@@ -513,11 +513,15 @@ namespace ZaldaTor
         }
 
         /// <summary>
-        /// Writes this run's productDetails into the statistics row, keeping its CUST_ID; inserts
-        /// the row, with an empty CUST_ID, when there is none.
+        /// Writes this run's productDetails into the statistics row, keeping its CUST_ID. With no
+        /// row nothing is written: FreeAdminTools_ME_Task creates it with the id the service gives.
         /// </summary>
         public void insertIntoFreeAdminTools_DradaVik()
         {
+            if (!hasRows(getDradaVikTable()))
+            {
+                return;
+            }
             Dictionary<String, Object> dic = new Dictionary<string, object>();
             dic.Add("OS_PLATFORM", productDetails.osName);
             dic.Add("BUILD_NO", productDetails.buildNo);
@@ -543,17 +547,8 @@ namespace ZaldaTor
             dic.Add("WakeOnLanGroupCount", productDetails.WakeOnLanGroupCount);
             dic.Add("CommunityCount", productDetails.communityCount);
 
-            SQLiteImplementaion sqlite = new SQLiteImplementaion();
-            if (hasRows(getDradaVikTable()))
-            {
-                // No condition: the table holds the one statistics row.
-                sqlite.updateWithCriteria("FreeAdminTools_DradaVik", dic, new Dictionary<string, object>());
-            }
-            else
-            {
-                dic.Add("CUST_ID", "");
-                sqlite.Insert("FreeAdminTools_DradaVik", dic);
-            }
+            // No condition: the table holds the one statistics row.
+            new SQLiteImplementaion().updateWithCriteria("FreeAdminTools_DradaVik", dic, new Dictionary<string, object>());
         }
 
         #endregion

@@ -346,21 +346,16 @@ namespace ZaldaTor.Tests
             {
                 DataBase db = new DataBase();
                 productDetails.osName = "Debian GNU/Linux 12";
-                productDetails.buildNo = "3.0.5";
                 productDetails.computersCount = 3;
-                productDetails.communityCount = 2;
-                db.insertIntoFreeAdminTools_DradaVik();
-                DataTable row = db.getDradaVikTable();
-                Assert.Equal(1, row.Rows.Count);
-                Assert.Equal(24, row.Columns.Count);
-                Assert.Equal("", row.Rows[0][0]);
-
-                // The helper stores the customer id it gets back.
-                new SQLiteImplementaion().updateWithCriteria("FreeAdminTools_DradaVik", new Dictionary<string, object> { { "CUST_ID", "3000007" } }, new Dictionary<string, object>());
                 productDetails.WakeOnLanGroupCount = 5;
                 productDetails.communityCount = 4;
+                // The row is the helper's to create, with the customer id it gets back.
                 db.insertIntoFreeAdminTools_DradaVik();
-                row = db.getDradaVikTable();
+                Assert.Equal(0, db.getDradaVikTable().Rows.Count);
+                new SQLiteImplementaion().Insert("FreeAdminTools_DradaVik", new Dictionary<string, object> { { "CUST_ID", "3000007" } });
+
+                db.insertIntoFreeAdminTools_DradaVik();
+                DataTable row = db.getDradaVikTable();
                 Assert.Equal(1, row.Rows.Count);
                 // In the order the helper reads them: 0 CUST_ID, 1 OS, 4 computers, 22 WakeOnLanGroupCount, 23 CommunityCount.
                 Assert.Equal("3000007|Debian GNU/Linux 12|3|5|4", string.Join("|", new[] { 0, 1, 4, 22, 23 }.Select(i => row.Rows[0][i])));
