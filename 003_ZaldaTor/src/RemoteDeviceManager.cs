@@ -139,6 +139,7 @@ namespace ZaldaTor
             // The grid is styled before it is added to the panel, and FetchDevices runs last so
             // the tree and grid already exist when it fills them.
             remoteDeviceManagerDataGridView.designDataGrid();
+            remoteDeviceManagerDataGridView.remoteDetails.Dock = DockStyle.Fill;
             deviceManagerTreeView.DrawNode += new DrawTreeNodeEventHandler(deviceManagerTreeView_DrawNode);
             deviceManagerTreeView.ItemHeight = 32;
             datagridPanel.Controls.Add(remoteDeviceManagerDataGridView.remoteDetails);

@@ -211,6 +211,7 @@ namespace ZaldaTor
            
             remoteToolsDataGridView.senderToolName = "MutipleTargetTool";
             remoteToolsDataGridView.designDataGrid();
+            remoteToolsDataGridView.remoteDetails.Dock = DockStyle.Fill;
             DataTable datatable = null;
 
             

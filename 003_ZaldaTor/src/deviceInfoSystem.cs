@@ -255,6 +255,7 @@ namespace ZaldaTor
             {
                 remoteToolsDataGridView = new RemoteToolsDetailsDataView();
                 remoteToolsDataGridView.designDataGrid();
+                remoteToolsDataGridView.remoteDetails.Dock = DockStyle.Fill;
                 remoteToolsDataGridView.senderToolName = "DeviceInformation_System";
                 columnChooser.Items.Clear();
                 deviceInfoSystemWMI deviceInfo = new deviceInfoSystemWMI();
