@@ -224,7 +224,7 @@ namespace ZaldaTor.Tests
                 int corp = RandomNumberGeneration.RandomCards();
                 new SQLiteImplementaion().Insert("ManagedDomains", new Dictionary<string, object>
                 {
-                    { "DOMAIN_ID", corp }, { "DOMAIN_NAME", "corp.local" }, { "DOMAIN_TYPE", 1 },
+                    { "DOMAIN_ID", corp }, { "DOMAIN_NAME", "CORP" }, { "DOMAIN_TYPE", 1 },
                     { "DOMAIN_CONTROLLER", "127.0.0.1" }, { "USER_NAME", "administrator" }, { "PASSWORD", "Passw0rd!" }
                 });
                 int[] computers = { Computer(db, "DESKTOP-02"), Computer(db, "DESKTOP-01"), Computer(db, "LAPTOP-01") };
@@ -235,7 +235,7 @@ namespace ZaldaTor.Tests
                 // computer of the same name is not this one.
                 string csv = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "wake.csv");
                 File.WriteAllText(csv, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WolSettings.csv"))
-                    + "DESKTOP-01,CORP.LOCAL,10.77.0.11,00-15-5D-0A-00-0B\r\nLAPTOP-01,other.example,10.77.0.12,00-15-5D-0A-00-0C\r\n");
+                    + "DESKTOP-01,corp,10.77.0.11,00-15-5D-0A-00-0B\r\nLAPTOP-01,other.example,10.77.0.12,00-15-5D-0A-00-0C\r\n");
 
                 importWakeOnLanSettings import = new importWakeOnLanSettings();
                 import.Show();
