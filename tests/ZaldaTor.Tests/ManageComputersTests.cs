@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -101,6 +102,49 @@ namespace ZaldaTor.Tests
                     Assert.Equal(new[] { "DESKTOP-01", "LAPTOP-01", "PC-99" }, ComputersOnThePage(main, "CORP"));
                     Assert.Equal(3, new DataBase().getManagedComputers().Rows.Count);
                 });
+            }
+        }
+
+        [Fact]
+        public void ListsTheWorkgroupsComputersOfTheNetwork()
+        {
+            string network = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Repo.CopyNetwork(network);
+            // SERVER-01 in the workgroup OFFICE (named in another case), LAPTOP-01 in HOME.
+            foreach (var move in new[] { new[] { "SERVER-01", "office" }, new[] { "LAPTOP-01", "HOME" } })
+            {
+                string file = Path.Combine(network, move[0] + ".txt");
+                File.WriteAllText(file, File.ReadAllText(file).Replace("PartOfDomain = True", "PartOfDomain = False").Replace("Workgroup =", "Workgroup = " + move[1]));
+            }
+            Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", network);
+            try
+            {
+                using (StoreDomain store = new StoreDomain())
+                {
+                    store.Run(() =>
+                    {
+                        foreach (string workgroup in new[] { "OFFICE", "EMPTY" })
+                            new SQLiteImplementaion().Insert("ManagedDomains", new Dictionary<string, object>
+                            {
+                                { "DOMAIN_ID", RandomNumberGeneration.RandomCards() }, { "DOMAIN_NAME", workgroup }, { "DOMAIN_TYPE", 0 },
+                                { "DOMAIN_CONTROLLER", "" }, { "USER_NAME", "Administrator" }, { "PASSWORD", "Passw0rd!" }
+                            });
+                        MainPanel();
+                        listComputersBox add = new listComputersBox();
+                        add.Show();
+                        CheckedListBox listed = Field<CheckedListBox>(add, "computersCheckedListBox");
+                        Pick(add, "OFFICE");
+                        Assert.Equal(new[] { "SERVER-01" }, listed.Items.Cast<string>());
+                        Pick(add, "EMPTY");
+                        Assert.Empty(listed.Items);
+                        Assert.Equal("", Field<TextBox>(add, "waitWhileInsert").Text);
+                    });
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ZALDATOR_NETWORK", null);
+                Directory.Delete(network, true);
             }
         }
 
