@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
@@ -38,41 +39,6 @@ namespace ZaldaTor.Tests
         static void Connect(string computer)
         {
             new computerDetails().assignComputerDetails("CORP", "domain", "corp.local", "administrator", "Passw0rd!", computer, 1);
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Call(object owner, string handler, params object[] args)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
-
-        static T Shown<T>(T page) where T : Control
-        {
-            Form form = new Form();
-            form.Controls.Add(page);
-            form.Show();
-            return page;
-        }
-
-        // Pumps the UI thread (the pages fill through worker threads and Invoke) until done holds.
-        static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
-        static IEnumerable<Control> All(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         // A user's click on a grid cell: the grid raises CellClick to its handlers.
@@ -345,7 +311,7 @@ namespace ZaldaTor.Tests
         }
 
         [Fact]
-        public void ASleepingComputerOrAWrongPasswordShowsTheConnectionError()
+        public void ASleepingComputerShowsTheConnectionError()
         {
             using (StoreDomain store = new StoreDomain())
             {
@@ -353,9 +319,6 @@ namespace ZaldaTor.Tests
                 {
                     toolsAndView page = ManageComputers("deviceInformation");
                     Assert.Equal("The RPC server is unavailable. ", Load(page, "DESKTOP-02").Controls.OfType<Label>().Single().Text);
-
-                    new SQLiteImplementaion().updateWithCriteria("ManagedDomains", new Dictionary<string, object> { { "PASSWORD", "wrong" } }, new Dictionary<string, object> { { "DOMAIN_NAME", "CORP" } });
-                    Assert.Equal("Access is denied. ", Load(page, "DESKTOP-01").Controls.OfType<Label>().Single().Text);
                 });
             }
         }

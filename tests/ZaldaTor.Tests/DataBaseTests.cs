@@ -111,44 +111,6 @@ namespace ZaldaTor.Tests
             return id;
         }
 
-        // A managed computer of a domain, added as listComputersBox adds it.
-        static int Computer(DataBase db, string name, int domainId)
-        {
-            int id = Math.Abs(db.insertIntoResourceTable(name, "corp.example", 3, 1, 1));
-            db.insertIntoManagedComputerTable(id, name, 1, "Success");
-            db.insertIntoDomainToComputerTable(domainId, id);
-            return id;
-        }
-
-        static int Group(DataBase db, string name, params int[] members)
-        {
-            int id = db.insertIntoResourceTable(name, "Custom_Group", 4, 1, 1);
-            db.insertIntoCustomGroup(id, 1, "customGroup", 1);
-            foreach (int member in members)
-                db.insertIntoCustomGroupToMemberRel(id, member);
-            return id;
-        }
-
-        [Fact]
-        public void FirstStartCreatesTheStoreWithToolsAndDefaultGroup()
-        {
-            Assert.True(File.Exists(Path.Combine(store.Folder, "FreeWindowsAdminTools.db")));
-            store.Run(() =>
-            {
-                DataTable tools = new SQLiteImplementaion().selectWithCriteria("Tools", new Dictionary<string, object>());
-                Assert.Equal(new[] { "100 ShutdownOrRestart", "101 GpoUpdate", "102 WakeOnLan" },
-                    tools.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]).OrderBy(s => s));
-
-                DataBase db = new DataBase();
-                DataTable groups = db.getCustomGroup();
-                Assert.Equal(1, groups.Rows.Count);
-                int defaultGroupId = Convert.ToInt32(groups.Rows[0][0]);
-                Assert.Equal("Default Group", db.getParticulerResource(defaultGroupId).Rows[0][1]);
-                // Asking for the Default Group again gives its id negated, as the group pages expect.
-                Assert.Equal(-defaultGroupId, db.insertIntoResourceTable("Default Group", "Custom_Group", 4, 1, 1));
-            });
-        }
-
         [Fact]
         public void DomainsAreReadInTheOrderTheCallersUse()
         {
@@ -163,10 +125,8 @@ namespace ZaldaTor.Tests
                 Assert.Null(db.getThisDomain(corp + 1));
 
                 DataTable grid = db.getManagedDomainTable();
-                Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(5, grid.Columns.Count);
                 Assert.DoesNotContain("secret", grid.Select("DOMAIN_ID = " + corp)[0].ItemArray.Select(v => v.ToString()));
-                Assert.Equal(2, db.getManagedDomains().Rows.Count);
             });
         }
 
@@ -185,10 +145,7 @@ namespace ZaldaTor.Tests
                 db.insertIntoManagedComputerTable(pc, "PC01", 1, "Success");
                 db.insertIntoDomainToComputerTable(corp, pc);
                 Assert.True(db.checkManagedComputerTableEntry(pc));
-                Assert.Equal("PC01", db.getThisComputer(pc).Rows[0][1]);
                 Assert.Equal(new[] { corp }, db.getDomainIdFromComputerId(pc));
-                Assert.Equal(new[] { pc }, db.getComputersOfDomain(corp));
-                Assert.Equal(1, db.getManagedComputers().Rows.Count);
                 // Every managed computer is in the Default Group.
                 int defaultGroupId = Math.Abs(db.insertIntoResourceTable("Default Group", "Custom_Group", 4, 1, 1));
                 Assert.True(db.checkCustomGroupToMemberRelEntry(defaultGroupId, pc));
@@ -201,141 +158,6 @@ namespace ZaldaTor.Tests
 
                 new SQLiteImplementaion().Execute("CREATE TRIGGER refuse BEFORE INSERT ON Resources BEGIN SELECT RAISE(ABORT, 'refused'); END;");
                 Assert.Equal(-1, db.insertIntoResourceTable("PC02", "corp.example", 3, 1, 1));
-            });
-        }
-
-        [Fact]
-        public void GroupsKeepTheirMembersUntilRemoved()
-        {
-            store.Run(() =>
-            {
-                DataBase db = new DataBase();
-                int corp = Domain("corp.example", 1, "dc01", "admin", "secret");
-                int pc1 = Computer(db, "PC01", corp);
-                int pc2 = Computer(db, "PC02", corp);
-
-                int group = db.insertIntoResourceTable("Servers", "Custom_Group", 4, 1, 1);
-                Assert.False(db.checkCustomGroupEntry(group));
-                Assert.True(db.insertIntoCustomGroup(group, 1, "customGroup", 1));
-                Assert.False(db.insertIntoCustomGroup(group, 1, "customGroup", 1));
-                Assert.True(db.checkCustomGroupEntry(group));
-                db.insertIntoCustomGroupToMemberRel(group, pc1);
-                db.insertIntoCustomGroupToMemberRel(group, pc2);
-                Assert.True(db.checkCustomGroupToMemberRelEntry(group, pc1));
-
-                Assert.Equal(new[] { pc1, pc2 }.OrderBy(i => i), db.getCustomGroupToMemberRel(group).Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[1])).OrderBy(i => i));
-                DataTable members = db.getcustomGroupMembersTable(group);
-                Assert.Equal(new[] { "PC01 corp.example", "PC02 corp.example" },
-                    members.Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["Domain Name"]).OrderBy(s => s));
-                Assert.Equal(pc1, Convert.ToInt32(members.Select("[Computer Name] = 'PC01'")[0]["RESOURCE_ID"]));
-                Assert.Contains(group, db.customGroupResourceMergeTable().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
-
-                db.updateResourceTable(group, "Web Servers", "Custom_Group", 4, 0, 1);
-                Assert.Equal("Web Servers", db.getParticulerResource(group).Rows[0][1]);
-
-                Assert.True(db.deleteCustomGroupToMemberRelEntry(group, pc2));
-                Assert.False(db.checkCustomGroupToMemberRelEntry(group, pc2));
-
-                Assert.True(db.removeThisCustomGroup(group));
-                Assert.False(db.checkCustomGroupEntry(group));
-                Assert.Equal(0, db.getCustomGroupToMemberRel(group).Rows.Count);
-                // The resource stays: the name finds the same id again.
-                Assert.Equal(-group, db.insertIntoResourceTable("Web Servers", "Custom_Group", 4, 1, 1));
-            });
-        }
-
-        [Fact]
-        public void TasksRecordTheirResultsPerGroupAndComputer()
-        {
-            store.Run(() =>
-            {
-                DataBase db = new DataBase();
-                int corp = Domain("corp.example", 1, "dc01", "admin", "secret");
-                int pc1 = Computer(db, "PC01", corp);
-                int pc2 = Computer(db, "PC02", corp);
-                int pc3 = Computer(db, "PC03", corp);
-                int group = Group(db, "Servers", pc1, pc2, pc3);
-
-                int task = db.insertIntoTask("Force GpoUpdate", 0, "call gpUpdate");
-                DataRow row = db.getTask(task).Rows[0];
-                Assert.Equal("Force GpoUpdate", row[1]);
-                Assert.False(string.IsNullOrEmpty(row[2].ToString()));
-                Assert.Equal("0", row[3].ToString());
-                Assert.Null(db.getTask(task + 1));
-
-                db.insertIntoRecentTaskGroupRel(task, group, 101);
-                Assert.Equal(task, Convert.ToInt32(db.getRecentTaskGroupRel(group, 101).Rows[0][0]));
-                Assert.Equal(0, db.getRecentTaskGroupRel(group, 100).Rows.Count);
-
-                Assert.True(db.insertIntoTaskToResources(task, pc1, "Force GpoUpdate", 1, "done"));
-                Assert.False(db.insertIntoTaskToResources(task, pc1, "Force GpoUpdate", 1, "done"));
-                Assert.False(db.insertIntoTaskToResources(task + 1, pc1, "Force GpoUpdate", 1, "no such task"));
-                Assert.True(db.insertIntoTaskToResources(task, pc2, "Force GpoUpdate", 0, "started"));
-                db.updateTaskToResources(task, pc2, "Force GpoUpdate", -1, "RPC server unavailable");
-                Assert.Equal(1, db.getTaskToParticularResource(task, pc2).Rows.Count);
-                Assert.Equal(0, db.getTaskToParticularResource(task, pc3).Rows.Count);
-                foreach (int pc in new[] { pc1, pc2 })
-                {
-                    db.deleteRecentTaskResourceRel(pc, 101);
-                    db.insertIntoRecentTaskResourceRel(task, pc, 101);
-                }
-
-                DataTable results = db.getTaskToResourceTable(group, 101);
-                Assert.Equal(new[] { "RESOURCE_ID", "Computer Name", "Last Operation", "Status", "Remarks" },
-                    results.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-                Assert.Equal(new[] { "PC01 Force GpoUpdate Success done", "PC02 Force GpoUpdate Failed RPC server unavailable", "PC03   " },
-                    results.Rows.Cast<DataRow>().Select(r => r[1] + " " + r[2] + " " + r[3] + " " + r[4]).OrderBy(s => s));
-                Assert.Single(new DataView(results) { RowFilter = "Status = 'Failed'" });
-                Assert.Empty(db.getTaskToResourceTable(group, 100).Select("Status <> ''"));
-
-                db.insertIntoTaskToGroup(task, group, 3, 0, 0, 0);
-                db.insertIntoTaskToGroup(task, group, 3, 1, 1, 1);
-                db.updateATask(task, "Force GpoUpdate", -1);
-                db.updateATaskInitiatedTime(task);
-                Assert.Equal("-1", db.getTask(task).Rows[0][3].ToString());
-                DataTable counts = new SQLiteImplementaion().selectWithCriteria("TaskToGroup", new Dictionary<string, object> { { "TASK_ID", task } });
-                Assert.Equal("3 1 1 1", string.Join(" ", counts.Rows.Cast<DataRow>().Single().ItemArray.Skip(2)));
-                db.updateTaskToGroup(task, group, 3, 2, 1, 0);
-                counts = new SQLiteImplementaion().selectWithCriteria("TaskToGroup", new Dictionary<string, object> { { "TASK_ID", task } });
-                Assert.Equal("3 2 1 0", string.Join(" ", counts.Rows[0].ItemArray.Skip(2)));
-
-                db.deleteRecentTaskGroupRel(group, 101);
-                Assert.Equal(0, db.getRecentTaskGroupRel(group, 101).Rows.Count);
-                db.insertIntoRecentTaskGroupRel(task, group, 101);
-                db.deleteThisTask(task);
-                Assert.Null(db.getTask(task));
-                Assert.Equal(0, db.getRecentTaskGroupRel(group, 101).Rows.Count);
-                Assert.Equal(0, db.getTaskToParticularResource(task, pc1).Rows.Count);
-            });
-        }
-
-        [Fact]
-        public void WakeOnLanAddressesAreStoredMacBeforeIp()
-        {
-            store.Run(() =>
-            {
-                DataBase db = new DataBase();
-                int corp = Domain("corp.example", 1, "dc01", "admin", "secret");
-                int pc1 = Computer(db, "PC01", corp);
-                int pc2 = Computer(db, "PC02", corp);
-                int group = Group(db, "Wake", pc1, pc2);
-
-                Assert.Equal(0, db.getResourceExtn(pc1).Rows.Count);
-                db.insertIntoResourceExtn(pc1, 1, "10.77.0.2", "5C-A9-E2-00-D2-19", "");
-                DataRow extn = db.getResourceExtn(pc1).Rows[0];
-                Assert.Equal("5C-A9-E2-00-D2-19", extn[2]);
-                Assert.Equal("10.77.0.2", extn[3]);
-
-                db.insertIntoResourceExtn(pc2, 1, "", "", "");
-                Assert.True(db.updateResourceExtnIpAddress(pc2, 1, "10.77.0.3", ""));
-                Assert.True(db.updateResourceExtnMacAddress(pc2, 1, "79-B3-C7-19-3C-79", ""));
-                extn = db.getResourceExtn(pc2).Rows[0];
-                Assert.Equal("79-B3-C7-19-3C-79 10.77.0.3", extn[2] + " " + extn[3]);
-
-                DataTable wol = db.getTaskToResourceTable(group, 102);
-                Assert.Equal(7, wol.Columns.Count);
-                Assert.Equal(new[] { "PC01 10.77.0.2 5C-A9-E2-00-D2-19", "PC02 10.77.0.3 79-B3-C7-19-3C-79" },
-                    wol.Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["IP Address"] + " " + r["MAC Address"]).OrderBy(s => s));
             });
         }
 

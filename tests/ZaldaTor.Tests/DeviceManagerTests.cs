@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
@@ -36,25 +37,6 @@ namespace ZaldaTor.Tests
             File.Delete("Log.txt");
             File.Delete("result.log");
         }
-
-        protected static T Field<T>(object page, string name)
-        {
-            return (T)page.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page);
-        }
-
-        protected static void Call(object page, string handler, params object[] args)
-        {
-            page.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, args);
-        }
-
-        /// <summary>The page on a shown form, as toolsAndView shows it (its Load runs).</summary>
-        protected static T Show<T>(T page) where T : Control
-        {
-            Form form = new Form();
-            form.Controls.Add(page);
-            form.Show();
-            return page;
-        }
     }
 
     /// <summary>
@@ -69,7 +51,7 @@ namespace ZaldaTor.Tests
         static RemoteDeviceManager Open()
         {
             new computerDetails().assignComputerDetails("CORP", "domain", "127.0.0.1:3389", "administrator", "Passw0rd!", "DESKTOP-01", 1);
-            return Show(new RemoteDeviceManager());
+            return Shown(new RemoteDeviceManager());
         }
 
         static TreeView Tree(RemoteDeviceManager page)
@@ -133,7 +115,7 @@ namespace ZaldaTor.Tests
             string file = Path.Combine(network, "DESKTOP-01.txt");
             File.WriteAllText(file, File.ReadAllText(file).Replace("State = awake", "State = asleep"));
 
-            RemoteDeviceManager page = Show(new RemoteDeviceManager());
+            RemoteDeviceManager page = Shown(new RemoteDeviceManager());
 
             Assert.Equal(new[] { "No data available" }, Tree(page).Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
             Assert.Equal("Error", Application.OpenForms.OfType<ErrorAndAlerts>().Last().contentMsg);

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
@@ -55,36 +56,6 @@ namespace ZaldaTor.Tests
                 db.insertIntoCustomGroupToMemberRel(group, id);
             }
             return group;
-        }
-
-        static T Shown<T>(T control) where T : Control
-        {
-            Form form = new Form { Width = 1600, Height = 900 };
-            form.Controls.Add(control);
-            form.Show();
-            return control;
-        }
-
-        static IEnumerable<Control> All(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
-        static void Invoke(object owner, string method, params object[] args)
-        {
-            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
-        }
-
-        // Pumps the UI thread (the pages update through Invoke) until done holds.
-        static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "the run did not end");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         // The task's name and status, then each computer's result on it (remarks of failures).
@@ -149,16 +120,16 @@ namespace ZaldaTor.Tests
             Until(() => (grid = All(view).OfType<DataGridView>().FirstOrDefault()) != null && grid.Columns.Contains("Action"));
             Func<string, DataGridViewRow> row = name => grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["Computer Name"].Value == name);
             foreach (string name in new[] { "DESKTOP-01", "DESKTOP-02" })
-                Invoke(view, "remoteDetails_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns[""].Index, row(name).Index));
+                Call(view, "remoteDetails_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns[""].Index, row(name).Index));
 
             System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
             answer.Tick += (sender, e) =>
             {
                 foreach (UserConfirmation confirmation in Application.OpenForms.OfType<UserConfirmation>().ToList())
-                    Invoke(confirmation, "yesButton_Click", null, EventArgs.Empty);
+                    Call(confirmation, "yesButton_Click", null, EventArgs.Empty);
             };
             answer.Start();
-            Invoke(view, "shutDownTool_Click", null, EventArgs.Empty);
+            Call(view, "shutDownTool_Click", null, EventArgs.Empty);
             DataBase db = new DataBase();
             Until(() => db.getRecentTaskGroupRel(group, toolId).Rows.Count > 0);
             answer.Stop();

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
@@ -16,37 +17,10 @@ namespace ZaldaTor.Tests
     /// </summary>
     public class GroupTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Call(object owner, string handler, object sender = null, object e = null)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new[] { sender, e });
-        }
-
-        static IEnumerable<Control> All(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         static T Shown<T>() where T : Control
         {
             Application.DoEvents();
             return All(PersistentUIObjects.mainContentPanel).OfType<T>().Single();
-        }
-
-        // Pumps the UI thread (the pages load and remove through worker threads) until done holds.
-        static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
         }
 
         // Runs a click that opens modal dialogs: a confirmation is answered Yes, a message closed.
@@ -64,7 +38,7 @@ namespace ZaldaTor.Tests
                         if (confirmation != null)
                         {
                             said.Add(Field<Label>(confirmation, "questionLabel").Text);
-                            Call(confirmation, "yesButton_Click");
+                            Click(confirmation, "yesButton_Click");
                         }
                         else
                         {
@@ -126,9 +100,9 @@ namespace ZaldaTor.Tests
         {
             global::ZaldaTor.ZaldaTor main = new global::ZaldaTor.ZaldaTor();
             main.Show();
-            Call(main, "DomainSettings_Click", Field<Panel>(main, "settingsPanel"));
+            Click(main, "DomainSettings_Click", Field<Panel>(main, "settingsPanel"));
             DomainSettingsPage page = Shown<DomainSettingsPage>();
-            Call(page, "menuButton_Click", Field<Panel>(page, "groupSettingsMenu"));
+            Click(page, "menuButton_Click", Field<Panel>(page, "groupSettingsMenu"));
             return Shown<groupSettings>();
         }
 
@@ -157,7 +131,7 @@ namespace ZaldaTor.Tests
 
         static void Create(createGroup page, params string[] said)
         {
-            Assert.Equal(said, Answering(() => Call(page, "createGroup_Click")));
+            Assert.Equal(said, Answering(() => Click(page, "createGroup_Click")));
         }
 
         [Fact]
@@ -168,15 +142,15 @@ namespace ZaldaTor.Tests
                 store.Run(() =>
                 {
                     Store("DESKTOP-01");
-                    Call(GroupSettings(), "createGroupButton_Click");
+                    Click(GroupSettings(), "createGroupButton_Click");
                     createGroup page = Shown<createGroup>();
                     TreeView tree = PickCorp(page);
                     tree.Nodes[0].Nodes["DESKTOP-02"].Checked = true;
                     tree.Nodes[0].Nodes["LAPTOP-01"].Checked = true;
 
-                    Call(page, "tab2Click", Field<Label>(page, "ListTab"));
+                    Click(page, "tab2Click", Field<Label>(page, "ListTab"));
                     LinkLabel letterS = All(page).OfType<LinkLabel>().Single(l => l.Text == "S");
-                    Call(page, "alphabaticLink_LinkClicked", letterS);
+                    Call(page, "alphabaticLink_LinkClicked", letterS, null);
                     ListBox list = Field<ListBox>(page, "domainAndComputersListView");
                     Assert.Equal(new object[] { "SERVER-01" }, list.Items.Cast<object>().ToArray());
                     list.SelectedIndex = 0;
@@ -198,7 +172,7 @@ namespace ZaldaTor.Tests
                 store.Run(() =>
                 {
                     Store("DESKTOP-01");
-                    Call(GroupSettings(), "createGroupButton_Click");
+                    Click(GroupSettings(), "createGroupButton_Click");
                     createGroup page = Shown<createGroup>();
                     Create(page, "Please enter the group Name");
                     Field<TextBox>(page, "groupNameTextBox").Text = "Lab";
@@ -221,15 +195,15 @@ namespace ZaldaTor.Tests
                 {
                     Store("DESKTOP-01", "DESKTOP-02");
                     GroupSettings();
-                    Call(Row("Default Group"), "editPanel_Click");
+                    Click(Row("Default Group"), "editPanel_Click");
                     Assert.Empty(All(PersistentUIObjects.mainContentPanel).OfType<createGroup>());
 
-                    Call(Row("Lab"), "editPanel_Click");
+                    Click(Row("Lab"), "editPanel_Click");
                     createGroup page = Shown<createGroup>();
                     ListBox selected = Field<ListBox>(page, "groupComputers");
                     Assert.Equal(new object[] { "DESKTOP-01", "DESKTOP-02" }, selected.Items.Cast<object>().OrderBy(n => n).ToArray());
                     selected.SelectedItem = "DESKTOP-02";
-                    Call(page, "removeLink_LinkClicked");
+                    Call(page, "removeLink_LinkClicked", null, null);
                     PickCorp(page).Nodes[0].Nodes["LAPTOP-01"].Checked = true;
                     Create(page, "Group \"Lab\" created successfully");
 
@@ -257,22 +231,22 @@ namespace ZaldaTor.Tests
                     }
                     groupSettings groups = GroupSettings();
                     const string noneTicked = "Please select atleast one group to remove";
-                    Assert.Equal(new[] { noneTicked }, Answering(() => Call(groups, "removeGroupButton_Click")));
+                    Assert.Equal(new[] { noneTicked }, Answering(() => Click(groups, "removeGroupButton_Click")));
 
                     Row("Lab").setCheckBoxTrue();
                     Row("Default Group").setCheckBoxTrue();
                     Assert.Equal(new[] { "Do you want to remove the selected groups ?", "Cannot delete \"Default Group\"" },
-                        Answering(() => Call(groups, "removeGroupButton_Click")));
+                        Answering(() => Click(groups, "removeGroupButton_Click")));
                     Assert.False(db.checkCustomGroupEntry(lab));
                     Assert.All(labTasks, task => Assert.Null(db.getTask(task)));
                     Assert.Equal(new[] { "Default Group", "Old", "Temp" }, Listed().Select(r => r.Substring(0, r.Length - 3)).OrderBy(n => n).ToArray());
                     // The rows of the new list are unticked: nothing is removed without a tick.
-                    Assert.Equal(new[] { noneTicked }, Answering(() => Call(groups, "removeGroupButton_Click")));
+                    Assert.Equal(new[] { noneTicked }, Answering(() => Click(groups, "removeGroupButton_Click")));
 
-                    Assert.Equal(new[] { "Do you want to remove the group \"Temp\" ?" }, Answering(() => Call(Row("Temp"), "removeGroup_Click")));
+                    Assert.Equal(new[] { "Do you want to remove the group \"Temp\" ?" }, Answering(() => Click(Row("Temp"), "removeGroup_Click")));
                     Assert.False(db.checkCustomGroupEntry(GroupId("Temp")));
                     Assert.Equal(new[] { "Do you want to remove the group \"Default Group\" ?", "Cannot delete The \"Default group\" " },
-                        Answering(() => Call(Row("Default Group"), "removeGroup_Click")));
+                        Answering(() => Click(Row("Default Group"), "removeGroup_Click")));
                     Assert.Equal(new[] { "Default Group", "Old" }, Listed().Select(r => r.Substring(0, r.Length - 3)).OrderBy(n => n).ToArray());
                     Assert.Equal(2, db.getCustomGroup().Rows.Count);
                 });
@@ -288,7 +262,7 @@ namespace ZaldaTor.Tests
                 {
                     Store("DESKTOP-01", "DESKTOP-02", "LAPTOP-01");
                     GroupSettings();
-                    Call(Row("Lab"), "computerCount_LinkClicked");
+                    Call(Row("Lab"), "computerCount_LinkClicked", null, null);
                     CustomGroupComputersDGView view = Shown<CustomGroupComputersDGView>();
                     DataGridView grid = Field<RemoteToolsDetailsDataView>(view, "remoteToolsDataGridView").remoteDetails;
                     Until(() => grid.Parent != null && grid.Columns.Contains("Action"));
@@ -302,7 +276,7 @@ namespace ZaldaTor.Tests
                     search.Text = "";
 
                     Call(view, "remoteDetails_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns[""].Index, row("DESKTOP-02")));
-                    Assert.Equal(new[] { "Do you want to remove the selected computers from this group ?" }, Answering(() => Call(view, "removeGroupButtonImage_Click")));
+                    Assert.Equal(new[] { "Do you want to remove the selected computers from this group ?" }, Answering(() => Click(view, "removeGroupButtonImage_Click")));
                     Until(() => grid.Rows.Count == 2);
                     Answering(() => Call(view, "remoteDetails_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Action"].Index, row("LAPTOP-01"))));
                     Until(() => grid.Rows.Count == 1);

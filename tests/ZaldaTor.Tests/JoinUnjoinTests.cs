@@ -4,6 +4,7 @@ using System.Linq;
 using System.Management;
 using System.Windows.Forms;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
@@ -29,7 +30,7 @@ namespace ZaldaTor.Tests
         /// <summary>Sets the page as a user does (target in the list, its kind, the DNS server) and clicks Move Computer.</summary>
         static JoinOrUnjoin Move(string target, bool toDomain, bool restart)
         {
-            JoinOrUnjoin page = Show(new JoinOrUnjoin());
+            JoinOrUnjoin page = Shown(new JoinOrUnjoin());
             ComboBox targets = Field<ComboBox>(page, "targetList");
             targets.SelectedIndex = targets.Items.IndexOf(target);
             Field<RadioButton>(page, toDomain ? "domain" : "workgroup").Checked = true;
@@ -86,7 +87,7 @@ namespace ZaldaTor.Tests
         public void RefusesAMoveWithoutTargetKindAndDnsServer()
         {
             PersistentUIObjects.domainComputers = new Dictionary<int, List<int>>();
-            JoinOrUnjoin page = Show(new JoinOrUnjoin());
+            JoinOrUnjoin page = Shown(new JoinOrUnjoin());
 
             Call(page, "moveComputerButton_Click", null, EventArgs.Empty);
 

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
@@ -19,28 +20,6 @@ namespace ZaldaTor.Tests
     /// </summary>
     public class ManageComputersTests
     {
-        static T Field<T>(Control control, string name)
-        {
-            return (T)control.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
-        }
-
-        static void Click(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
-        // The dialogs work on other threads and come back through Invoke: the UI thread pumps meanwhile.
-        static void WaitFor(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done())
-            {
-                Assert.True(DateTime.Now < end, "timed out");
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-        }
-
         static int AddDomain(string name, string password)
         {
             int id = RandomNumberGeneration.RandomCards();
@@ -75,7 +54,7 @@ namespace ZaldaTor.Tests
         {
             ComboBox combo = Field<ComboBox>(dialog, "domainListComboBox");
             combo.SelectedIndex = combo.Items.IndexOf(domain);
-            WaitFor(() => combo.Enabled);
+            Until(() => combo.Enabled);
         }
 
         [Fact]
@@ -97,7 +76,7 @@ namespace ZaldaTor.Tests
                     listed.SelectedIndex = 2;
                     Field<TextBox>(add, "addMoreTextBox").Text = "PC-99,";
                     Click(add, "addButton_Click");
-                    WaitFor(() => add.IsDisposed);
+                    Until(() => add.IsDisposed);
 
                     Assert.Equal(new[] { "DESKTOP-01", "LAPTOP-01", "PC-99" }, ComputersOnThePage(main, "CORP"));
                     Assert.Equal(3, new DataBase().getManagedComputers().Rows.Count);
@@ -172,7 +151,7 @@ namespace ZaldaTor.Tests
                     listed.SelectedIndex = listed.Items.IndexOf("PC-1");
                     listed.SelectedIndex = listed.Items.IndexOf("PC-3");
                     Click(remove, "removeButton_Click");
-                    WaitFor(() => remove.IsDisposed);
+                    Until(() => remove.IsDisposed);
 
                     Assert.Equal(new[] { "PC-2" }, ComputersOnThePage(main, "CORP"));
                     Assert.Equal(1, db.getComputersOfDomain(corp).Count);

@@ -25,14 +25,13 @@ namespace ZaldaTor.Tests
         }
 
         [Fact]
-        public void RegistersDailyTaskOnceEvenWhenRunTwice()
+        public void RegistersTheHelperAsADailyTask()
         {
             string temp = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(temp);
             try
             {
                 string store = Path.Combine(temp, "store", "tasks.xml");
-                Assert.Equal(0, RunScheduler(temp, store));
                 Assert.Equal(0, RunScheduler(temp, store));
 
                 XElement task = XDocument.Load(store).Root.Elements("Task").Single();

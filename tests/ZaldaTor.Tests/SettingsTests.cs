@@ -8,31 +8,17 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
     /// <summary>
     /// The Settings page and the main window's own jobs, run from the main window as a user runs
     /// them: a click is the handler its designer wires to it. The store is a temp one (StoreDomain
-    /// of DataBaseTests). DialogTests holds the dialogs' own rules.
+    /// of DataBaseTests).
     /// </summary>
     public class SettingsTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Call(object owner, string handler, object sender, EventArgs e)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new[] { sender, e });
-        }
-
-        static IEnumerable<Control> All(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-        }
-
         static T Find<T>(Control root) where T : Control
         {
             return All(root).OfType<T>().FirstOrDefault();
@@ -182,10 +168,12 @@ namespace ZaldaTor.Tests
             {
                 store.Run(() =>
                 {
-                    foreach (string name in new[] { "one", "two", "kept" })
-                    {
-                        AddDomain(name, "", "");
-                    }
+                    int[] ids = new[] { "one", "two", "kept" }.Select(name => AddDomain(name, "", "")).ToArray();
+                    // A domain goes with its computers.
+                    DataBase db = new DataBase();
+                    int computer = Math.Abs(db.insertIntoResourceTable("PC-1", "two", 3, 1, 1));
+                    db.insertIntoManagedComputerTable(computer, "PC-1", 1, "Success");
+                    db.insertIntoDomainToComputerTable(ids[1], computer);
                     domainSettingsMenuControl settings = Settings(MainWindow());
                     Call(settings, "RemoveDomain_Click", null, EventArgs.Empty);
                     Assert.Equal("Please Select any domain ", Application.OpenForms.OfType<ErrorAndAlerts>().Single().contentMsg);
@@ -202,6 +190,30 @@ namespace ZaldaTor.Tests
                     Call(settings, "RemoveDomain_Click", null, EventArgs.Empty);
                     Call(Application.OpenForms.OfType<DeleteAlertBox>().Single(), "yesButton_Click", null, EventArgs.Empty);
                     Assert.Equal(new[] { "kept" }, StoredNames());
+                    Assert.Null(db.getThisComputer(computer));
+                });
+            }
+        }
+
+        [Fact]
+        public void DomainCredentialsRefusesAnEmptyRequiredField()
+        {
+            using (StoreDomain store = new StoreDomain())
+            {
+                store.Run(() =>
+                {
+                    // A domain needs its password, a workgroup its name.
+                    DomainCredentials noPassword = new DomainCredentials { domainNameTextBox = "corp.example", domainControllerNameTextBox = "dc1.corp.example", userNameTextBox = "administrator" };
+                    noPassword.Show();
+                    Click(noPassword, "saveButton_Click");
+                    DomainCredentials noName = new DomainCredentials { domainTypeOption = "workgroup" };
+                    noName.Show();
+                    Click(noName, "saveButton_Click");
+
+                    Assert.False(noPassword.clearAfterInsert || noName.clearAfterInsert);
+                    Assert.True(noPassword.Visible && noName.Visible);
+                    Assert.Equal(new[] { "Please enter the Password", "Please enter the Workgroup Name" }, Application.OpenForms.OfType<ErrorAndAlerts>().Select(a => a.contentMsg).ToArray());
+                    Assert.Equal(0, new DataBase().getManagedDomainTable().Rows.Count);
                 });
             }
         }

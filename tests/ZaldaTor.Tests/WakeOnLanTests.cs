@@ -9,6 +9,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
+using static ZaldaTor.Tests.UI;
 
 namespace ZaldaTor.Tests
 {
@@ -51,42 +52,10 @@ namespace ZaldaTor.Tests
             Directory.Delete(network, true);
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Click(object owner, string handler)
-        {
-            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
-
-        static T Shown<T>(T control) where T : Control
-        {
-            Form form = new Form();
-            form.Controls.Add(control);
-            form.Show();
-            return control;
-        }
-
         static string State()
         {
             string file = Path.Combine(Environment.GetEnvironmentVariable("ZALDATOR_NETWORK"), "DESKTOP-02.txt");
             return File.ReadAllLines(file).First(l => l.StartsWith("State")).Split('=')[1].Trim();
-        }
-
-        // Pumps the UI thread (the pages update their labels through Invoke) until done holds. It
-        // sleeps between checks: under Mono, each garbage collection restarts the timeout of a Ping
-        // waiting on another thread, so a busy wait keeps that ping from ever timing out.
-        static void Until(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (!done() && DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            Assert.True(done());
         }
 
         static int Computer(DataBase db, string name)
