@@ -1181,23 +1181,27 @@ namespace ZaldaTor
                         String computerTaskName = getTaskNameFromResourceId(computerId);
                         int operationIndex = getTaskIndexFromTaskName(computerTaskName);
                         int result = doThisTask(computerId, operationIndex, taskId, "0", checkWhole);
-                        if (result == 1)
+                        // One completion at a time, so the last one sees every count.
+                        lock (callback)
                         {
-                            succcessstatus += 1;
+                            if (result == 1)
+                            {
+                                succcessstatus += 1;
+                            }
+                            else if (result == 0)
+                            {
+                                inProgressStatus += 1;
+                            }
+                            else if (result == -1)
+                            {
+                                failureStatus += 1;
+                            }
+                            else
+                            {
+                                notApplicableStatus += 1;
+                            }
+                            callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, computerTaskName);
                         }
-                        else if (result == 0)
-                        {
-                            inProgressStatus += 1;
-                        }
-                        else if (result == -1)
-                        {
-                            failureStatus += 1;
-                        }
-                        else
-                        {
-                            notApplicableStatus += 1;
-                        }
-                        callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, computerTaskName);
                     });
                 }
             }
@@ -2426,23 +2430,27 @@ namespace ZaldaTor
                         ThreadPool.QueueUserWorkItem(o =>
                         {
                             int result = doThisTask(computerId, index, taskId,waitSec, checkWhole);
-                            if (result == 1)
+                            // One completion at a time, so the last one sees every count.
+                            lock (callback)
                             {
-                                succcessstatus += 1;
+                                if (result == 1)
+                                {
+                                    succcessstatus += 1;
+                                }
+                                else if (result == 0)
+                                {
+                                    inProgressStatus += 1;
+                                }
+                                else if (result == -1)
+                                {
+                                    failureStatus += 1;
+                                }
+                                else
+                                {
+                                    notApplicableStatus += 1;
+                                }
+                                callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, taskName);
                             }
-                            else if (result == 0)
-                            {
-                                inProgressStatus += 1;
-                            }
-                            else if (result == -1)
-                            {
-                                failureStatus += 1;
-                            }
-                            else
-                            {
-                                notApplicableStatus += 1;
-                            }
-                            callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, taskName);
                         });
                     }
                 }

@@ -560,26 +560,30 @@ namespace ZaldaTor
 
                             int statusLetter = doThisTask(computerId, taskId, checkWhole);
 
-                            if (statusLetter == 1)
+                            // One completion at a time, so the last one sees every count.
+                            lock (callback)
                             {
-                            succcessstatus = succcessstatus + 1;
-                        }
-                            else if (statusLetter == 0)
-                            {
-                            inProgressStatus = inProgressStatus + 1;
-                        }
-                            else if (statusLetter == -1)
-                            {
-                            failureStatus = failureStatus + 1;
-                        }
-                            else
-                            {
-                            notApplicableStatus = notApplicableStatus + 1;
-                        }
+                                if (statusLetter == 1)
+                                {
+                                succcessstatus = succcessstatus + 1;
+                            }
+                                else if (statusLetter == 0)
+                                {
+                                inProgressStatus = inProgressStatus + 1;
+                            }
+                                else if (statusLetter == -1)
+                                {
+                                failureStatus = failureStatus + 1;
+                            }
+                                else
+                                {
+                                notApplicableStatus = notApplicableStatus + 1;
+                            }
 
-                        // Passes noOfRows as the total, so OnTaskComplete finalises after exactly
-                        // that many callbacks.
-                        callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, taskName);
+                            // Passes noOfRows as the total, so OnTaskComplete finalises after exactly
+                            // that many callbacks.
+                            callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, taskName);
+                            }
                         });
                     }
                 }
@@ -2087,27 +2091,31 @@ namespace ZaldaTor
                             // as in progress.
                             int statusLetter = doThisTask(computerId, taskId, checkWhole);
 
-                            if (statusLetter == 1)
+                            // One completion at a time, so the last one sees every count.
+                            lock (callback)
                             {
-                                succcessstatus = succcessstatus + 1;
-                            }
-                            else if (statusLetter == 0)
-                            {
-                                inProgressStatus = inProgressStatus + 1;
-                            }
-                            else if (statusLetter == -1)
-                            {
-                                failureStatus = failureStatus + 1;
-                            }
-                            else
-                            {
-                                notApplicableStatus = notApplicableStatus + 1;
-                            }
+                                if (statusLetter == 1)
+                                {
+                                    succcessstatus = succcessstatus + 1;
+                                }
+                                else if (statusLetter == 0)
+                                {
+                                    inProgressStatus = inProgressStatus + 1;
+                                }
+                                else if (statusLetter == -1)
+                                {
+                                    failureStatus = failureStatus + 1;
+                                }
+                                else
+                                {
+                                    notApplicableStatus = notApplicableStatus + 1;
+                                }
 
-                            // The counters are locals captured by all queued delegates. Each call
-                            // passes their values at that moment together with noOfRows as the
-                            // expected total.
-                            callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, taskName);
+                                // The counters are locals captured by all queued delegates. Each call
+                                // passes their values at that moment together with noOfRows as the
+                                // expected total.
+                                callback(taskId, groupId, noOfRows, succcessstatus, inProgressStatus, failureStatus, notApplicableStatus, taskName);
+                            }
                         });
                     }
                 }
