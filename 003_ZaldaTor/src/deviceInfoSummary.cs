@@ -90,9 +90,10 @@ namespace ZaldaTor
 
             // The panel holds a vertical stack: heading at 0, first grid at 45, second heading
             // right below the first grid, and second grid 45 pixels lower. All four line up on
-            // label1's X.
+            // label1's X, and both grids are as wide as the panel their columns share.
             csInfoTableDataGridView.remoteDetails.Location = new Point(
                 label1.Location.X, 45);
+            csInfoTableDataGridView.remoteDetails.Width = csInfoPanel.Width;
             csInfoPanel.Controls.Add(csInfoTableDataGridView.remoteDetails);
             // arrangeColumns runs after binding because the columns exist only once DataSource is
             // set.
@@ -104,6 +105,7 @@ namespace ZaldaTor
 
             osInfoTableDataGridView.remoteDetails.Location = new Point(
                 label1.Location.X, csInfoTableDataGridView.remoteDetails.Height + 90);
+            osInfoTableDataGridView.remoteDetails.Width = csInfoPanel.Width;
             csInfoPanel.Controls.Add(osInfoTableDataGridView.remoteDetails);
             arrangeColumns(osInfoTableDataGridView);
         }

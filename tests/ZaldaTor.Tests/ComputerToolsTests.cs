@@ -116,6 +116,8 @@ namespace ZaldaTor.Tests
             Assert.Equal("1hrs 0mins ahead of UTC", Value(computer, "Current Time Zone"));
             Assert.Equal("10.0.19045", Value(system, "Version"));
             Assert.Equal("4023.76171875 MB", Value(system, "Free Physical memory"));
+            DataGridView grid = Field<RemoteToolsDetailsDataView>(summary, "osInfoTableDataGridView").remoteDetails;
+            Assert.InRange(grid.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width), 2, grid.Width);
             // The view's menus belong to the UI thread, which handles their clicks.
             Assert.False(Field<ContextMenuStrip>(summary, "exportContextMenu").InvokeRequired);
         }
