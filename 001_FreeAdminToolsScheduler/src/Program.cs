@@ -13,9 +13,9 @@ namespace FreeAdminTools_Scheduler
         static void Main(string[] args)
         {
 
-            // The executable is resolved from the current working folder, not the program's own
-            // folder, so launch location matters.
-            string Task_Path = Directory.GetCurrentDirectory();
+            // The executable is resolved from the program's own folder, so launch location does
+            // not matter.
+            string Task_Path = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
             // Register a daily task that runs the companion program in the interactive session.
             TaskService.Instance.AddTask("FreeAdminTools Task", QuickTriggerType.Daily, Task_Path + @"\FreeAdminTools_ME_Task.exe", null, null, null, TaskLogonType.InteractiveToken);

@@ -37,7 +37,7 @@ namespace ZaldaTor.Tests
                 XElement task = XDocument.Load(store).Root.Elements("Task").Single();
                 Assert.Equal("FreeAdminTools Task", (string)task.Attribute("Name"));
                 Assert.Equal("Daily", (string)task.Attribute("Trigger"));
-                Assert.Equal(temp + @"\FreeAdminTools_ME_Task.exe", (string)task.Attribute("Program"));
+                Assert.Equal(Path.Combine(Repo.Root, "out") + @"\FreeAdminTools_ME_Task.exe", (string)task.Attribute("Program"));
                 Assert.Equal("InteractiveToken", (string)task.Attribute("LogonType"));
             }
             finally
