@@ -328,9 +328,9 @@ namespace FreeAdminTools_DradaViking
 
 
 
-            // A row is inserted only when none existed, so an empty customerId from a failed post
-            // is still stored.
-            if (!dBAvailability)
+            // A row is inserted only when none existed and a customer id was returned, so a failed
+            // post is tried again on the next run.
+            if (!dBAvailability && !String.IsNullOrEmpty(customerId))
             {
                 sqlLiteImplementaion.Insert("FreeAdminTools_DradaVik", dBDictionary);
             }
