@@ -29,8 +29,8 @@ namespace FreeAdminTools_DradaViking
 
         /// <summary>
         /// Creates the file and seeds it only when it is missing. Any exception, such as a failed
-        /// seed insert, is swallowed, so a half-built file is not retried on the next run because
-        /// it already exists.
+        /// seed insert, is swallowed, and a file created in this run is then removed so setup
+        /// runs again on the next start.
         /// </summary>
         public SQLiteImplementaion()
         {
@@ -70,6 +70,20 @@ namespace FreeAdminTools_DradaViking
             }
             catch (Exception)
             {
+                // A file created in this run that was not fully set up is removed, so setup runs
+                // again on the next start.
+                if (createTablesOrNot)
+                {
+                    try
+                    {
+                        if (sqlite_conn != null)
+                            sqlite_conn.Close();
+                        File.Delete(DataBaseName);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
             }
         }
 
@@ -119,7 +133,7 @@ namespace FreeAdminTools_DradaViking
         }
 
         /// <summary>
-        /// Turns DataDictionary.xml, read from the working directory, into one CREATE TABLE
+        /// Turns DataDictionary.xml, read from the entry assembly's folder, into one CREATE TABLE
         /// statement per table element. Each statement is finished when the next table starts, or
         /// after the loop for the last one. The elements must appear in this order: columns, then
         /// primary-key columns, then foreign keys. Each column ends in a comma, and the next clause
@@ -131,7 +145,7 @@ namespace FreeAdminTools_DradaViking
             var fKey_ReferenceTableName = "";
             int primaryKeyCount = 0, foreignKeyCount = 0, tableCount = 0;
             var sqlBuilders = new List<string>();
-            using (XmlReader reader = XmlReader.Create("DataDictionary.xml"))
+            using (XmlReader reader = XmlReader.Create(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "DataDictionary.xml")))
             {
                 while (reader.Read())
                     if (reader.NodeType == XmlNodeType.Element && reader.IsStartElement() == true)
@@ -146,6 +160,10 @@ namespace FreeAdminTools_DradaViking
                                     // has already closed it.
                                     if (primaryKeyCount > 0 && foreignKeyCount == 0)
                                         sBuilder.Append(")");
+                                    // A table with no keys drops the trailing comma of its last
+                                    // column type.
+                                    if (primaryKeyCount == 0 && foreignKeyCount == 0 && sBuilder.Length > 0)
+                                        sBuilder.Length--;
                                     sBuilder.Append(");");
                                     sqlBuilders.Add(sBuilder.ToString());
                                 }
@@ -211,7 +229,11 @@ namespace FreeAdminTools_DradaViking
                                 // and the referenced table are known. Otherwise its reference
                                 // column is still appended on its own.
                                 if (String.IsNullOrEmpty(fkLocalColumn) || String.IsNullOrEmpty(fKey_ReferenceTableName)) break;
-                                sBuilder.Append(",FOREIGN KEY(");
+                                // With no primary key before it, the last column's comma separates
+                                // the first FOREIGN KEY clause.
+                                if (sBuilder[sBuilder.Length - 1] != ',')
+                                    sBuilder.Append(",");
+                                sBuilder.Append("FOREIGN KEY(");
                                 sBuilder.Append(fkLocalColumn);
                                 sBuilder.Append(") REFERENCES ");
                                 sBuilder.Append(fKey_ReferenceTableName);
