@@ -38,10 +38,10 @@ namespace ZaldaTor
 
                             if (rows == 0)
                             {
-                                // Header names are added untrimmed, so the fixed names set below
-                                // must match the header text exactly, spacing included, or the
+                                // Header names are added trimmed, so the fixed names set below
+                                // must match the header text without surrounding spaces, or the
                                 // assignment throws.
-                                dt.Columns.Add(new DataColumn(item, typeof(string)));
+                                dt.Columns.Add(new DataColumn(strdata, typeof(string)));
                             }
                             else
                             {
