@@ -302,6 +302,7 @@ namespace ZaldaTor
                     // Only Yes goes on to delete; any other answer just repaints.
                     if (dr == DialogResult.Yes)
                     {
+                        List<int> pendingIds = new List<int>(toDOList);
                         Thread backGroudLoader = new Thread(delegate ()
                         {
                             // count was taken before the thread started. Each delete stands alone:
@@ -309,7 +310,7 @@ namespace ZaldaTor
                             // failure does not stop the rest.
                             for (int i = 0, len = count; i < len; i++)
                             {
-                                int computer = toDOList[i];
+                                int computer = pendingIds[i];
                                 DataBase objDB = new DataBase();
                                 bool operationState = objDB.deleteCustomGroupToMemberRelEntry(groupId, computer);
                                 if (operationState)
@@ -469,6 +470,8 @@ namespace ZaldaTor
         {
             // Removes the old grid before a new one is built and added.
             taskGroupComputersPanel.Controls.Remove(remoteToolsDataGridView.remoteDetails);
+            checkedComputersList.Clear();
+            removeGroupButtonImage.Visible = false;
             getTakGroupComputersDetails();
         }
 

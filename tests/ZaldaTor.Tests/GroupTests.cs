@@ -275,6 +275,14 @@ namespace ZaldaTor.Tests
                     Assert.Equal(new[] { "LAPTOP-01 CORP" }, rows());
                     search.Text = "";
 
+                    // A refresh drops the ticks: the remove icon then asks for one.
+                    Call(view, "remoteDetails_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns[""].Index, row("LAPTOP-01")));
+                    Click(view, "refresh_Click");
+                    grid = Field<RemoteToolsDetailsDataView>(view, "remoteToolsDataGridView").remoteDetails;
+                    Until(() => grid.Parent != null && grid.Columns.Contains("Action"));
+                    Assert.Equal(new[] { "Please select atleast one computer to remove" }, Answering(() => Click(view, "removeGroupButtonImage_Click")));
+                    Assert.Equal(new[] { "DESKTOP-01", "DESKTOP-02", "LAPTOP-01" }, Members("Lab"));
+
                     Call(view, "remoteDetails_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns[""].Index, row("DESKTOP-02")));
                     Assert.Equal(new[] { "Do you want to remove the selected computers from this group ?" }, Answering(() => Click(view, "removeGroupButtonImage_Click")));
                     Until(() => grid.Rows.Count == 2);
