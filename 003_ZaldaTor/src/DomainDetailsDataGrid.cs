@@ -405,13 +405,17 @@ namespace ZaldaTor
             if (e.ColumnIndex == 0)
             {
                 // EditedFormattedValue holds the state after this click, before it is committed.
-                // Unticking a row does not take its name out of retList.
+                // Unticking a row takes its name out of retList.
                 if (Convert.ToBoolean(dataGrid.Rows[rowIndex].Cells[0].EditedFormattedValue))
                 {
                         DataGridViewRow row = this.domainDetails.Rows[rowIndex];
                         DataGridViewCell domainNameCell = row.Cells[3];
                         String domainName = domainNameCell.Value.ToString();
                         PersistentUIObjects.retList.Add(domainName);
+                }
+                else
+                {
+                        PersistentUIObjects.retList.Remove(this.domainDetails.Rows[rowIndex].Cells[3].Value.ToString());
                 }
             }
         }

@@ -180,11 +180,14 @@ namespace ZaldaTor.Tests
                     Assert.Empty(Application.OpenForms.OfType<DeleteAlertBox>());
 
                     DataGridView grid = Grid(settings);
-                    foreach (string name in new[] { "one", "two" })
+                    foreach (var click in new[] { Tuple.Create("one", true), Tuple.Create("two", true), Tuple.Create("kept", true), Tuple.Create("kept", false) })
                     {
-                        // A click on a row's box makes it the current cell and ticks it.
+                        // A click on a row's box makes it the current cell and ticks or unticks it:
+                        // "kept" is ticked, then unticked.
+                        string name = click.Item1;
+                        grid.CurrentCell = null;
                         grid.CurrentCell = grid[0, Row(grid, name)];
-                        ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = true;
+                        ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = click.Item2;
                         typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, Row(grid, name)) });
                     }
                     Call(settings, "RemoveDomain_Click", null, EventArgs.Empty);
