@@ -32,13 +32,12 @@ namespace ZaldaTor
             scope = Scope;
             guid = new Guid(s);
             instPath = path;
-            // The install path is wrapped in bare quotes without escaping, so a quote inside it
-            // would split the argument.
-            arguements = guid + " " + x + instPath + x;
+            // The install path is quoted with QuoteArg so it stays a single argument.
+            arguements = guid + " " + QuoteArg(instPath);
             exefile = "\\\\" + computerDetails.computerName + "\\" + computerDetails.location + "\\" + exec;
               // exec grows from the bare file name into the full remote command line; the key is
               // appended later in execute_exe.
-              exec = "\\\\" + computerDetails.computerName + "\\" + computerDetails.location + "\\" + exec + guid + " " + x + instPath + x; ;
+              exec = "\\\\" + computerDetails.computerName + "\\" + computerDetails.location + "\\" + exec + guid + " " + QuoteArg(instPath); ;
         }
 
         /// <summary>
@@ -85,6 +84,21 @@ namespace ZaldaTor
             return sb.ToString();
         }
 
+        /// <summary>
+        /// Blocks until the process with the given id on the scope's machine has ended.
+        /// </summary>
+        private void WaitForRemoteExit(uint processId)
+        {
+            ObjectQuery runningQuery = new ObjectQuery("SELECT ProcessId FROM Win32_Process WHERE ProcessId = " + processId);
+            using (ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, runningQuery))
+            {
+                while (searcher.Get().Count > 0)
+                {
+                    System.Threading.Thread.Sleep(1000);
+                }
+            }
+        }
+
         public bool execute_exe(string key, bool local)
         {
 
@@ -125,25 +139,27 @@ namespace ZaldaTor
                         ManagementBaseObject parameters = processClass.GetMethodParameters("Create");
                         parameters["CommandLine"] = exec;
                         execResult = processClass.InvokeMethod("Create", parameters, null);
-                        if (execResult != null)
+                        if (execResult != null && Convert.ToUInt32(execResult["ReturnValue"]) == 0)
                         {
                             result = true;
                         }
 
-                        // Reaching the remote process needs the same computer name that the UNC
-                        // path uses. If this lookup fails after Create returned, the catch still
-                        // reports success.
-                        System.Diagnostics.Process myProc = System.Diagnostics.Process.GetProcessById(Convert.ToInt32(execResult["ProcessId"].ToString()), computerDetails.computerName);
-                        myProc.WaitForExit();
+                        // The remote process is watched through the same WMI scope that created
+                        // it. If waiting fails after Create succeeded, the catch still reports
+                        // success.
+                        if (result)
+                        {
+                            WaitForRemoteExit(Convert.ToUInt32(execResult["ProcessId"]));
+                        }
 
                     }
 
                     catch (Exception)
                     {
 
-                        // A returned Create result counts as success even when waiting for the
+                        // A successful Create result counts as success even when waiting for the
                         // process failed.
-                        if (execResult != null)
+                        if (execResult != null && Convert.ToUInt32(execResult["ReturnValue"]) == 0)
                         {
                             result = true;
 
@@ -201,20 +217,19 @@ namespace ZaldaTor
                         // under location.
                         parameters["CommandLine"] = "\\\\" + computerDetails.computerName + "\\" + computerDetails.location + "\\" + joinUnjoinExe + " " + agentArguments;
                         execResult = processClass.InvokeMethod("Create", parameters, null);
-                        if (execResult != null)
-                        {
-                            result = true;
-                        }
+                        result = execResult != null && Convert.ToUInt32(execResult["ReturnValue"]) == 0;
 
-                        System.Diagnostics.Process myProc = System.Diagnostics.Process.GetProcessById(Convert.ToInt32(execResult["ProcessId"].ToString()), computerDetails.computerName);
-                        myProc.WaitForExit();
+                        if (result)
+                        {
+                            WaitForRemoteExit(Convert.ToUInt32(execResult["ProcessId"]));
+                        }
 
                     }
 
                     catch (Exception)
                     {
 
-                        if (execResult != null)
+                        if (execResult != null && Convert.ToUInt32(execResult["ReturnValue"]) == 0)
                         {
                             result = true;
 

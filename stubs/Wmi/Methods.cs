@@ -3,8 +3,8 @@
 // Win32_Service StartService / StopService / ChangeStartMode, Win32_Process GetOwner and Create.
 // Create understands the commands the callers send (cmd /c, taskkill /f /pid N, shutdown -s / -r,
 // rundll32 ... SetSuspendState, gpupdate) and starts a program file that lies in a computer's admin
-// share (\\NAME\path = <network>/NAME/path) with mono in its folder, waiting for it to end because the
-// callers' own wait (Process.GetProcessById on a remote name) is not available under Mono.
+// share (\\NAME\path = <network>/NAME/path) with mono in its folder, waiting for it to end, so the
+// callers' wait (polling Win32_Process for its ProcessId) finds it ended.
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
