@@ -150,9 +150,11 @@ namespace ZaldaTor
                     sw.Flush();
                     sw.Close();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    ErrorAndAlerts errorbox = new ErrorAndAlerts();
+                    errorbox.contentMsg = ex.Message;
+                    errorbox.Show();
                 }
             }
             else
@@ -257,9 +259,11 @@ namespace ZaldaTor
                     }
                     sw.Close();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    ErrorAndAlerts errorbox = new ErrorAndAlerts();
+                    errorbox.contentMsg = ex.Message;
+                    errorbox.Show();
                 }
             }
             else
