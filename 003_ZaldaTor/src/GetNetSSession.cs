@@ -38,6 +38,9 @@ namespace ZaldaTor
              ref Int32 totalentries,
              ref Int32 resume_handle);
 
+        [DllImport("Netapi32.dll")]
+        private static extern int NetApiBufferFree(IntPtr Buffer);
+
         public enum NERR : int
         {
             NERR_Success = 0,
@@ -144,7 +147,7 @@ namespace ZaldaTor
                         dt.Rows.Add(row);
                     }
                 }
-                Marshal.FreeHGlobal(bufPtr);
+                NetApiBufferFree(bufPtr);
             }
             while (res == (int)NERR.ERROR_MORE_DATA);
 

@@ -5,8 +5,7 @@
  * The network folder is $ZALDATOR_NETWORK if set, else the stubs/network folder found by walking up
  * from this library's folder. An unknown or sleeping computer gives ERROR_BAD_NETPATH, as Windows
  * does for a computer it cannot reach. Every call returns all entries (the callers ask for
- * MAX_PREFERRED_LENGTH) in one block from malloc, which NetApiBufferFree releases (or Mono's
- * Marshal.FreeHGlobal, that is free, as GetNetSSession.cs does). */
+ * MAX_PREFERRED_LENGTH) in one block from malloc, which NetApiBufferFree releases. */
 #define _GNU_SOURCE
 #include <dirent.h>
 #include <dlfcn.h>
