@@ -48,7 +48,6 @@ namespace ZaldaTor
                 e.ClipRectangle.Top,
                 e.ClipRectangle.Width - 1,
                 e.ClipRectangle.Height - 1);
-            base.OnPaint(e);
         }
 
         private void GpoUpdateMoreOptions_Load(object sender, EventArgs e)

@@ -22,18 +22,5 @@ namespace MetroFramework.Forms
         public MetroFormShadowType ShadowType { get; set; }
 
         public MetroColorStyle Style { get; set; }
-
-        private bool painting;
-
-        // Dialogs call base.OnPaint from their own Paint handlers: the form paints once per repaint,
-        // so a nested call does not raise Paint again.
-        protected override void OnPaint(PaintEventArgs e)
-        {
-            if (painting)
-                return;
-            painting = true;
-            try { base.OnPaint(e); }
-            finally { painting = false; }
-        }
     }
 }

@@ -106,7 +106,20 @@ namespace ZaldaTor.Tests
             store.Run(() =>
             {
                 GpoUpdateMultiTargetUnique row = Shown(new GpoUpdateMultiTargetUnique { groupResourceId = Office(), groupNameVal = "Office" });
-                GroupRun(row, () => row.applyOperation(4, "30"), "Wait GpoUpdate");
+                // The Action dialog, painted, then answered Wait with its seconds.
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (GpoUpdateMoreOptions options in Application.OpenForms.OfType<GpoUpdateMoreOptions>().ToList())
+                    {
+                        options.Refresh();
+                        Field<TextBox>(options, "waitSecTextBox").Text = "30";
+                        Call(options, "optionClick", Field<Label>(options, "option5"), EventArgs.Empty);
+                    }
+                };
+                answer.Start();
+                GroupRun(row, () => Call(row, "action_Click", null, EventArgs.Empty), "Wait GpoUpdate");
+                answer.Stop();
             });
         }
 
