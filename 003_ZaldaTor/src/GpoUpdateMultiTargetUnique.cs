@@ -268,8 +268,8 @@ namespace ZaldaTor
         }
 
         /// <summary>
-        /// Flattens the non-empty values of every returned row into one list. Returns null when no
-        /// table comes back.
+        /// Flattens the values of every returned row into one list, keeping empty values as empty
+        /// strings so positions match columns. Returns null when no table comes back.
         /// </summary>
         private List<string> getdomainDetails(int domainId)
         {
@@ -282,10 +282,7 @@ namespace ZaldaTor
                 {
                     foreach (object items in rows.ItemArray)
                     {
-                        if (!string.IsNullOrEmpty(items.ToString()))
-                        {
-                            thisDomainList.Add(items.ToString());
-                        }
+                        thisDomainList.Add(items.ToString());
                     }
                 }
                 return thisDomainList;
@@ -295,8 +292,6 @@ namespace ZaldaTor
                 return null;
             }
         }
-
-        private int threadCount = 0;
 
         public delegate void OnTaskCompleteDelegate(int taskId, int groupResourceId, int rows, int success, int failure, int notApplicable, string taskName);
 
@@ -347,10 +342,12 @@ namespace ZaldaTor
                 int rows = allTargetsTable.Rows.Count;
                 OnTaskCompleteDelegate del = new OnTaskCompleteDelegate(OnTaskComplete);
 
-                // The counter must be reset before any item is queued, because OnTaskComplete
-                // compares it against rows. When the group has no members, nothing is queued, this
-                // never completes, and the task keeps the status it was inserted with.
-                threadCount = 0;
+                // Each call keeps its own counter and task id, so a later operation on this group
+                // does not disturb items still queued for an earlier one. When the group has no
+                // members, nothing is queued, this never completes, and the task keeps the status
+                // it was inserted with.
+                int completed = 0;
+                int currentTaskId = this.taskId;
 
                 // Deleting before inserting keeps a single recent-task row per group. 101 is the
                 // tool id that is also passed to TaskGroupComputersDGView.
@@ -390,9 +387,13 @@ namespace ZaldaTor
                                 foreach (int j in rels)
                                 {
                                     List<string> domainDetails = getdomainDetails(j);
+                                    if (domainDetails == null)
+                                    {
+                                        continue;
+                                    }
                                     int k = 0;
-                                    // The positions count only non-empty values, because
-                                    // getdomainDetails drops empty ones. Index 0 is the user name,
+                                    // The positions follow the columns, because
+                                    // getdomainDetails keeps empty values. Index 0 is the user name,
                                     // 3 the password and 4 the domain path. With several domains,
                                     // later values overwrite earlier ones.
                                     foreach (string val in domainDetails)
@@ -424,17 +425,17 @@ namespace ZaldaTor
                                     ManagementScope thisScope = remote.Connect();
                                     if (thisScope != null)
                                     {
-                                        if (!doGpoUpdate(thisScope, operationType, this.taskId, compId, waitSec, taskName))
+                                        if (!doGpoUpdate(thisScope, operationType, currentTaskId, compId, waitSec, taskName))
                                         {
-                                            failure++;
+                                            Interlocked.Increment(ref failure);
                                             // One failing computer marks the whole task -1.
                                             // OnTaskComplete sets it to 1 only when nothing
                                             // failed.
-                                            db.updateATask(this.taskId, taskName, -1);
+                                            db.updateATask(currentTaskId, taskName, -1);
                                         }
                                         else
                                         {
-                                            success++;
+                                            Interlocked.Increment(ref success);
                                         }
                                     }
                                     else
@@ -443,18 +444,21 @@ namespace ZaldaTor
                                         // computer is recorded as -1 with the shared error text
                                         // and counted as not applicable, and the whole task is
                                         // marked -1.
-                                        db.insertIntoTaskToResources(this.taskId, compId, taskName, -1, PersistentUIObjects.errorToshow);
+                                        db.insertIntoTaskToResources(currentTaskId, compId, taskName, -1, PersistentUIObjects.errorToshow);
                                         db.deleteRecentTaskResourceRel(compId, 101);
-                                        db.insertIntoRecentTaskResourceRel(this.taskId, compId, 101);
-                                        db.updateATask(this.taskId, taskName, -1);
-                                        notApplicable++;
+                                        db.insertIntoRecentTaskResourceRel(currentTaskId, compId, 101);
+                                        db.updateATask(currentTaskId, taskName, -1);
+                                        Interlocked.Increment(ref notApplicable);
                                     }
                                 }
                             }
                         }
                         // This runs for every work item, including skipped or unconnected
-                        // computers, so that threadCount can reach rows.
-                        del(this.taskId, this.groupResourceId, rows, success, failure, notApplicable, taskName);
+                        // computers, so that the counter can reach rows. The last item reports the totals.
+                        if (Interlocked.Increment(ref completed) == rows)
+                        {
+                            del(currentTaskId, this.groupResourceId, rows, success, failure, notApplicable, taskName);
+                        }
                     });
                 }
             }
@@ -463,7 +467,6 @@ namespace ZaldaTor
         public void OnTaskComplete(int taskId, int groupResourceId, int rows, int success, int failure, int notApplicable, string taskName)
         {
             //here we can do stuffs when all the threads job has been finished
-            if (Interlocked.Increment(ref threadCount) == rows)
             {
                 DataBase db = new DataBase();
                 // Insert the success, failure and not aapplicable count for the group 
@@ -513,7 +516,7 @@ namespace ZaldaTor
                     break;
 
                 case 2:
-                    callString = "GPUpdate /Bootings";
+                    callString = "GPUpdate /Boot";
                     break;
 
                 case 3:
@@ -547,7 +550,7 @@ namespace ZaldaTor
                 else
                 {
                     result = false;
-                    result = db.insertIntoTaskToResources(TaskId, computerID, taskName, -1, strErrorMessage);
+                    db.insertIntoTaskToResources(TaskId, computerID, taskName, -1, strErrorMessage);
                     db.deleteRecentTaskResourceRel(computerID, 101);
                     db.insertIntoRecentTaskResourceRel(TaskId, computerID, 101);
                 }
