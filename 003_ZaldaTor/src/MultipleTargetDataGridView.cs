@@ -19,6 +19,8 @@ namespace ZaldaTor
         public CustomDataGridView remoteDetails = new CustomDataGridView();
         public string senderToolName = null;
         public int lastRow;
+        private Image normalIcon;
+        private Image fadedIcon;
         public void designDataGrid()
         {
             remoteDetails.ScrollBars = ScrollBars.Both;
@@ -116,18 +118,22 @@ namespace ZaldaTor
                         {
                             DataGridViewImageCell cell = remoteDetails.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewImageCell;
                             cell.ToolTipText = "Uninstall";
-                            // A new 15x15 bitmap is created every time this cell is formatted,
-                            // which happens on every repaint of the cell.
-                            Image normalImage = new Bitmap(Resources.delete_icon, 15, 15);
-                            e.Value = normalImage;
+                            // The 15x15 bitmap is created once and reused every time this cell is
+                            // formatted, which happens on every repaint of the cell.
+                            if (normalIcon == null)
+                                normalIcon = new Bitmap(Resources.delete_icon, 15, 15);
+                            e.Value = normalIcon;
                         }
                         else
                         {
                             DataGridViewCell cell = remoteDetails.Rows[e.RowIndex].Cells[e.ColumnIndex];
                             cell.ToolTipText = "Unable to Uninstall";
-                            Image normalImage = new Bitmap(Resources.delete_icon, 15, 15);
-                            normalImage = this.SetImageOpacity(normalImage, 0.3f);
-                            e.Value = normalImage;
+                            if (fadedIcon == null)
+                            {
+                                using (Image normalImage = new Bitmap(Resources.delete_icon, 15, 15))
+                                    fadedIcon = this.SetImageOpacity(normalImage, 0.3f);
+                            }
+                            e.Value = fadedIcon;
                         }
                     }
 
