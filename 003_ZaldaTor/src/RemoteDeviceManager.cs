@@ -593,9 +593,12 @@ namespace ZaldaTor
                 {
                     deviceManagerTreeView.Nodes.Remove(node36);
                 }
-                // The catch-all node is always removed. Devices whose ClassGuid matched none of
-                // the branches above are therefore neither shown nor counted in the total below.
-                deviceManagerTreeView.Nodes.Remove(node7);
+                // The catch-all node holds devices whose ClassGuid matched none of the branches
+                // above, and like the others it is removed only when empty.
+                if (node7.Nodes.Count <= 0)
+                {
+                    deviceManagerTreeView.Nodes.Remove(node7);
+                }
                 deviceManagerTreeView.EndUpdate();
 
                 #endregion
@@ -603,7 +606,7 @@ namespace ZaldaTor
                 #region Number of Hardwares
 
                 // This counts only the children of categories still in the tree after the removals
-                // above. Skipped devices and those under the catch-all node are excluded.
+                // above. Skipped devices are excluded.
                 foreach (TreeNode node22 in deviceManagerTreeView.Nodes)
                 {
                     num1 += node22.Nodes.Count;
@@ -840,9 +843,10 @@ namespace ZaldaTor
             cmd1.StartInfo.Arguments = strCmdArgs;
             cmd1.StartInfo.UseShellExecute = false;
             cmd1.StartInfo.CreateNoWindow = true;
-            // Start returns without waiting for paexec to exit. Execute therefore goes on to
-            // refresh and read the log while the remote command may still be running.
+            // paexec is waited for, so Execute refreshes and reads the log after the remote
+            // command has finished.
             cmd1.Start();
+            cmd1.WaitForExit();
             
             }
         }
