@@ -14,8 +14,8 @@ namespace ZaldaTor
         public class RemoteLocalGroupsWMI
         {
             /// <summary>
-            /// Keyed by group name; Add throws if the same group is read twice on one instance, for
-            /// example by calling remoteGroups again.
+            /// Keyed by group name; reading the same group again on one instance, for example by
+            /// calling remoteGroups again, replaces its list.
             /// </summary>
             public  Dictionary<string, List<string>> groupUsers = new Dictionary<string, List<string>>();//declaring public variable to access locally
             
@@ -63,7 +63,7 @@ namespace ZaldaTor
                 }
                 // Runs even after a failure, so a group is still recorded with a partial or empty
                 // list.
-                groupUsers.Add(GroupName, usersList);
+                groupUsers[GroupName] = usersList;
             }
 
             /// <summary>
