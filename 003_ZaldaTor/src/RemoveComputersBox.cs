@@ -103,18 +103,19 @@ namespace ZaldaTor
             }
             if (domainIdGlobIndex == -1)
             {
-                // With more than one domain the placeholder stays selected and the user picks one.
+                // Unless there is exactly one domain the placeholder stays selected and the user picks one.
                 // Otherwise the single domain at index 1 is chosen and loaded at once.
-                if (listCount > 1)
+                if (listCount != 1)
                 {
                     domainListComboBox.SelectedIndex = 0;
                 }
                 else
                 {
                     // Setting SelectedIndex raises domainListComboBox_SelectedIndexChanged, which
-                    // starts a load of its own before the explicit call below.
+                    // starts a load of its own, so the explicit call below runs only if it did not.
                     domainListComboBox.SelectedIndex = 1;
-                    getComputersButton_Click(null,null);
+                    if (domainListComboBox.Enabled)
+                        getComputersButton_Click(null,null);
                 }
                
             }
@@ -123,7 +124,8 @@ namespace ZaldaTor
                 // Combo items are offset by one from domainResourceId because index 0 holds the
                 // "Select" placeholder. Stored index 0 therefore maps to combo index 1.
                 domainListComboBox.SelectedIndex = domainIdGlobIndex+1;
-                getComputersButton_Click(null, null);
+                if (domainListComboBox.Enabled)
+                    getComputersButton_Click(null, null);
             }
         }
 
@@ -211,8 +213,8 @@ namespace ZaldaTor
                                         // the list box even when the loop reaches it again.
                                         if (!computersCheckedListBox.Items.Contains(computerName))
                                         computersCheckedListBox.Items.Add(computerName, CheckState.Unchecked);
+                                        computersList.Add(computerName);
                                     }));
-                                computersList.Add(computerName);
                                 // Dictionary.Add throws on a name already present. The throw is
                                 // caught below, which ends the loading loop for the remaining
                                 // computers.
@@ -221,7 +223,7 @@ namespace ZaldaTor
                         }
                         // computersList is sorted so the search filter rebuilds the list in name
                         // order.
-                        computersList.Sort();
+                        computersCheckedListBox.Invoke(new MethodInvoker(delegate { computersList.Sort(); }));
                         foreach (string computer in computersList)
                         {
                             if (computersCheckedListBox.InvokeRequired)
@@ -344,6 +346,11 @@ namespace ZaldaTor
                            PersistentUIObjects.mainContentPanel.Controls.Clear();
                            PersistentUIObjects.mainContentPanel.Controls.Add(PersistentUIObjects.toolsAndViewPage);
                        }));
+            else
+            {
+                PersistentUIObjects.mainContentPanel.Controls.Clear();
+                PersistentUIObjects.mainContentPanel.Controls.Add(PersistentUIObjects.toolsAndViewPage);
+            }
         }
 
         private void searchItem_Changed(object sender, EventArgs e)
