@@ -30,7 +30,7 @@ namespace ZaldaTor
             try
             {
                 // Schema and seed rows are written only when the file did not exist; if creation
-                // fails halfway, the empty file remains and the next start skips setup.
+                // throws, the file is removed so the next start runs setup again.
                 if (!File.Exists(DataBaseName))
                 {
                     FileStream fs = File.Create(DataBaseName);
@@ -68,6 +68,20 @@ namespace ZaldaTor
             }
             catch (Exception ex)
             {
+                if (createTablesOrNot)
+                {
+                    try
+                    {
+                        if (sqlite_conn != null)
+                        {
+                            sqlite_conn.Close();
+                        }
+                        File.Delete(DataBaseName);
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
                 MessageBox.Show(ex.Message.ToString());
             }
 
@@ -119,7 +133,7 @@ namespace ZaldaTor
         public void createTables()
         {
             // Builds one CREATE TABLE per table element of DataDictionary.xml, read from the
-            // working directory, by appending fragments in document order; the element order in
+            // executable's folder, by appending fragments in document order; the element order in
             // the file therefore decides the SQL.
             StringBuilder sb = null;
             String referenceTable = "";
@@ -127,7 +141,7 @@ namespace ZaldaTor
             int countFk = 0;
             int tableCount = 0;
             List<String> listOfQueryToCreateTable = new List<string>();
-            using (XmlReader reader = XmlReader.Create("DataDictionary.xml"))
+            using (XmlReader reader = XmlReader.Create(Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), "DataDictionary.xml")))
             {
                 while (reader.Read())
                 {
@@ -143,6 +157,10 @@ namespace ZaldaTor
                                     if (countPk > 0 && countFk == 0)
                                     {
                                         sb.Append(")");
+                                    }
+                                    if (countPk == 0 && countFk == 0)
+                                    {
+                                        sb.Remove(sb.Length - 1, 1);
                                     }
                                     sb.Append(");");
                                     listOfQueryToCreateTable.Add(sb.ToString());//store no of create query which are to be executed
@@ -183,9 +201,9 @@ namespace ZaldaTor
                                 }
 
                                 sb.Append(datatype);
-                                // Each column ends with a comma; it is trimmed at the end only for
-                                // the last table and only when that table has neither keys nor
-                                // foreign keys.
+                                // Each column ends with a comma; it is trimmed when the table has
+                                // neither keys nor foreign keys, and serves as the separator before
+                                // a first FOREIGN KEY clause that has no primary key before it.
                                 sb.Append(",");
 
                                 break;
@@ -239,7 +257,11 @@ namespace ZaldaTor
                                 {
                                     break;
                                 }
-                                sb.Append(",FOREIGN KEY(");
+                                if (sb[sb.Length - 1] != ',')
+                                {
+                                    sb.Append(",");
+                                }
+                                sb.Append("FOREIGN KEY(");
                                 sb.Append(fkLocalColumns);
                                 sb.Append(") REFERENCES ");
                                 sb.Append(referenceTable);
@@ -501,7 +523,7 @@ namespace ZaldaTor
                     query1.Append(paramName);
                     // A value whose text is empty is bound as an empty string; a null value throws
                     // here, before the try.
-                    if (items.Value.ToString().Equals(""))
+                    if (items.Value != null && items.Value.ToString().Equals(""))
                     {
                         parameters.Add(paramName, "");
                     }

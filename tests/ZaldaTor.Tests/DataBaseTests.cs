@@ -36,11 +36,12 @@ namespace ZaldaTor.Tests
 
             domain = AppDomain.CreateDomain(Folder, null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = Path.Combine(Folder, "StoreEntry.exe.config") });
             domain.ExecuteAssembly(Path.Combine(Folder, "StoreEntry.exe"));
-            // The program's first start: the store is created from the folder's DataDictionary.xml.
+            // The program's first start, from another folder: the store is created from the
+            // DataDictionary.xml beside its exe.
             Run(() =>
             {
                 string current = Environment.CurrentDirectory;
-                Environment.CurrentDirectory = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
+                Environment.CurrentDirectory = Path.GetPathRoot(current);
                 try
                 {
                     new SQLiteImplementaion();
