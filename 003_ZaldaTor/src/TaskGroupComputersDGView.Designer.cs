@@ -1964,7 +1964,7 @@ namespace ZaldaTor
                     wmiMethod = "GPUpdate /Logoff";
                     break;
                 case 2:
-                    wmiMethod = "GPUpdate /Bootings";
+                    wmiMethod = "GPUpdate /Boot";
                     break;
                 case 3:
                     wmiMethod = "GPUpdate /Sync";
