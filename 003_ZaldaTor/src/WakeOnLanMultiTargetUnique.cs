@@ -23,7 +23,6 @@ namespace ZaldaTor
 
         public bool checkBoxStatus;
         public string executionStatus = "";
-        private int threadCount;
 
         public Panel changeTheviewPanel;
 
@@ -159,15 +158,16 @@ namespace ZaldaTor
             if (db.checkCustomGroupEntry(this.groupResourceId))
             {
                 taskId = db.insertIntoTask("WakeOnLan", 0, "WakeOnLan");
+                int runTaskId = taskId;
                 taskName = "WakeOnLan";
                 updateThisGroup(taskId, taskName);
 
                 DataTable dt = db.getCustomGroupToMemberRel(this.groupResourceId);
                 int rows = dt.Rows.Count;
                 OnTaskCompleteDelegate callback = OnTaskComplete;
-                // Reset before any work item is queued, because OnTaskComplete compares this
-                // running count with the member row count.
-                this.threadCount = 0;
+                // Per-run completion count, compared with the member row count by each work
+                // item before it reports the run as complete.
+                int completed = 0;
 
                 // Delete then insert, so the group keeps a single recent-task link for tool 102,
                 // pointing at this run.
@@ -207,19 +207,20 @@ namespace ZaldaTor
                             }
 
                            
-                            if (doWakeUp(taskId, Id, taskName, ipAddress, MACAddress) == false)
+                            if (doWakeUp(runTaskId, Id, taskName, ipAddress, MACAddress) == false)
                             {
                                 Interlocked.Increment(ref failure);
-                                db.updateATask(taskId, taskName, -1);
+                                db.updateATask(runTaskId, taskName, -1);
                             }
                             else
                             {
                                 Interlocked.Increment(ref success);
                             }
                         }
-                        // Runs once per queued item, even for an empty id, so the completion count
-                        // can reach rows; the tallies passed are those at the moment of this call.
-                        callback(taskId, groupResourceId, rows, success, failure, notApplicable, taskName);
+                        // Counted once per queued item, even for an empty id, so the completion count
+                        // can reach rows; the item that brings it to rows passes the final tallies.
+                        if (Interlocked.Increment(ref completed) == rows)
+                            callback(runTaskId, groupResourceId, rows, success, failure, notApplicable, taskName);
                        
                     });
 
@@ -230,9 +231,8 @@ namespace ZaldaTor
 
         public void OnTaskComplete(int taskId, int groupResourceId, int rows, int success, int failure, int notApplicable, string taskName)
         {
-            // Only the call that brings the count to rows writes the group summary. With zero
-            // member rows nothing is queued, so no summary is written.
-            if (Interlocked.Increment(ref this.threadCount) == rows)
+            // Called once per run, by the work item that brings the run's count to rows. With
+            // zero member rows nothing is queued, so no summary is written.
             {
                 DataBase db = new DataBase();
 
