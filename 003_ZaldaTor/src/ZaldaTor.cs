@@ -664,7 +664,6 @@ namespace ZaldaTor
 
             // Forward cycle banner1 → banner2 → banner3 → banner1. Any Tag other than banner1 or
             // banner2 restarts at banner1.
-            new Thread(() =>
             {
                 Image i = null;
                 string imageIndex = "";
@@ -691,14 +690,13 @@ namespace ZaldaTor
                 // new Image. The Tag must go on the instance now shown.
                 p.Image.Tag = imageIndex;
 
-            }) { IsBackground = true }.Start();
+            }
         }
 
         private void leftArrow_Click(object sender, EventArgs e)
         {
             // Backward cycle banner1 → banner3 → banner2 → banner1, the reverse of the timer and
             // right arrow.
-            new Thread(() =>
             {
                 Image i = null;
                 string imageIndex = "";
@@ -724,14 +722,13 @@ namespace ZaldaTor
                 p.Image = i;
                 p.Image.Tag = imageIndex;
 
-            }) { IsBackground = true }.Start();
+            }
         }
 
         private void rightArrow_Click(object sender, EventArgs e)
         {
             // Same forward cycle as the timer tick, so the right arrow and the timer advance
             // alike.
-            new Thread(() =>
             {
                 Image i = null;
                 string imageIndex = "";
@@ -755,7 +752,7 @@ namespace ZaldaTor
 
                 p.Image = i;
                 p.Image.Tag = imageIndex;
-            }) { IsBackground = true }.Start();
+            }
 
         }
     }
