@@ -43,10 +43,10 @@ namespace ZaldaTor
                     // Marshal the data from the current position to the structure.
                     NativeMethods.SESSION_INFO_502 sesInfo502 = (NativeMethods.SESSION_INFO_502)Marshal.PtrToStructure(curPos, typeof(NativeMethods.SESSION_INFO_502));
 
-                    MessageBox.Show("User: {0}, Computer: {1}, Type: {2}, # Open Files: {3}, Connected Time: {4}s, Idle Time: {5}s, Guest: {6}"
-                    + sesInfo502.sesi502_username + sesInfo502.sesi502_cname + sesInfo502.sesi502_cltype_name +
-                    sesInfo502.sesi502_num_opens + sesInfo502.sesi502_time +
-                    sesInfo502.sesi502_idle_time);
+                    MessageBox.Show(String.Format("User: {0}, Computer: {1}, Type: {2}, # Open Files: {3}, Connected Time: {4}s, Idle Time: {5}s, Guest: {6}",
+                    sesInfo502.sesi502_username, sesInfo502.sesi502_cname, sesInfo502.sesi502_cltype_name,
+                    sesInfo502.sesi502_num_opens, sesInfo502.sesi502_time,
+                    sesInfo502.sesi502_idle_time, (sesInfo502.sesi502_user_flags & 1) != 0));
                 }
             }
             finally
