@@ -52,10 +52,10 @@ namespace ZaldaTor
                 ManagementObjectCollection oReturnCollection = oSearcher.Get();
                 foreach (ManagementBaseObject oReturn in oReturnCollection)
                 {
-                    // Matches the first profile whose path contains the user name, ignoring case,
-                    // so a shorter name can match a longer user's folder. If none matches,
+                    // Matches the first profile whose folder name equals the user name, ignoring case.
+                    // If none matches,
                     // location keeps its earlier value.
-                    if (oReturn["LocalPath"].ToString().ToLower().Contains(userName.ToLower()))
+                    if (string.Equals(System.IO.Path.GetFileName(oReturn["LocalPath"].ToString().TrimEnd('\\')), userName, StringComparison.OrdinalIgnoreCase))
                     {
                         location = oReturn["LocalPath"].ToString();
                         break;
