@@ -106,7 +106,7 @@ namespace ZaldaTor
         /// Names currently offered in the list tab for the chosen letter. The search box filters
         /// within this set rather than the whole domain.
         /// </summary>
-        private List<string> searchList;
+        private List<string> searchList = new List<string>();
         private Panel panel2;
         /// <summary>
         /// -1 means a new group is being created. Any other value is the group being edited, with
@@ -616,9 +616,9 @@ namespace ZaldaTor
                     if (domain != null && !String.IsNullOrEmpty(domain.Rows[0][0].ToString())) {
                         domainCaption = domain.Rows[0][0].ToString();
                         domainListComboBox.Items.Insert(comboIndex, domainCaption);
+                        domainResourceId.Add(domainResouceId);
+                        comboIndex++;
                     }
-                    domainResourceId.Add(domainResouceId);
-                    comboIndex++;
                 }
                 domainListComboBox.SelectedIndex = 0;
                 {
@@ -829,8 +829,8 @@ namespace ZaldaTor
                 if (!label.Text.ToString().Equals("All")) {
                     if (computerName.ToLower().StartsWith(label.Text.ToString().ToLower()) && !domainAndComputersListView.Items.Contains(computerName)) {
                         searchList.Add(computerName);
-                        // Reached from the loader thread through domainItemChanged, so additions
-                        // are marshalled when needed.
+                        // Additions are marshalled when called from a thread other than the UI
+                        // thread.
                         if (this.domainAndComputersListView.InvokeRequired) {
                             domainAndComputersListView.Invoke((MethodInvoker)delegate () {
                                 domainAndComputersListView.Items.Add(computerName);
@@ -1015,7 +1015,7 @@ namespace ZaldaTor
             // Editing: the resource row is updated, the group's task for each of the tool ids 100,
             // 101 and 102 is deleted, and the group's custom-group data is removed. The insert
             // below then writes it again from the current lists.
-            if (groupResourceId != -1)
+            if (groupResourceId != -1 && !String.IsNullOrEmpty(groupName) && this.computerIds != null && this.computerIds.Count > 0)
             {
                 dataBase.updateResourceTable(groupResourceId, groupName, "Custom_Group", 4, 0, 1);
                 this.deleteThisGroupTask(groupResourceId,100);
@@ -1180,9 +1180,6 @@ namespace ZaldaTor
                             domainList.Enabled = false;
                         });
                     }
-                    // Replaced rather than cleared, so the map only ever holds the domain just
-                    // chosen.
-                    domainWithComputersNameAndId = new Dictionary<int, SortedDictionary<string, int>> { };
                     DataBase dataBase = new DataBase();{
                         int domainResouceId = domainResourceId[index - 1];
                         System.Data.DataTable domain = dataBase.getThisDomain(domainResouceId);
@@ -1200,22 +1197,27 @@ namespace ZaldaTor
                                 computersNameAndIds.Add(computer.Rows[0][1].ToString(), rId);
                             }
                         }
-                        if (computersNameAndIds != null) {
-                            foreach (string item in computersNameAndIds.Keys) {
+                        domainList.Invoke((MethodInvoker)delegate () {
+                            // Replaced rather than cleared, so the map only ever holds the domain just
+                            // chosen.
+                            domainWithComputersNameAndId = new Dictionary<int, SortedDictionary<string, int>> { };
+                            if (computersNameAndIds != null) {
+                                foreach (string item in computersNameAndIds.Keys) {
 
-                                alphabeticalList.Add(item);
+                                    alphabeticalList.Add(item);
+                                }
                             }
-                        }
-                        domainWithComputersNameAndId.Add(domainResouceId, computersNameAndIds);
-                        // Reuses the letter last picked in the list tab, so switching domains
-                        // keeps the same filter. The "A" link is the fallback before any letter
-                        // has been clicked.
-                        if (lastClickedLinkLabel != null) {
-                            this.domainItemChanged(index, lastClickedLinkLabel);
-                        }
-                        else {
-                            this.domainItemChanged(index, this.aLinkLabel);
-                        }
+                            domainWithComputersNameAndId.Add(domainResouceId, computersNameAndIds);
+                            // Reuses the letter last picked in the list tab, so switching domains
+                            // keeps the same filter. The "A" link is the fallback before any letter
+                            // has been clicked.
+                            if (lastClickedLinkLabel != null) {
+                                this.domainItemChanged(index, lastClickedLinkLabel);
+                            }
+                            else {
+                                this.domainItemChanged(index, this.aLinkLabel);
+                            }
+                        });
                         if (domainList.InvokeRequired) {
                             domainList.Invoke((MethodInvoker)delegate () {
                                 domainList.Enabled = true;
@@ -1228,8 +1230,8 @@ namespace ZaldaTor
         }
         private void domainItemChanged(int index, LinkLabel alphabatSearch)
         {
-            // Index 0 is the placeholder, and nothing is shown for it. This method is called both
-            // from the UI thread and from the loader thread, hence the InvokeRequired checks.
+            // Index 0 is the placeholder, and nothing is shown for it. The InvokeRequired checks
+            // marshal any call made from a thread other than the UI thread.
             if (index > 0 )
             {
                 if (domainAndComputersTreeView != null)

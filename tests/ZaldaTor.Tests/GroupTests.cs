@@ -202,6 +202,11 @@ namespace ZaldaTor.Tests
                     createGroup page = Shown<createGroup>();
                     ListBox selected = Field<ListBox>(page, "groupComputers");
                     Assert.Equal(new object[] { "DESKTOP-01", "DESKTOP-02" }, selected.Items.Cast<object>().OrderBy(n => n).ToArray());
+                    // A refused edit leaves the group as it was.
+                    Field<TextBox>(page, "groupNameTextBox").Text = "";
+                    Create(page, "Please enter the group Name");
+                    Assert.Equal(new[] { "DESKTOP-01", "DESKTOP-02" }, Members("Lab"));
+                    Field<TextBox>(page, "groupNameTextBox").Text = "Lab";
                     selected.SelectedItem = "DESKTOP-02";
                     Call(page, "removeLink_LinkClicked", null, null);
                     PickCorp(page).Nodes[0].Nodes["LAPTOP-01"].Checked = true;
