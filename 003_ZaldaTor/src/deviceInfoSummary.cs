@@ -235,18 +235,19 @@ namespace ZaldaTor
 
                         dr = table.NewRow();
                         // CurrentTimeZone is the offset from UTC in minutes. The loop counts whole
-                        // hours and leaves i one hour past them. For 330 it stops with hours 5 and
-                        // i 360, so mins is 330 - 300 = 30 and the row reads "5hrs 30mins".
+                        // hours of its absolute value and leaves i one hour past them. For 330 it stops with
+                        // hours 5 and i 360, so mins is 330 - 300 = 30 and the row reads "5hrs 30mins".
+                        long tzOffset = Convert.ToInt64(m["CurrentTimeZone"]);
                         int hours = 0;
                         int i = 60;
-                        while (Convert.ToInt64(m["CurrentTimeZone"]) >= i)
+                        while (Math.Abs(tzOffset) >= i)
                         {
                             hours++;
                             i += 60;
                         }
-                        var mins = Convert.ToInt16(m["CurrentTimeZone"]) - (i - 60);
+                        var mins = Math.Abs(tzOffset) - (i - 60);
                         dr["PROPERTY"] = "Current Time Zone";
-                        dr["VALUE"] = "" + hours + "hrs " + mins + "mins ahead of UTC";
+                        dr["VALUE"] = "" + hours + "hrs " + mins + (tzOffset < 0 ? "mins behind UTC" : "mins ahead of UTC");
                         table.Rows.Add(dr);
                     }
                     return table;
@@ -429,10 +430,13 @@ namespace ZaldaTor
             // Copies keep the bound tables unchanged when the OS rows are merged in. Both share
             // the PROPERTY/VALUE columns and have no primary key, so Merge appends the OS rows
             // after the computer system rows.
-            dataBuffer = csInfoTable.Copy();
+            dataBuffer = csInfoTable != null ? csInfoTable.Copy() : new DataTable();
 
             DataTable tempos = new DataTable();
-            tempos = osInfoTable.Copy();
+            if (osInfoTable != null)
+            {
+                tempos = osInfoTable.Copy();
+            }
             dataBuffer.Merge(tempos);
 
             PictureBox pb = (PictureBox)sender;
