@@ -261,6 +261,7 @@ namespace ZaldaTor
                 deviceInfoSystemWMI deviceInfo = new deviceInfoSystemWMI();
                 String[] parseItems = deviceInfoSystemTreeView.SelectedNode.FullPath.Split('\\');
                 string searchItem = parseItems[0];
+                RemoteToolsDetailsDataView grid = remoteToolsDataGridView;
                 // The table is fetched on a background thread so the UI stays responsive. All
                 // control changes are passed back to the UI thread through Invoke.
                 new Thread(() =>
@@ -269,6 +270,8 @@ namespace ZaldaTor
                     {
                         datagridPanel.Invoke(new MethodInvoker(delegate
                         {
+                            if (grid != remoteToolsDataGridView)
+                                return;
                             // Clearing the panel also removes the hint label. The loading image is
                             // added back on its own.
                             datagridPanel.Controls.Clear();
@@ -276,9 +279,6 @@ namespace ZaldaTor
                             datagridPanel.Controls.Add(loadingGif);
                         }));
                     }
-                    // searchTool is set before the UI delegate below runs, and that delegate reads
-                    // it to choose column widths.
-                    searchTool = searchItem;
                     if (searchItem.Equals("Services"))
                     {
                         // Services
@@ -312,13 +312,18 @@ namespace ZaldaTor
                     // dataBuffer is the single table shared by search, advanced search, the column
                     // chooser and export. Row filters are set on its DefaultView, so they carry
                     // over between these features until cleared.
-                    dataBuffer = dt;
                     if (dt != null)
                     {
-                        if (remoteToolsDataGridView.remoteDetails.InvokeRequired)
+                        if (grid.remoteDetails.InvokeRequired)
                         {
-                            remoteToolsDataGridView.remoteDetails.Invoke(new MethodInvoker(delegate
+                            grid.remoteDetails.Invoke(new MethodInvoker(delegate
                             {
+                                // Only the most recent selection updates the shared fields and the panel.
+                                if (grid != remoteToolsDataGridView)
+                                    return;
+                                // searchTool is set here, before the column widths below read it.
+                                searchTool = searchItem;
+                                dataBuffer = dt;
 
                                 loadingGif.Visible = false;
                                 remoteToolsDataGridView.remoteDetails.DataSource = dataBuffer;
@@ -351,6 +356,8 @@ namespace ZaldaTor
                                     else
                                         remoteToolsDataGridView.remoteDetails.Columns[columnNo].Width = datagridPanel.Width / columnCount;
                                 }
+                                searchByColumnMenu.Items.Add("-");
+                                searchByColumnMenu.Items.Add("Advanced Search");
                                 // The first column is the default search column, so this line
                                 // expects the table to have at least one column.
                                 lastSearchItem = searchByColumnMenu.Items[0];
@@ -731,7 +738,8 @@ namespace ZaldaTor
             DataTable dt = dataBuffer;
             // An empty RowFilter shows all rows, which also drops any text or advanced search
             // filter.
-            dt.DefaultView.RowFilter = ("");
+            if (dt != null)
+                dt.DefaultView.RowFilter = ("");
             remoteToolsDataGridView.remoteDetails.DataSource = dt;
         }
 
