@@ -373,11 +373,11 @@ namespace ZaldaTor
                     foreach (ManagementObject mo in queryCollection)
                     {
                         //Replacing blank fields with --
-                        if (string.IsNullOrEmpty(mo["Description"].ToString())) mo["Description"] = "--";
+                        if (string.IsNullOrEmpty(Convert.ToString(mo["Description"]))) mo["Description"] = "--";
                         // Assigning a property changes only this in-memory copy. Put is never
                         // called, so nothing is written back to the machine.
-                        if (string.IsNullOrEmpty(mo["hotfixid"].ToString())) mo["hotfixid"] = "--";
-                        if (string.IsNullOrEmpty(mo["InstalledOn"].ToString())) mo["InstalledOn"] = "--";
+                        if (string.IsNullOrEmpty(Convert.ToString(mo["hotfixid"]))) mo["hotfixid"] = "--";
+                        if (string.IsNullOrEmpty(Convert.ToString(mo["InstalledOn"]))) mo["InstalledOn"] = "--";
                         string[] Device = new string[] {
                             Convert.ToString(mo["Description"]),
                             Convert.ToString(mo["hotfixid"]),
