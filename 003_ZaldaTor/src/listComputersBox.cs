@@ -110,9 +110,10 @@ namespace ZaldaTor
             // With no preset index, a single listed domain is selected and loaded at once. With
             // more than one, "Select" is shown. A preset domainIdGlobIndex is shifted by one past
             // the placeholder.
+            globFlag = true;
             if (domainIdGlobIndex == -1)
             {
-                if (i > 1)
+                if (i != 1)
                 {
                     domainListComboBox.SelectedIndex = 0;
                 }
@@ -127,6 +128,7 @@ namespace ZaldaTor
                 domainListComboBox.SelectedIndex = domainIdGlobIndex + 1;
                 getComputersButton_Click(null, null);
             }
+            globFlag = false;
 
 
 
@@ -149,12 +151,16 @@ namespace ZaldaTor
         {
             toolsAndView tr = new toolsAndView();
             PersistentUIObjects.toolsAndViewPage = tr;
-            // The new tools view is installed only when called off the UI thread, as from
-            // OnTaskComplete's pool thread. From a UI-thread click it is assigned but not added to
-            // the panel.
+            // The new tools view is installed on the UI thread, through Invoke when called from
+            // OnTaskComplete's pool thread.
             if (PersistentUIObjects.mainContentPanel.InvokeRequired)
             {
                 PersistentUIObjects.mainContentPanel.Invoke(new MethodInvoker(() => { PersistentUIObjects.mainContentPanel.Controls.Clear(); PersistentUIObjects.mainContentPanel.Controls.Add(PersistentUIObjects.toolsAndViewPage); }));
+            }
+            else
+            {
+                PersistentUIObjects.mainContentPanel.Controls.Clear();
+                PersistentUIObjects.mainContentPanel.Controls.Add(PersistentUIObjects.toolsAndViewPage);
             }
         }
 
@@ -267,9 +273,12 @@ namespace ZaldaTor
                                     {
                                         computersCheckedListBox.Invoke(new MethodInvoker(() => { if (!computersCheckedListBox.Items.Contains(ComputerName)) { computersCheckedListBox.Items.Add(ComputerName, false); } }));
                                     }
-                                    if (!computersList.Contains(ComputerName))
+                                    lock (computersList)
                                     {
-                                        computersList.Add(ComputerName);
+                                        if (!computersList.Contains(ComputerName))
+                                        {
+                                            computersList.Add(ComputerName);
+                                        }
                                     }
                                 }
                             }
@@ -290,9 +299,12 @@ namespace ZaldaTor
                                         {
                                             computersCheckedListBox.Invoke(new MethodInvoker(() => { if (!computersCheckedListBox.Items.Contains(ComputerName.Name)) { computersCheckedListBox.Items.Add(ComputerName.Name, false); } }));
                                         }
-                                        if (!computersList.Contains(ComputerName.Name))
+                                        lock (computersList)
                                         {
-                                            computersList.Add(ComputerName.Name);
+                                            if (!computersList.Contains(ComputerName.Name))
+                                            {
+                                                computersList.Add(ComputerName.Name);
+                                            }
                                         }
 
                                     }
@@ -307,7 +319,10 @@ namespace ZaldaTor
                             computersCheckedListBox.Invoke(new MethodInvoker(() => computersCheckedListBox.Items.Clear()));
                         }
 
-                        computersList.Sort();
+                        lock (computersList)
+                        {
+                            computersList.Sort();
+                        }
                         if (loadingGif.InvokeRequired)
                         {
                             loadingGif.Invoke(new MethodInvoker(() => loadingGif.Visible = false));
@@ -563,24 +578,27 @@ namespace ZaldaTor
             // The filter matches names that start with the trimmed text, ignoring case. It
             // rebuilds from computersList with nothing checked, so earlier check marks are not
             // kept in the view.
-            if (!string.IsNullOrEmpty(searchTextBox.Text.Trim()))
+            lock (computersList)
             {
-                computersCheckedListBox.Items.Clear();
-                foreach (var computer in computersList)
+                if (!string.IsNullOrEmpty(searchTextBox.Text.Trim()))
                 {
-                    var comparer = searchTextBox.Text.ToLower().Trim();
-                    if (computer.ToLower().StartsWith(comparer))
+                    computersCheckedListBox.Items.Clear();
+                    foreach (var computer in computersList)
+                    {
+                        var comparer = searchTextBox.Text.ToLower().Trim();
+                        if (computer.ToLower().StartsWith(comparer))
+                        {
+                            computersCheckedListBox.Items.Add(computer, false);
+                        }
+                    }
+                }
+                else if (searchTextBox.Text.Trim() == "")
+                {
+                    computersCheckedListBox.Items.Clear();
+                    foreach (var computer in computersList)
                     {
                         computersCheckedListBox.Items.Add(computer, false);
                     }
-                }
-            }
-            else if (searchTextBox.Text.Trim() == "")
-            {
-                computersCheckedListBox.Items.Clear();
-                foreach (var computer in computersList)
-                {
-                    computersCheckedListBox.Items.Add(computer, false);
                 }
             }
         }
@@ -679,6 +697,10 @@ namespace ZaldaTor
         {
             CustomCheckedListBox chklistbox = sender as CustomCheckedListBox;
             int Index = chklistbox.SelectedIndex;
+            if (Index < 0)
+            {
+                return;
+            }
             bool flag = false;
             // A click toggles the check state of the clicked row and keeps selectedComputersList
             // in step, adding or removing the name without duplicates.
@@ -764,7 +786,7 @@ namespace ZaldaTor
             var dom = domainCombo.SelectedItem;
             // A real domain choice reloads the list at once. Choosing "Select" only clears it.
             computersCheckedListBox.Items.Clear();
-            if (dom != null && index > 0)
+            if (dom != null && index > 0 && !globFlag)
             {
                 getComputersButton_Click(null, null);
             }
