@@ -26,6 +26,7 @@ namespace ZaldaTor
             if (UsersList != null)
             {
                 Label nameLabel;
+                usersList.AutoScroll = true;
                 foreach (var item in UsersList)
                 {
                     nameLabel = new Label();
