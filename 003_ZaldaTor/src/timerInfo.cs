@@ -54,6 +54,7 @@ namespace ZaldaTor
             t.Interval = 3000;
             t.Start();
             t.Tick += (Ticks);
+            this.FormClosed += (s, a) => t.Dispose();
         }
 
         private void innerCloseIcon_MouseEnter(object sender, EventArgs e)
