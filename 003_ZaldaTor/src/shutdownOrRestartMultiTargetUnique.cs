@@ -172,8 +172,6 @@ namespace ZaldaTor
         public bool checkBoxStatus = false;
         public Panel changeTheviewPanel = null;
 
-        private int threadCount = 0;
-
         public delegate void OnTaskCompleteDelegate(int taskId, int groupResourceId, int rows, int success, int failure, int notApplicable, string taskName);
 
         public shutdownOrRestartMultiTargetUnique()
@@ -283,7 +281,8 @@ namespace ZaldaTor
                 DataTable allTargetsTable = db.getCustomGroupToMemberRel(this.groupResourceId);
                 int rows = allTargetsTable.Rows.Count;
                 OnTaskCompleteDelegate del = new OnTaskCompleteDelegate(OnTaskComplete);
-                threadCount = 0;
+                // This run's own completion count, so a later run does not disturb it.
+                int completed = 0;
 
                 // One recent task per group and tool, as the group view of tool 100 reads it.
                 db.deleteRecentTaskGroupRel(this.groupResourceId, 100);
@@ -341,7 +340,9 @@ namespace ZaldaTor
                                 Interlocked.Increment(ref notApplicable);
                             }
                         }
-                        del(thisTaskId, this.groupResourceId, rows, success, failure, notApplicable, taskName);
+                        // The item that brings the count to rows passes the final tallies.
+                        if (Interlocked.Increment(ref completed) == rows)
+                            del(thisTaskId, this.groupResourceId, rows, success, failure, notApplicable, taskName);
                     });
                 }
             }
@@ -349,7 +350,6 @@ namespace ZaldaTor
 
         public void OnTaskComplete(int taskId, int groupResourceId, int rows, int success, int failure, int notApplicable, string taskName)
         {
-            if (Interlocked.Increment(ref threadCount) == rows)
             {
                 DataBase db = new DataBase();
                 db.insertIntoTaskToGroup(taskId, groupResourceId, rows, success, failure, notApplicable);
