@@ -374,9 +374,9 @@ namespace ZaldaTor
                             //check if the target exists or not
                             DataTable thisComputerDataTable = db.getThisComputer(compId);
                             List<int> rels = db.getDomainIdFromComputerId(compId);
+                            string domainName = "";
                             string userName = "";
                             string password = "";
-                            string domainpath = "";
                             string theHostName = "";
                             if (thisComputerDataTable != null && !string.IsNullOrEmpty(thisComputerDataTable.Rows[0][1].ToString()))
                             {
@@ -393,21 +393,21 @@ namespace ZaldaTor
                                     }
                                     int k = 0;
                                     // The positions follow the columns, because
-                                    // getdomainDetails keeps empty values. Index 0 is the user name,
-                                    // 3 the password and 4 the domain path. With several domains,
+                                    // getdomainDetails keeps empty values. Index 0 is the domain name,
+                                    // 3 the user name and 4 the password. With several domains,
                                     // later values overwrite earlier ones.
                                     foreach (string val in domainDetails)
                                     {
                                         switch (k)
                                         {
                                             case 0:
-                                                userName = val;
+                                                domainName = val;
                                                 break;
                                             case 3:
-                                                password = val.ToString();
+                                                userName = val.ToString();
                                                 break;
                                             case 4:
-                                                domainpath = val.ToString();
+                                                password = val.ToString();
                                                 break;
                                         }
                                         k++;
@@ -420,7 +420,7 @@ namespace ZaldaTor
                                 {
                                     // make the actual connection
 
-                                    ConnectionHandler remote = new ConnectionHandler(userName, password, domainpath, theHostName);
+                                    ConnectionHandler remote = new ConnectionHandler(domainName, userName, password, theHostName);
 
                                     ManagementScope thisScope = remote.Connect();
                                     if (thisScope != null)
