@@ -272,9 +272,9 @@ namespace ZaldaTor
                 if (((CheckBox)sender).Checked == true)
                 {
                     DataGridViewRow row = this.domainDetails.Rows[i];
-                    DataGridViewCell domainNameCell = row.Cells[3];
-                    String domainName = domainNameCell.Value.ToString();
-                    PersistentUIObjects.retList.Add(domainName);
+                    DataGridViewCell domainIdCell = row.Cells[3];
+                    String domainId = domainIdCell.Value.ToString();
+                    PersistentUIObjects.retList.Add(domainId);
                 }
             }
             // EndEdit commits any cell still being edited so that the values set in code are
@@ -288,7 +288,7 @@ namespace ZaldaTor
         {
             int col = e.ColumnIndex;
             int row = e.RowIndex;
-            // The values in column 3 serve both as the name added to retList and as the id parsed
+            // The value in column 3 is the domain id, the one added to retList and the one parsed
             // for database lookups.
             int rows = domainDetails.RowCount;
             string domainId = "";
@@ -405,13 +405,13 @@ namespace ZaldaTor
             if (e.ColumnIndex == 0)
             {
                 // EditedFormattedValue holds the state after this click, before it is committed.
-                // Unticking a row takes its name out of retList.
+                // Unticking a row takes its id out of retList.
                 if (Convert.ToBoolean(dataGrid.Rows[rowIndex].Cells[0].EditedFormattedValue))
                 {
                         DataGridViewRow row = this.domainDetails.Rows[rowIndex];
-                        DataGridViewCell domainNameCell = row.Cells[3];
-                        String domainName = domainNameCell.Value.ToString();
-                        PersistentUIObjects.retList.Add(domainName);
+                        DataGridViewCell domainIdCell = row.Cells[3];
+                        String domainId = domainIdCell.Value.ToString();
+                        PersistentUIObjects.retList.Add(domainId);
                 }
                 else
                 {
