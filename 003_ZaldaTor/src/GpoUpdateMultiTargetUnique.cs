@@ -404,10 +404,10 @@ namespace ZaldaTor
                                                 domainName = val;
                                                 break;
                                             case 3:
-                                                userName = val.ToString();
+                                                userName = val;
                                                 break;
                                             case 4:
-                                                password = val.ToString();
+                                                password = val;
                                                 break;
                                         }
                                         k++;
