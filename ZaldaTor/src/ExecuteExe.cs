@@ -16,7 +16,6 @@ namespace ZaldaTor
         private string instPath;
         private string arguements;
         private string exefile;
-        private char x = '"';
         private string exec = "DevExe.exe ";
         private string localexe = "Devexe.exe";
         private string joinUnjoinExe = "JoinUnjoinComputerAgent.exe";
