@@ -52,9 +52,8 @@ namespace ZaldaTor
                 ManagementObjectCollection oReturnCollection = oSearcher.Get();
                 foreach (ManagementBaseObject oReturn in oReturnCollection)
                 {
-                    // Matches the first profile whose folder name equals the user name, ignoring case.
-                    // If none matches,
-                    // location keeps its earlier value.
+                    // Matches the first profile whose folder name equals the user name, ignoring
+                    // case. If none matches, location keeps its earlier value.
                     if (string.Equals(System.IO.Path.GetFileName(oReturn["LocalPath"].ToString().TrimEnd('\\')), userName, StringComparison.OrdinalIgnoreCase))
                     {
                         location = oReturn["LocalPath"].ToString();

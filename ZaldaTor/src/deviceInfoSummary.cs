@@ -235,8 +235,9 @@ namespace ZaldaTor
 
                         dr = table.NewRow();
                         // CurrentTimeZone is the offset from UTC in minutes. The loop counts whole
-                        // hours of its absolute value and leaves i one hour past them. For 330 it stops with
-                        // hours 5 and i 360, so mins is 330 - 300 = 30 and the row reads "5hrs 30mins".
+                        // hours of its absolute value and leaves i one hour past them. For 330 it
+                        // stops with hours 5 and i 360, so mins is 330 - 300 = 30 and the row reads
+                        // "5hrs 30mins".
                         long tzOffset = Convert.ToInt64(m["CurrentTimeZone"]);
                         int hours = 0;
                         int i = 60;
