@@ -510,6 +510,10 @@ namespace ZaldaTor
         {
             CustomCheckedListBox chcklist = sender as CustomCheckedListBox;
             var myItem = chcklist.SelectedIndex;
+            if (myItem < 0)
+            {
+                return;
+            }
             bool isCheked = false;
             if (computersCheckedListBox.GetItemChecked(myItem))
             {
