@@ -2043,7 +2043,8 @@ namespace ZaldaTor
                     DataBase dtb = new DataBase();
                     // A run counts as whole-group only when the selection size equals all rows in
                     // dataBuffer, ignoring any filter. For example, 12 of 12 reuses or creates the
-                    // group task, while 3 of 12 runs per computer.
+                    // group task, while 3 of 12 runs per computer under the group task, or under a
+                    // task of its own when the group has none yet.
                     if (totalCount == computersCount)
                     {
                         checkWhole = true;
@@ -2060,6 +2061,12 @@ namespace ZaldaTor
                             this.taskId = dtb.insertIntoTask(taskName, 0, taskName);
                             dtb.insertIntoTaskToGroup(this.taskId, groupId, totalCount, succcessstatus, failureStatus, notApplicableStatus);
                         }
+                    }
+                    else if (this.taskId == -1)
+                    {
+                        // Ticked computers of a group without a task: one task for the run, for doThisTask and OnTaskComplete.
+                        this.taskId = dtb.insertIntoTask(taskName, 0, taskName);
+                        dtb.insertIntoTaskToGroup(this.taskId, groupId, computersCount, succcessstatus, failureStatus, notApplicableStatus);
                     }
                     // Reset before queueing because OnTaskComplete compares this counter with the
                     // row count to detect the last computer.

@@ -181,6 +181,9 @@ namespace ZaldaTor.Tests
                 Until(() => State() == "awake");
                 Assert.Equal(new[] { "DESKTOP-02 Success Magic packets sent successfully", "LAPTOP-01  " },
                     db.getTaskToResourceTable(group, 102).Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["Status"] + " " + r["Remarks"]).OrderBy(s => s));
+                // The group had no task: the run gets one, which the group's recent link names.
+                Until(() => db.getRecentTaskGroupRel(group, 102).Rows.Count == 1);
+                Assert.Equal("1", db.getTask(Convert.ToInt32(db.getRecentTaskGroupRel(group, 102).Rows[0][0])).Rows[0][3].ToString());
             });
         }
 
