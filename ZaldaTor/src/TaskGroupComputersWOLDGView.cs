@@ -2241,7 +2241,8 @@ namespace ZaldaTor
         }
 
         /// <summary>
-        /// Reloads the rows after the import dialog closes, whatever its result.
+        /// Reloads the rows after the import dialog closes, whatever its result. The old grid is
+        /// removed first because the reload adds a new grid instance to the panel.
         /// </summary>
         private void importWOL_Click(object sender, EventArgs e)
         {
@@ -2254,6 +2255,7 @@ namespace ZaldaTor
             }
 
             refreshControl();
+            this.taskGroupComputersPanel.Controls.Remove(this.remoteToolsDataGridView.remoteDetails);
             getTakGroupComputersDetails();
 
         }

@@ -209,12 +209,26 @@ namespace ZaldaTor.Tests
                 File.WriteAllText(csv, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "WolSettings.csv"))
                     + "DESKTOP-01,corp,10.77.0.11,00-15-5D-0A-00-0B\r\nLAPTOP-01,other.example,10.77.0.12,00-15-5D-0A-00-0C\r\n");
 
-                importWakeOnLanSettings import = new importWakeOnLanSettings();
-                import.Show();
-                Field<Label>(import, "choosedFile").Text = csv;
-                Click(import, "import_Click");
+                TaskGroupComputersWOLDGView view = Shown(new TaskGroupComputersWOLDGView { toolId = 102, groupId = group, groupName = "Warehouse" });
+                Until(() => Field<RemoteToolsDetailsDataView>(view, "remoteToolsDataGridView").remoteDetails.Columns.Contains("actionImg"));
+                System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+                answer.Tick += (sender, e) =>
+                {
+                    foreach (importWakeOnLanSettings import in Application.OpenForms.OfType<importWakeOnLanSettings>().ToList())
+                    {
+                        answer.Stop();
+                        Field<Label>(import, "choosedFile").Text = csv;
+                        Click(import, "import_Click");
+                    }
+                };
+                answer.Start();
+                Click(view, "importWOL_Click");
+                answer.Stop();
 
-                Assert.True(import.IsDisposed);
+                // The view reloads into one new grid.
+                DataGridView grid = null;
+                Until(() => (grid = Field<RemoteToolsDetailsDataView>(view, "remoteToolsDataGridView").remoteDetails).Columns.Contains("actionImg"));
+                Assert.Equal(new[] { grid }, Field<Panel>(view, "taskGroupComputersPanel").Controls.OfType<DataGridView>());
                 Assert.Equal(new[] { "DESKTOP-01 10.77.0.11 00-15-5D-0A-00-0B", "DESKTOP-02 10.77.0.2 00-15-5D-0A-00-02", "LAPTOP-01  " },
                     db.getTaskToResourceTable(group, 102).Rows.Cast<DataRow>().Select(r => r["Computer Name"] + " " + r["IP Address"] + " " + r["MAC Address"]).OrderBy(s => s));
             });
