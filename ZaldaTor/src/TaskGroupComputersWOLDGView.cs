@@ -2241,8 +2241,7 @@ namespace ZaldaTor
         }
 
         /// <summary>
-        /// Reloads the rows after the import dialog closes, whatever its result. The old grid is
-        /// removed first because the reload adds a new grid instance to the panel.
+        /// Reloads the rows as Refresh does after the import dialog closes, whatever its result.
         /// </summary>
         private void importWOL_Click(object sender, EventArgs e)
         {
@@ -2255,8 +2254,7 @@ namespace ZaldaTor
             }
 
             refreshControl();
-            this.taskGroupComputersPanel.Controls.Remove(this.remoteToolsDataGridView.remoteDetails);
-            getTakGroupComputersDetails();
+            refresh_Click(sender, e);
 
         }
 
