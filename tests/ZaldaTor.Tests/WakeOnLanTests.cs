@@ -211,12 +211,14 @@ namespace ZaldaTor.Tests
 
                 TaskGroupComputersWOLDGView view = Shown(new TaskGroupComputersWOLDGView { toolId = 102, groupId = group, groupName = "Warehouse" });
                 Until(() => Field<RemoteToolsDetailsDataView>(view, "remoteToolsDataGridView").remoteDetails.Columns.Contains("actionImg"));
+                importWakeOnLanSettings imported = null;
                 System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
                 answer.Tick += (sender, e) =>
                 {
                     foreach (importWakeOnLanSettings import in Application.OpenForms.OfType<importWakeOnLanSettings>().ToList())
                     {
                         answer.Stop();
+                        imported = import;
                         Field<Label>(import, "choosedFile").Text = csv;
                         Click(import, "import_Click");
                     }
@@ -224,6 +226,7 @@ namespace ZaldaTor.Tests
                 answer.Start();
                 Click(view, "importWOL_Click");
                 answer.Stop();
+                Assert.False(imported.Visible);
 
                 // The view reloads into one new grid.
                 DataGridView grid = null;
